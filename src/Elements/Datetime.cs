@@ -1,0 +1,6 @@
+namespace BrareLix.Elements
+{
+    internal class Datetime
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Gurux.DLMS.Objects;
+using BrareLix.Utils;
+
+namespace BrareLix.Engine.Model.ControlConfigs.IntegrationIntervalsControl
+{ 
+    /// <summary>
+    /// Meter-side model; state lives in the base Model.
+    /// </summary>
+    public class MeterModel : Model
+    {
+
+        public MeterModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using BrareLix.Models.SpodesObjects.Objects;
+using BrareLix.Engine.Model;
+
+namespace BrareLix.Engine.Model.FrequencyСontrol
+{
+    public class Collection
+    {
+        public static Model GuiModel = new GuiModel();
+        public static Model MeterModel = new MeterModel();
+
+        /// <summary>
+        /// A single entry: the threshold in tenths, shared by the GUI and meter models.
+        /// </summary>
+        public static List<ModelExchange> collection = new List<ModelExchange>()
+        {
+            new ModelExchange(
+                new PropertyDecorator() { destinationObject = GuiModel, propertyName = nameof(Model.FrequencyDeviationThreshold) },
+                new PropertyDecorator() { destinationObject = MeterModel, propertyName = nameof(Model.FrequencyDeviationThreshold) })
+            {
+                GuruxValue = new() {guruxObject = FrequencyDeviationThreshold.obj, attribute = FrequencyDeviationThreshold.attribute}
+            }
+        };
+    }
+}

@@ -1,0 +1,13 @@
+namespace BrareLix.Engine.Model.FrequencyСontrol
+{
+    /// <summary>
+    /// Has no members and is used by no shown code.
+    /// </summary>
+    public class Data
+    {
+        public Data()
+        {
+
+        }
+    }
+}

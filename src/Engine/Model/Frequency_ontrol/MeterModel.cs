@@ -1,0 +1,10 @@
+namespace BrareLix.Engine.Model.FrequencyСontrol
+{
+    /// <summary>
+    /// Adds nothing; the threshold goes to the meter exactly as the base model holds it.
+    /// </summary>
+    public class MeterModel : Model
+    {
+        
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+namespace BrareLix.Engine.Model.Journals.AccessControlJournal
+{
+    /// <summary>
+    /// Choices for the period filter of the access control journal.
+    /// </summary>
+    public class Data
+    {
+        /// <summary>
+        /// Keys are boxed enum values, so lookups must use the enum and not its integer. The order
+        /// here sets the display order, with CUSTOM first.
+        /// </summary>
+        public static Dictionary<object, string> ComboBoxPeriodProfileDayProfile = new Dictionary<object, string>()
+        {
+            { ComboBoxPeriodEnum.CUSTOM , "Пользовательский"},
+            { ComboBoxPeriodEnum.ALL , "Все записи"},
+            { ComboBoxPeriodEnum.PREVIOUS_DAY , "Предыдущие сутки"},
+            { ComboBoxPeriodEnum.CURRENT_DAY , "Текущие сутки"},
+            { ComboBoxPeriodEnum.LAST_3_DAYS , "Последние 3 суток"},
+            { ComboBoxPeriodEnum.LAST_7_DAYS , "Последние 7 суток"},
+            { ComboBoxPeriodEnum.LAST_30_DAYS , "Последние 30 суток"},
+            { ComboBoxPeriodEnum.LAST_3_MONTHS , "Последние 3 месяца"},
+        };
+
+        /// <summary>
+        /// Member order sets the integers, ALL = 0 and CUSTOM = 1, which differs from the display
+        /// order.
+        /// </summary>
+        public enum ComboBoxPeriodEnum
+        {
+            ALL,
+            CUSTOM,
+            PREVIOUS_DAY,
+            CURRENT_DAY,
+            LAST_3_DAYS,
+            LAST_7_DAYS,
+            LAST_30_DAYS,
+            LAST_3_MONTHS,
+        }
+    }
+}

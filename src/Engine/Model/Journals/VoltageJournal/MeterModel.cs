@@ -1,0 +1,10 @@
+namespace BrareLix.Engine.Model.Journals.VoltageJournal
+{
+    /// <summary>
+    /// Meter-side end of the exchange pair; it adds nothing to Model.
+    /// </summary>
+    public class MeterModel : Model
+    {
+
+    }
+}

@@ -1,0 +1,72 @@
+using Gurux.DLMS.Objects.Enums;
+using BrareLix.Engine.Model.PublicData;
+
+namespace BrareLix.Engine.Model.RelayControl
+{
+    /// <summary>
+    /// Meter-side model. Setters turn display text back into meter values. Values that are already
+    /// typed are ignored, so a raw meter value never overwrites them here.
+    /// </summary>
+    public class MeterModel : Model
+    {
+        public override object PhysicalState
+        {
+            get
+            {
+                return physicalState;
+            }
+
+            set
+            {
+                // A bool coming from the meter is dropped, so physicalState is changed only by
+                // display text.
+                if (value is bool)
+                {
+                    return;
+                }
+
+                // First() throws InvalidOperationException for text that is not in
+                // AssociationOutputState.
+                var buff        = RelayControl.Data.AssociationOutputState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
+                physicalState   = buff;
+            }
+        }
+
+        public override object ProgramState
+        {
+            get
+            {
+                return programState;
+            }
+
+            set
+            {
+                // A ControlState value is ignored. Only display text is mapped back, and unknown
+                // text throws from First().
+                if (value is not ControlState)
+                {
+                    var buff    = RelayControl.Data.AssociationControlState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
+                    programState = buff;
+                }
+            }
+        }
+
+        public override object ModeControl
+        {
+            get
+            {
+                return modeControl;
+            }
+
+            set
+            {
+                if (value is not ControlMode)
+                {
+                    // Unknown combo text throws from First(). GuiModel instead falls back to None.
+                    var buff = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
+                    modeControl = buff;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using Gurux.DLMS.Objects.Enums;
+using System.Linq;
+
+namespace BrareLix.Engine.Model.SerialPort
+{
+    #region Класс модели мультисвязи
+
+    /// <summary>
+    /// Класс модели счётчика
+    /// </summary>
+    public class MeterModel : Model
+    {
+
+        /// <summary>
+        /// Скорость
+        /// </summary>
+        public override object Baudrate
+        {
+            get => base.Baudrate;
+            set
+            {
+                // A BaudRate value is ignored here and the stored rate stays as it was; only text
+                // is mapped.
+                if (!(value is BaudRate))
+                {
+                    // Text not found in the table, such as "14400", makes First throw
+                    // InvalidOperationException.
+                    base.baudrate = (BaudRate)Data.ComboBoxSerialPortBaudrate
+                        .Where(m => m.Value.Equals(value))
+                        .Select(m => m.Key)
+                        .First();
+                }
+            }
+        }
+
+        #region Конструктор модели счётчика
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public MeterModel()
+        {
+
+        }
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,11 @@
+using Gurux.DLMS;
+
+namespace BrareLix.Engine.Model.VoltageControlModel
+{
+    /// <summary>
+    /// An empty class.
+    /// </summary>
+    class Data
+    {
+    }
+}

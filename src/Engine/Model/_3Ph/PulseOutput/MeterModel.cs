@@ -1,0 +1,6 @@
+namespace BrareLix.Engine.Model._3Ph.PulseOutput
+{
+    public class MeterModel : Model
+    {
+    }
+}
