@@ -1,6 +1,5 @@
 namespace BrareLix;
-using BrareLix.Trees;
-using Trees;
+using static BrareLix.Trees;
 using System.Collections.Generic;
 
 /// <summary>
