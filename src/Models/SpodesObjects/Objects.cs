@@ -1,10 +1,7 @@
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
 
-using static BrareLix.Models.DLMS.IMainDevice;
-
 using static BrareLix.Models.SpodesObjects.Objects;
-using static BrareLix.Models.SpodesObjects.SPODESObjects;
 
 namespace BrareLix.Models.SpodesObjects
 {
@@ -2055,7 +2052,7 @@ namespace BrareLix.Models.SpodesObjects
         public static SpodesObject CurrentValueProfile = new SpodesObject
         {
             id = 333,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 2
         };
         /// <summary>
@@ -2071,32 +2068,32 @@ namespace BrareLix.Models.SpodesObjects
         public static SpodesObject CurrentValueProfile_Entries = new SpodesObject
         {
             id = 335,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 8
         };
 
         public static SpodesObject CurrentValueProfile_CapturePeriod = new SpodesObject
         {
             id = 338,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 4
         };
         public static SpodesObject CurrentValueProfile_EntriesInUse = new SpodesObject
         {
             id = 336,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 7
         };
         public static SpodesObject CurrentValueProfile_Reset = new SpodesObject
         {
             id = 337,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 1
         };
         public static SpodesObject CurrentValueProfile_Capture = new SpodesObject
         {
             id = 338,
-            obj = SObjects.arturSrez,
+            obj = SObjects.telnozaSrez,
             attribute = 2
         };
         /// <summary>

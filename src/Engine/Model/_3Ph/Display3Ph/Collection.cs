@@ -55,7 +55,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                 // Access mode is set to Read for this attribute.
                 GuruxValue = new GuruxValue()
                 {
-                    accessMode = Gurux.DLMS.GxValueAccessMode.Read,
+                    accessMode = Gurux.Common.GxValueAccessMode.Read,
                     guruxObject = Models.SpodesObjects.Objects.cleanPush.obj,
                     attribute = Models.SpodesObjects.Objects.cleanPush.attribute
                 }
@@ -75,7 +75,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                 // Display objects also use the Read access mode.
                 GuruxValue = new GuruxValue()
                 {
-                    accessMode = Gurux.DLMS.GxValueAccessMode.Read,
+                    accessMode = Gurux.Common.GxValueAccessMode.Read,
                     guruxObject = Models.SpodesObjects.Objects.displayObject.obj,
                     attribute = Models.SpodesObjects.Objects.displayObject.attribute
                 }
