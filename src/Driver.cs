@@ -7,6 +7,7 @@ using Gurux.DLMS;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.Objects;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using BrareLix.Tasks;
 using Gurux.DLMS.ManufacturerSettings;
 using Gurux.Net;
@@ -80,7 +81,7 @@ namespace BrareLix
                 settings.SerialTimeouts.WaitingTimeout = comm.serialConnection.WaitingTimeout;
                 settings.SerialTimeouts.RetryCount = comm.serialConnection.RetryCount;
                 // Any ConnectionType other than 0 is treated as TCP.
-                settings.connectionType = comm.ConnectionType == 0 ? Back.Settings.ConnectionType.Serial : Back.Settings.ConnectionType.TCP;
+                settings.connectionType = comm.ConnectionType == 0 ? Back.Settings.ConnectionType.SERIAL : Back.Settings.ConnectionType.TCP;
             }
 
             reader = new DLMSReader(settings);
@@ -351,7 +352,7 @@ namespace BrareLix
             }
             else
             {
-                if (settings.connectionType == Back.Settings.ConnectionType.Serial)
+                if (settings.connectionType == Back.Settings.ConnectionType.SERIAL)
                 {
                     settings.media = settings.serial;
                     reader.Media = settings.serial;
@@ -405,7 +406,7 @@ namespace BrareLix
                                 accessControl = new ConfiguratorSettings.CommunicationSettings.AccessControl() { level = settings.ClientAddress, Password = Encoding.UTF8.GetString(settings.Password), ServerAddress = settings.ServerAddress },
                                 serialConnection = new ConfiguratorSettings.CommunicationSettings.SerialConnection() { BaudRate = settings.serial.BaudRate, RetryCount = settings.SerialTimeouts.RetryCount, serialPort = settings.serial.PortName, WaitingTimeout = settings.SerialTimeouts.WaitingTimeout },
                                 tcpConnection = new ConfiguratorSettings.CommunicationSettings.TcpConnection() { WaitingTimeout = settings.TcpTimeouts.WaitingTimeout, RetryCount = settings.TcpTimeouts.RetryCount, IpAddress = settings.net.HostName, port = settings.net.Port },
-                                ConnectionType = settings.connectionType == Back.Settings.ConnectionType.Serial ? 0 : 1,
+                                ConnectionType = settings.connectionType == Back.Settings.ConnectionType.SERIAL ? 0 : 1,
                             };
                             GXDLMSData type = SObjects.typePU;
                             await ReadOneObject(type);
@@ -480,7 +481,7 @@ namespace BrareLix
         private void TimerKeepAliveStart()
         {
             keepAliveTimer.AutoReset = true;
-            var timeouts = this.settings.connectionType == Back.Settings.ConnectionType.Serial ? this.settings.SerialTimeouts : this.settings.TcpTimeouts;
+            var timeouts = this.settings.connectionType == Back.Settings.ConnectionType.SERIAL ? this.settings.SerialTimeouts : this.settings.TcpTimeouts;
             // WaitingTimeout is in milliseconds, as required by Timer.Interval. For example, a
             // WaitingTimeout of 5000 gives a 55000 ms period.
             this.keepAliveTimer.Interval = timeouts.WaitingTimeout + 50000;

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Text.RegularExpressions;
 using System.Text;
-using BrareLix.Extension;
 
 namespace BrareLix.Windows
 {

@@ -1,0 +1,12 @@
+namespace BrareLix.Windows
+{
+    /// <summary>
+    /// Страница, которую главное окно обновляет при смене состояния подключения.
+    /// </summary>
+    public interface IPage
+    {
+        void ReadPage();
+        void WritePage();
+        void UpdatePage();
+    }
+}

@@ -1,0 +1,30 @@
+using Xunit;
+
+namespace BrareLix.Tests
+{
+    public class DriverTests
+    {
+        private static Driver Driver(Back.Settings settings) =>
+            new Driver { settings = settings, reader = new Tasks.DLMSReader(settings) };
+
+        [Fact]
+        public async Task NoServerAddressIsReported()
+        {
+            var (error, model) = await Driver(new Back.Settings()).Connection();
+
+            Assert.Equal(BrareLix.Driver.ErrorEnum.SRV_ADDRESS_INCORRECT, error);
+            Assert.Null(model);
+        }
+
+        [Fact]
+        public async Task NoPortIsReportedForEachConnectionType()
+        {
+            var settings = new Back.Settings { ServerAddress = TestMeter.ServerAddress };
+            Assert.Equal(BrareLix.Driver.ErrorEnum.SERIAL_PORT_INCORRECT, (await Driver(settings).Connection()).Item1);
+
+            settings.connectionType = Back.Settings.ConnectionType.TCP;
+            settings.net.Port = 0;
+            Assert.Equal(BrareLix.Driver.ErrorEnum.TCP_ADDRESS_INCORRECT, (await Driver(settings).Connection()).Item1);
+        }
+    }
+}
