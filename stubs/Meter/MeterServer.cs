@@ -2,7 +2,7 @@
 // with the values of meter.json and answers the Gurux stand-in's frames (see the top of
 // stubs/Gurux/GXDLMSSecureClient.cs) on 127.0.0.1.
 //
-// meter.json:
+// meter.json (// comments allowed):
 //   "serverAddress": the address the program must give (broadcast 0xFF and 0x7FFF are answered too);
 //   "objects": { "<logical name>": {
 //       "class": class id, only for an object that is not in the catalogue;
@@ -63,7 +63,8 @@ namespace Meter
                     objects.TryAdd(obj.LogicalName.Trim(), new MeterObject { ClassId = obj.ClassId });
                 }
             }
-            using var doc = JsonDocument.Parse(File.ReadAllText(dataFile));
+            using var doc = JsonDocument.Parse(File.ReadAllText(dataFile),
+                new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true });
             serverAddress = doc.RootElement.GetProperty("serverAddress").GetInt32();
             foreach (var entry in doc.RootElement.GetProperty("objects").EnumerateObject())
             {
