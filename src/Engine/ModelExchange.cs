@@ -30,20 +30,20 @@ namespace BrareLix.Engine
 
         public ModelExchange() { }
 
-        public ModelExchange(PropertyDecorator workProperty, PropertyDecorator backupProperty)
+        public ModelExchange(PropertyDecorator guiProperty, PropertyDecorator meterProperty)
         {
             GetValueWorkModel = () =>
             {
                 // The property name is looked up on the runtime type at every call, so a derived
                 // model's override is the one invoked.
-                return workProperty.destinationObject.GetType().GetProperty(workProperty.propertyName).GetValue(workProperty.destinationObject);
+                return guiProperty.destinationObject.GetType().GetProperty(guiProperty.propertyName).GetValue(guiProperty.destinationObject);
             };
 
             GetValueBackupModel = () =>
             {
-                PropertyInfo backup = backupProperty.destinationObject.GetType().GetProperty(backupProperty.propertyName);
-                backup.GetValue(backupProperty.destinationObject);
-                return backup.GetValue(backupProperty.destinationObject);
+                PropertyInfo backup = meterProperty.destinationObject.GetType().GetProperty(meterProperty.propertyName);
+                backup.GetValue(meterProperty.destinationObject);
+                return backup.GetValue(meterProperty.destinationObject);
             };
 
             SetValueWorkModel = (o) =>
@@ -57,7 +57,7 @@ namespace BrareLix.Engine
                         throw new Exception();
                     }
 
-                    workProperty.destinationObject.GetType().GetProperty(workProperty.propertyName).SetValue(workProperty.destinationObject, o);
+                    guiProperty.destinationObject.GetType().GetProperty(guiProperty.propertyName).SetValue(guiProperty.destinationObject, o);
                 }
                 catch (Exception ex)
                 {
@@ -71,7 +71,7 @@ namespace BrareLix.Engine
             {
                 // Unlike the work setter, this has no try/catch, so a reflection failure
                 // propagates to the caller.
-                backupProperty.destinationObject.GetType().GetProperty(backupProperty.propertyName).SetValue(backupProperty.destinationObject, o);
+                meterProperty.destinationObject.GetType().GetProperty(meterProperty.propertyName).SetValue(meterProperty.destinationObject, o);
             };
         }
 

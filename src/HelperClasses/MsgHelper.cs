@@ -33,7 +33,7 @@ namespace BrareLix.HelperClasses
             }
             return false;
         }
-        public static void AddMsgToMainWindowInfoListView(string msg, Models.InfoType infoType)
+        public static void AddMsgToMainWindowInfoListView(string errorMsg, Models.InfoType infoType)
         {
             var app = Application.Current;
             // Invoke runs the update on the UI thread, so callers may sit on worker threads, and
@@ -41,7 +41,7 @@ namespace BrareLix.HelperClasses
             app.Dispatcher.Invoke((Action)(() =>
             {
                 var el = (MainWindow)Application.Current.MainWindow;
-                el.AddErrorBox(msg, infoType);
+                el.AddErrorBox(errorMsg, infoType);
             }));
         }
     }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Xml.Serialization;
 using Gurux.DLMS.Objects;
 using Newtonsoft.Json;
-using BrareLix.ViewModel;
 
 namespace BrareLix.Models
 {

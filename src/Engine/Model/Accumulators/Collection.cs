@@ -1,6 +1,4 @@
-using BrareLix.Gurux;
-using BrareLix.Models.SpodesObjects.Objects;
-using static BrareLix.Models.SpodesObjects.SpodesObject;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 // ReSharper disable All
 
@@ -16,8 +14,8 @@ namespace BrareLix.Engine.Model.Accumulators
         /// Static instances shared by every Controller that uses this list, so values stay on them
         /// between uses.
         /// </summary>
-        public static BrareLix.Engine.Model.Model GuiModel = new GuiModel();
-        public static BrareLix.Engine.Model.Model MeterModel = new MeterModel();
+        public static Model GuiModel = new GuiModel();
+        public static Model MeterModel = new MeterModel();
 
         /// <summary>
         /// There are four groups of scalers (active and reactive, import and export), each with the

@@ -3,6 +3,6 @@ namespace BrareLix.Engine.Model.Accumulators;
 /// <summary>
 /// An empty subclass that holds the on-screen side of each accumulator pair.
 /// </summary>
-public class GuiModel : BrareLix.Engine.Model.Model
+public class GuiModel : Model
 {
 }

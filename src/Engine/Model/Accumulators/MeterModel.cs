@@ -3,6 +3,6 @@ namespace BrareLix.Engine.Model.Accumulators;
 /// <summary>
 /// An empty subclass that holds the meter side of each accumulator pair.
 /// </summary>
-public class MeterModel : BrareLix.Engine.Model.Model
+public class MeterModel : Model
 {
 }

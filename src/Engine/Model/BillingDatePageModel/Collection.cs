@@ -1,6 +1,4 @@
-using BrareLix.Gurux;
-using BrareLix.Models.SpodesObjects.Objects;
-using static BrareLix.Models.SpodesObjects.SpodesObject;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.BillingDatePageModel  
 {

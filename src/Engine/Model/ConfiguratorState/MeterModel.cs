@@ -1,4 +1,3 @@
-using BrareLix.Gurux;
 using BrareLix.Models;
 
 namespace BrareLix.Engine.Model.ConfiguratorState;

@@ -1,6 +1,4 @@
-using ControlPowerJournal_Data = BrareLix.Models.SpodesObjects.Objects.ControlPowerJournal_Data;
-using ControlPowerJournal_Entries = BrareLix.Models.SpodesObjects.Objects.ControlPowerJournal_Entries;
-using ControlPowerJournal_EntriesInUse = BrareLix.Models.SpodesObjects.Objects.ControlPowerJournal_EntriesInUse;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.ControlPowerJournal
 {

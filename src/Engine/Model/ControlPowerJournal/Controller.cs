@@ -1,4 +1,4 @@
-using ControlPowerJournal_Reset = BrareLix.Models.SpodesObjects.Objects.ControlPowerJournal_Reset;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 
 namespace BrareLix.Engine.Model.ControlPowerJournal

@@ -1,4 +1,3 @@
-using BrareLix.Utils;
 
 namespace BrareLix.Engine.Model.ControlPowerJournal
 { 

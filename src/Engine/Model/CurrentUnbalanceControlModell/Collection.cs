@@ -1,5 +1,4 @@
-using UnbalanceControlPorog = BrareLix.Models.SpodesObjects.Objects.UnbalanceControlPorog;
-using UnbalanceControlPorogTime = BrareLix.Models.SpodesObjects.Objects.UnbalanceControlPorogTime;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.CurrentUnbalanceControlModell
 {

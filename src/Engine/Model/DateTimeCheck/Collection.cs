@@ -1,4 +1,4 @@
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 using System;
 using System.Collections.Generic;
 
@@ -29,11 +29,11 @@ namespace BrareLix.Engine.Model.DateTimeCheck
                 guiProperty: new PropertyDecorator()
                 {
                     destinationObject = GuiModel,
-                    propertyName = nameof(Gui.Clock)
+                    propertyName = nameof(GuiModel.Clock)
                 }, meterProperty: new PropertyDecorator()
                 {
                     destinationObject = MeterModel,
-                    propertyName = nameof(Meter.Clock)
+                    propertyName = nameof(MeterModel.Clock)
                 })
             {
                 // ReadWrite is set explicitly because the tool both reads and sets the clock.
@@ -48,11 +48,11 @@ namespace BrareLix.Engine.Model.DateTimeCheck
                 guiProperty: new PropertyDecorator()
                 {
                     destinationObject = GuiModel,
-                    propertyName = nameof(Gui.TimeZone)
+                    propertyName = nameof(GuiModel.TimeZone)
                 }, meterProperty: new PropertyDecorator()
                 {
                     destinationObject = MeterModel,
-                    propertyName = nameof(Meter.TimeZone)
+                    propertyName = nameof(MeterModel.TimeZone)
                 })
             {
                 // The time zone is also ReadWrite. Its value is a signed minute count, and

@@ -1,4 +1,3 @@
-using BrareLix.Models.SpodesObjects.Objects;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using System;
-using BrareLix.Models.SpodesObjects.Objects;
 using System.Linq;
 using Gurux.DLMS;
 

@@ -2,7 +2,7 @@ using Gurux.DLMS.Objects.Enums;
 using Gurux.Shared;
 using BrareLix.Models;
 using BrareLix.Models.SpodesObjects;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 
 namespace BrareLix.Engine.Model.DayProfile

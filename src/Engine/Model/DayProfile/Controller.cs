@@ -3,11 +3,9 @@ using Gurux.DLMS.Internal;
 using Gurux.DLMS.Objects;
 using Gurux.DLMS.Objects.Enums;
 using Gurux.Shared;
-using BrareLix.Engine.Communication.GuruxDLMSClient;
 using BrareLix.HelperClasses;
 using BrareLix.Models;
-using BrareLix.Models.SpodesObjects.Objects;
-using BrareLix.Services;
+using static BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 
 namespace BrareLix.Engine.Model.DayProfile

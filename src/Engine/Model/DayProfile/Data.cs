@@ -1,5 +1,4 @@
 using BrareLix.HelperClasses;
-using BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 
 namespace BrareLix.Engine.Model.DayProfile

@@ -1,5 +1,4 @@
 using BrareLix.HelperClasses;
-using BrareLix.Models.SpodesObjects.Objects;
 using BrareLix.Windows;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,9 @@
-using BrareLix.Engine.Controller;
 using BrareLix.Windows.ControlConfig;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
 using Gurux.DLMS.Enums;
 using Gurux.Net;
 using Gurux.Common;
-using BrareLix.Engine.Model.Log;
 using System.Collections.ObjectModel;
 
 namespace BrareLix.Engine.Model.Display

@@ -1,7 +1,7 @@
 using Gurux.DLMS.Objects;
+using Gurux.DLMS;
 using BrareLix.HelperClasses;
 using BrareLix.Models;
-using BrareLix.ViewModels;
 using BrareLix.Windows.ControlConfig;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using GalaSoft.MvvmLight.Command;
-using BrareLix.Engine.Event;
 using System.Windows.Threading;
 using System.Windows;
 using BrareLix.Windows;

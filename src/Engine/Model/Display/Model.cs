@@ -8,7 +8,7 @@ namespace BrareLix.Engine.Model.Display
     /// </summary>
     public class Model : INotifyPropertyChanged
     {
-        public object ScreenCodeValue;
+        public object _jki;
         public object _periodAutoProkrut;
         public bool   _cleanPush;
         public object _displayObj;
@@ -22,18 +22,18 @@ namespace BrareLix.Engine.Model.Display
                 OnPropertyChanged(nameof(CleanPush));
             }
         }
-        public virtual object ScreenCode
+        public virtual object Jki
         {
-            get => ScreenCodeValue;
+            get => _jki;
             set
             {
                 // A null is ignored: the old value stays and no change is raised.
                 if (value == null) return;
-                if (value.ToString().Equals(ScreenCodeValue)) return;
+                if (value.ToString().Equals(_jki)) return;
                 // The unboxing cast needs a boxed byte here; a boxed int or a string throws
                 // InvalidCastException.
-                ScreenCodeValue = (byte)value;
-                OnPropertyChanged(nameof(ScreenCode));
+                _jki = (byte)value;
+                OnPropertyChanged(nameof(Jki));
             }
         }
         public virtual object PeriodAutoProkrut

@@ -1,6 +1,6 @@
 using Gurux.DLMS.Enums;
 using System.Collections.Generic;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.GsmGprs
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.LoadTangentControlmModel
 {
@@ -8,8 +8,8 @@ namespace BrareLix.Engine.Model.LoadTangentControlmModel
     /// </summary>
     public class Collection
     {
-        public static Engine.Model.Model GuiModel = new GuiModel();
-        public static Engine.Model.Model MeterModel = new MeterModel();
+        public static Model GuiModel = new GuiModel();
+        public static Model MeterModel = new MeterModel();
 
         /// <summary>
         /// PorogTang is stored on the meter in hundredths; GuiModel converts it for display.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.LoadTangentControlmModel
 {

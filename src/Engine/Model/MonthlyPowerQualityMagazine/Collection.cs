@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.MonthlyPowerQualityMagazine
 {
@@ -13,9 +13,9 @@ namespace BrareLix.Engine.Model.MonthlyPowerQualityMagazine
         /// Both models are static, so every Controller for this log shares one screen state and one
         /// meter state.
         /// </summary>
-        public static Engine.Model.Model GuiModel = new GuiModel();
+        public static Model GuiModel = new GuiModel();
 
-        public static Engine.Model.Model MeterModel = new MeterModel();
+        public static Model MeterModel = new MeterModel();
 
         /// <summary>
         /// Comments give the meaning of each meter object: over-limit count and summed over-limit

@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using BrareLix.Models;
-using BrareLix.GuruxImplementation;
-using BrareLix.Data;
 using BrareLix.Models.SpodesObjects;
-using BrareLix.Engine.DLMSPassport;
-using BrareLix.Engine.Properties;
 using System.Collections.ObjectModel;
-using BrareLix.Views.MetrologyPassport;
 using Gurux.DLMS.Objects;
 using Gurux.DLMS;
 

@@ -1,8 +1,5 @@
 using Gurux.DLMS;
-using BrareLix.Engine.Model.About;
-using BrareLix.Engine.Model.PublicData;
-using BrareLix.Models.SpodesObjects.Elements;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.PushControl
 {

@@ -1,4 +1,3 @@
-using BrareLix.Engine.Model.PublicData;
 
 namespace BrareLix.Engine.Model.PushControl
 {

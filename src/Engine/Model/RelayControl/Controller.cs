@@ -1,5 +1,4 @@
-using BrareLix.Engine.Model.PublicData;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.RelayControl
 {

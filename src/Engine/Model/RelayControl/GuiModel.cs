@@ -1,9 +1,5 @@
-using BrareLix.Engine.Model.About;
-using BrareLix.Engine.Utilities.UtilityValue;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects.Enums;
-using BrareLix.Models.SpodesObjects.Objects;
-using BrareLix.Engine.Model.PublicData;
 
 namespace BrareLix.Engine.Model.RelayControl
 {

@@ -1,5 +1,4 @@
 using Gurux.DLMS.Objects.Enums;
-using BrareLix.Engine.Model.PublicData;
 
 namespace BrareLix.Engine.Model.RelayControl
 {

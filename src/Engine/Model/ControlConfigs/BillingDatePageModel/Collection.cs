@@ -1,5 +1,3 @@
-using BrareLix.Utils;
-using BrareLix.ViewModels;
 using System.Collections.Generic;
 using System.Timers;
 using BrareLix.Models.SpodesObjects;

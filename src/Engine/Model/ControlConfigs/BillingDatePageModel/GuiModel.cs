@@ -1,5 +1,4 @@
 using Gurux.DLMS;
-using BrareLix.Utils;
 
 namespace BrareLix.Engine.Model.ControlConfigs.BillingDatePageModel
 { 

@@ -1,4 +1,3 @@
-using BrareLix.Utils;
 using System.Diagnostics.Contracts;
 
 namespace BrareLix.Engine.Model.ControlConfigs.BillingDatePageModel

@@ -2,8 +2,6 @@ using Gurux.DLMS;
 using Gurux.DLMS.Objects;
 using BrareLix.Engine.Model.ControlPowerJournal;
 using BrareLix.Models;
-using BrareLix.Utils;
-using BrareLix.ViewModels;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.IO.Ports;

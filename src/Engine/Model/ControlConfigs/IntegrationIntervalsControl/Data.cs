@@ -1,4 +1,3 @@
-using BrareLix.Utils;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 

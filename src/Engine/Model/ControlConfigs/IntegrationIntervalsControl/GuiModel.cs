@@ -1,4 +1,3 @@
-using BrareLix.Utils;
 using System;
 using System.Diagnostics.Contracts;
 

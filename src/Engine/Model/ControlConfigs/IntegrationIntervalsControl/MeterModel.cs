@@ -1,5 +1,4 @@
 using Gurux.DLMS.Objects;
-using BrareLix.Utils;
 
 namespace BrareLix.Engine.Model.ControlConfigs.IntegrationIntervalsControl
 { 

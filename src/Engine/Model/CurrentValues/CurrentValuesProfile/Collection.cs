@@ -1,8 +1,4 @@
-using CurrentValueProfile = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile;
-using CurrentValueProfile_CapturePeriod = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile_CapturePeriod;
-using CurrentValueProfileRecordingInterval = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfileRecordingInterval;
-using CurrentValueProfile_Entries = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile_Entries;
-using CurrentValueProfile_EntriesInUse = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile_EntriesInUse;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 {

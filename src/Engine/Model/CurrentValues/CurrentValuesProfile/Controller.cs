@@ -1,5 +1,4 @@
-using CurrentValueProfile_Reset = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile_Reset;
-using CurrentValueProfile_Capture = BrareLix.Models.SpodesObjects.Objects.CurrentValueProfile_Capture;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 {

@@ -2,7 +2,7 @@ using BrareLix.Models.SpodesObjects;
 using System.Collections.Generic;
 
 using static BrareLix.Helpers.ModelHelpers;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
 {

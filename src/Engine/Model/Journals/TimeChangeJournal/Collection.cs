@@ -1,4 +1,4 @@
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 
 namespace BrareLix.Engine.Model.Journals.TimeChangeJournal

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.Journals.TurnOnOffJournal
 {

@@ -1,4 +1,4 @@
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.Tariffs.PassiveCalendarGX;
 

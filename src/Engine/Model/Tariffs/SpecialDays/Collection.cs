@@ -1,4 +1,3 @@
-using BrareLix.Models.SpodesObjects.Objects;
 
 namespace BrareLix.Engine.Model.Tariffs.SpecialDays;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BrareLix.Models.SpodesObjects;
-using BrareLix.Models.SpodesObjects.Objects;
 namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
 {
     /// <summary>

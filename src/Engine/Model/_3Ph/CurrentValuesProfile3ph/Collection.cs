@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BrareLix.Models.SpodesObjects;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
 {
     /// <summary>

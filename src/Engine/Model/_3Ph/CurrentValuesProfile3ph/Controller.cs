@@ -1,5 +1,5 @@
 using BrareLix.Models.SpodesObjects;
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -1,5 +1,4 @@
-using BrareLix.Models.SpodesObjects.Objects;
-using static BrareLix.Models.Config;
+using static BrareLix.Models.SpodesObjects.Objects;
 namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
 {
     /// <summary>

@@ -12,7 +12,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
     public class Model : INotifyPropertyChanged
     {
         
-        public object byteSetting;
+        public object _jki;
         
         public object _periodAutoProkrut;
         
@@ -32,17 +32,17 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
             }
         }
 
-        public virtual object ByteSetting {
-            get { return this.byteSetting; }
+        public virtual object Jki {
+            get { return this._jki; }
             set {
                 // Null is ignored, keeping the old value and raising no event.
                 if (value == null) return;
-                if (value.ToString().Equals(this.byteSetting))
+                if (value.ToString().Equals(this._jki))
                     return;
                 // The value must already be a boxed byte; an int or a string throws
                 // InvalidCastException here.
-                this.byteSetting = (Byte) value;
-                this.OnPropertyChanged("ByteSetting");
+                this._jki = (Byte) value;
+                this.OnPropertyChanged("Jki");
             }
         }
 

@@ -5,7 +5,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
     /// <summary>
     /// Exposes the three-phase energy-sum readings through the common BaseController contract.
     /// </summary>
-    public class Controller:BrareLix.Engine.Model.BaseController
+    public class Controller:BaseController
     {
         /// <summary>
         /// The property starts out pointing at the static shared list, not a copy. Editing it

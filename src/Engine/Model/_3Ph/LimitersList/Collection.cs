@@ -1,4 +1,4 @@
-using BrareLix.Models.SpodesObjects.Objects;
+using static BrareLix.Models.SpodesObjects.Objects;
 using BrareLix.Models.SpodesObjects;
 
 namespace BrareLix.Engine.Model._3Ph.LimitersList
@@ -15,8 +15,8 @@ namespace BrareLix.Engine.Model._3Ph.LimitersList
         /// Shared static instances: every Controller for this page works on these same two models,
         /// so values persist across controller instances.
         /// </summary>
-        public static Engine.Model.Model GuiModel = new GuiModel();
-        public static Engine.Model.Model MeterModel = new MeterModel();
+        public static Model GuiModel = new GuiModel();
+        public static Model MeterModel = new MeterModel();
 
         /// <summary>
         /// Field initializers run in textual order, so GuiModel and MeterModel must stay declared

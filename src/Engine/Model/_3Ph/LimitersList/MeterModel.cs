@@ -1,4 +1,3 @@
-using BrareLix.Engine.Model.Abstract;
 
 namespace BrareLix.Engine.Model._3Ph.LimitersList
 {

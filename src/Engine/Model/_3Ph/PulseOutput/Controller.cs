@@ -1,4 +1,3 @@
-using BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
 
 namespace BrareLix.Engine.Model._3Ph.PulseOutput
