@@ -79,6 +79,15 @@ namespace BrareLix
             (PageFrame.Content as ExtendedPage)?.WriteData();
         }
 
+        private void ExportButton_Click(object sender, RoutedEventArgs e)
+        {
+            var grid = (PageFrame.Content as ExtendedPage)?.GetCreatedDatagrid();
+            if (grid != null)
+            {
+                ExcelHelper.ExportToExcelFile(grid);
+            }
+        }
+
         private void SettingsButton_Click(object sender, RoutedEventArgs e)
         {
             PageFrame.Content = new LocalSettings();

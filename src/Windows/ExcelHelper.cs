@@ -21,10 +21,6 @@ namespace BrareLix.Windows
     {
         public static void ExportToExcelFile(DataGrid dataGrid)
         {
-           // EPPlus needs the license context set before an ExcelPackage is created, otherwise the
-           // constructor throws.
-           ExcelPackage.LicenseContext = LicenseContext.Commercial;
-
             using (ExcelPackage excel = new ExcelPackage())
             {
                 var workSheet = excel.Workbook.Worksheets.Add("Результаты данных");
@@ -98,7 +94,6 @@ namespace BrareLix.Windows
         }
         public static void ExportToExcelFile(DataGrid dataGrid, string namePage)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             // This is read before any sheet is built. It fails if the main window is not a
             // MainWindow or the label has no content.
             var serialNumber = ((MainWindow)Application.Current.MainWindow).ipuNumber.Content.ToString();
@@ -179,7 +174,6 @@ namespace BrareLix.Windows
                 MsgHelper.AddMsgToMainWindowInfoListView("Ошибка: При попытке экспортировать все журналы и профиля возникла внутреняя ошибка", InfoType.Error);
                 return;
             }
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             
 
             using (ExcelPackage excel = new ExcelPackage())
