@@ -1,7 +1,9 @@
 extern alias meter;
 
 using System.Text;
+using BrareLix.Engine;
 using BrareLix.Tasks;
+using Gurux.DLMS.Objects;
 
 namespace BrareLix.Tests
 {
@@ -45,6 +47,56 @@ namespace BrareLix.Tests
                 throw new InvalidOperationException("The meter refused the connection.");
             }
             return reader;
+        }
+
+        /// <summary>
+        /// What ReadListObjects.Execute does, without its messages to the main window (they need
+        /// WPF): each entry read, a profile's buffer by range.
+        /// </summary>
+        public static void Read(DLMSReader reader, IEnumerable<ModelExchange> list, DateTime start = default, DateTime end = default)
+        {
+            foreach (var record in list.Where(it => it != null))
+            {
+                if (record.GuruxValue.guruxObject is GXDLMSProfileGeneric pg && record.GuruxValue.attribute == 2)
+                {
+                    reader.GetProfileGenericColumns(pg);
+                    reader.ReadRowsByRange(pg, start, end);
+                }
+                else
+                {
+                    reader.ReadOneObject(record.GuruxValue.guruxObject, record.GuruxValue.attribute, 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// What WriteListObjects.Execute does, without its messages: each writable entry whose work
+        /// and backup values differ is passed through the models and written.
+        /// </summary>
+        public static void Write(DLMSReader reader, IEnumerable<ModelExchange> list)
+        {
+            foreach (var record in list.Where(it => it != null && (int)it.GuruxValue.accessMode != 0))
+            {
+                object previousValue = record.GetValueWorkModel();
+                object valueBackup = record.GetValueBackupModel();
+                if (previousValue.Equals(valueBackup))
+                {
+                    continue;
+                }
+                record.SetValueWorkModel(valueBackup);
+                record.GetValueWorkModel();
+                record.SetValueWorkModel(previousValue);
+                record.GetValueWorkModel();
+                record.SetValueBackupModel(previousValue);
+                try
+                {
+                    reader.WriteOneObject(record.GuruxValue.guruxObject, record.GuruxValue.attribute, record.GetValueBackupModel());
+                }
+                finally
+                {
+                    record.SetValueBackupModel(valueBackup);
+                }
+            }
         }
 
         public void Dispose() => Server.Stop();
