@@ -1520,13 +1520,13 @@ namespace BrareLix.Models.SpodesObjects
             attribute = 1
         };
         /// <summary>
-        /// This capture entry points to QualityLog, the same object and attribute as
-        /// NetworkQualityLog_Data and NetworkQualityLog_Capture.
+        /// This capture entry is method 2 of the same profile, NetworkQualityThBillingPeriod; the
+        /// network-quality log has its own NetworkQualityLog_Capture.
         /// </summary>
         public static SpodesObject MonthlyPowerQualityMagazine_Capture = new SpodesObject
         {
             id = 52,
-            obj = SObjects.QualityLog,
+            obj = SObjects.NetworkQualityThBillingPeriod,
             attribute = 2
         };
 
