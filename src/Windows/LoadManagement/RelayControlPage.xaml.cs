@@ -101,13 +101,14 @@ namespace BrareLix.Windows.LoadManagement
 
 
         /// <summary>
-        /// Every button and checkbox is enabled and both cover flags are cleared before the read,
-        /// so the page shows defaults until the callback fills in values.
+        /// The buttons and checkboxes are enabled and both cover flags are cleared before the read,
+        /// so the page shows defaults until the callback fills in values. The two button setters
+        /// keep the buttons opposite, so "Включить" is set last and stays enabled.
         /// </summary>
         public override void ReadData()
         {
-            guiModel.IsEnabledBtnOn = true;
             guiModel.IsEnabledBtnOff = true;
+            guiModel.IsEnabledBtnOn = true;
             guiModel.IsEnabledChkTerminalCover = true;
             guiModel.IsCheckedTerminalCover = false;
             guiModel.IsEnabledChkCaseCover = true;
