@@ -93,6 +93,11 @@ namespace BrareLix
             PageFrame.Content = new LocalSettings();
         }
 
+        private void FirmwareButton_Click(object sender, RoutedEventArgs e)
+        {
+            PageFrame.Content = new UpgradeFirmwarePage();
+        }
+
         private void FillTree()
         {
             var tree = ThreePhaseRadio.IsChecked == true ? ThreePhaseTree.GetTree() : SinglePhaseTree.GetTree();

@@ -45,9 +45,10 @@ public partial class UpgradeFirmwarePage
             string substring = "_v";
             string pattern = @"\.(bin|hex)$";
 
-            var substringIndex = openFileDialog.FileName.IndexOf(substring);
+            var fileName = Path.GetFileName(path);
+            var substringIndex = fileName.IndexOf(substring);
 
-            var firmwareVersionSubstring = openFileDialog.FileName.Substring(substringIndex + substring.Length);
+            var firmwareVersionSubstring = fileName.Substring(substringIndex + substring.Length);
 
             string firmwareVersion = Regex.Replace(firmwareVersionSubstring, pattern, "");
 
