@@ -87,6 +87,11 @@ namespace Meter
                         obj.Columns = prop.Value.EnumerateArray().Select(it => (it[0].GetString(), it[1].GetInt32())).ToList();
                     }
                 }
+            }
+            // Rows last: each cell takes the type of its column's value, held once all are read.
+            foreach (var entry in doc.RootElement.GetProperty("objects").EnumerateObject())
+            {
+                var obj = objects[entry.Name];
                 if (entry.Value.TryGetProperty("rows", out var rows))
                 {
                     obj.Rows = rows.EnumerateArray().Select(row => row.EnumerateArray().Select((cell, i) =>
