@@ -7,7 +7,7 @@ namespace BrareLix.Engine.Model.MonthlyPowerQualityMagazine
     /// Pairs each screen property with the same property on the meter model and the Gurux object
     /// and attribute that carry it.
     /// </summary>
-    class Collection
+    public class Collection
     {
         /// <summary>
         /// Both models are static, so every Controller for this log shares one screen state and one

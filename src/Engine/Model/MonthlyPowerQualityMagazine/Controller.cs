@@ -6,7 +6,7 @@ namespace BrareLix.Engine.Model.MonthlyPowerQualityMagazine
     /// <summary>
     /// Besides syncing Collection, exposes the reset and capture methods invoked on the meter.
     /// </summary>
-    class Controller : BaseController
+    public class Controller : BaseController
     {
         public override List<ModelExchange> Collection { get; set; } =
             MonthlyPowerQualityMagazine.Collection.collection;
