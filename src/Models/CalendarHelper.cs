@@ -1,4 +1,5 @@
 using BrareLix.Tasks;
+using BrareLix.Windows.Tariffs;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
 using System;

@@ -4,9 +4,6 @@ using BrareLix.Engine.Model.Tariffs.SpecialDays;
 using BrareLix.HelperClasses;
 using Gurux.Net;
 using BrareLix.Tasks;
-using BrareLix.Windows.DeviceTime;
-using BrareLix.Windows.RunCopiesWindow.RunCopiesContent;
-using BrareLix.Windows.SecurityMatrix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Xml.Serialization;
-using BrareLix.Windows.ReadingDevices;
-using static BrareLix.Engine.Model.Tariffs.SpecialDays.Data;
 
 namespace BrareLix.Windows.Tariffs
 {
