@@ -212,13 +212,11 @@ namespace BrareLix.Models
         public DateTime Start { get; set; }
         public string WeekName { get; set; }
 
-        /// <summary>
-        /// Start is not copied from the season, so it stays at DateTime.MinValue until edited.
-        /// </summary>
         public SeasonProfileHelper(GXDLMSSeasonProfile season)
         {
             // Names are decoded as ASCII, so bytes outside that range become '?'.
             Name = Encoding.ASCII.GetString(season.Name);
+            Start = (GXDateTime)season.Start;
             WeekName = Encoding.ASCII.GetString(season.WeekName);
         }
         public SeasonProfileHelper()

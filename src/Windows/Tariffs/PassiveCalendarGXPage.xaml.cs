@@ -108,12 +108,12 @@ namespace BrareLix.Windows.Tariffs
             pCalendar.SeasonProfilePassive = new GXDLMSSeasonProfile[guiModel.SeasonsProfileList.Count];
             // Seasons are filled from last to first. Each index is still assigned its own row, so
             // the result is the same as a forward loop. A null week name is sent as "Week1". The
-            // season start keeps only the time part because Skip is set to Date.
+            // season start keeps its date and recurs every year because Skip is set to Year.
             for (int i = guiModel.SeasonsProfileList.Count - 1; i >= 0; i--)
             {
                 pCalendar.SeasonProfilePassive[i] = new GXDLMSSeasonProfile
                 {
-                    Start = new GXDateTime(guiModel.SeasonsProfileList[i].StartDateTime) { Skip = DateTimeSkips.Date },
+                    Start = new GXDateTime(guiModel.SeasonsProfileList[i].StartDateTime) { Skip = DateTimeSkips.Year },
                     Name = Encoding.ASCII.GetBytes(guiModel.SeasonsProfileList[i].SeasonName.ToString()),
                     WeekName = Encoding.ASCII.GetBytes(guiModel.SeasonsProfileList[i].SelectedWeeklyName ?? "Week1")
                 };

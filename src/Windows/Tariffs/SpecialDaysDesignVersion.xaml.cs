@@ -43,7 +43,7 @@ namespace BrareLix.Windows.Tariffs
 
         public override async void WriteData()
         {
-            var arr = new GXDLMSSpecialDaysTable();
+            var arr = new GXDLMSSpecialDaysTable() { LogicalName = BrareLix.Models.SpodesObjects.Objects.SpecialDaysTable.obj.LogicalName };
             // The "as" cast yields null when SpecialDaysTable is not already a GXDLMSSpecialDay
             // array, and Entries is then written as null.
             arr.Entries = guiModel.SpecialDaysTable as GXDLMSSpecialDay[];

@@ -230,9 +230,8 @@ namespace BrareLix.Engine.Model.Tariffs.ActiveCalendarGX
 
                         DayProfileList = new System.Collections.Generic.List<DayItem>(dayProfileModelList);
                         DayProfileTariffsList = new System.Collections.Generic.List<System.Collections.Generic.List<DayTariffItem>>(dayProfileTariffs);
-                        // Shows the first day's tariffs; an empty profile array would leave
-                        // DayProfileTariffsList empty and this index would throw.
-                        ShowTariffList = DayProfileTariffsList[0];
+                        // Shows the first day's tariffs; an empty profile array shows none.
+                        ShowTariffList = DayProfileTariffsList.FirstOrDefault();
                     }
                     // Stored even when the value is not a day profile array, in which case the
                     // lists keep their old contents.
