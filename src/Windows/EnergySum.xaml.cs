@@ -1,8 +1,4 @@
-using GoodWpf;
-using GoodWpf.Controls;
-using BrareLix.Commands.Raiting;
 using BrareLix.Engine;
-using BrareLix.Engine.Data.Energy;
 using BrareLix.Engine.Model.Accumulators;
 using BrareLix.Tasks;
 using System;

@@ -1,10 +1,6 @@
-using GoodWpf;
-using GoodWpf.Controls;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.Objects;
-using BrareLix.Commands.Raiting;
 using BrareLix.Engine;
-using BrareLix.Engine.Model.EnergyProfile;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;
 using System;

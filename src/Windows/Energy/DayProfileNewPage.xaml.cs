@@ -1,8 +1,6 @@
 using BrareLix.Engine;
-using BrareLix.Engine.DlmsComunication;
 using BrareLix.Engine.Model;
 using BrareLix.Engine.Model.DayProfile;
-using BrareLix.Engine.Others;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;
 using System;

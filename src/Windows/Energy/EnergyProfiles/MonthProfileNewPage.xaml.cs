@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.Collections;
 using BrareLix.Engine.Model.MonthProfile;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using BrareLix.Engine;
-using BrareLix.Engine.ViewModel;
 using BrareLix.Engine.Model.OneHourProfileModel;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;
