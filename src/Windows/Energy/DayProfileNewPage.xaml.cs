@@ -219,10 +219,6 @@ namespace BrareLix.Windows.Energy
                     callback.Invoke(false);
                 }
             });
-            readData((result) =>
-            {
-            });
-
         }
 
         private void ExportExcel(object sender, RoutedEventArgs e)

@@ -201,9 +201,7 @@ namespace BrareLix.Engine.Model.DayProfile
             }
             set
             {
-                // Stores into entriesInUse rather than the Entries base value, so the Entries
-                // getter does not return it.
-                entriesInUse = value;
+                base.Entries = value;
                 (recordCount as int[])[1] = Convert.ToInt32(value);
                 RecordCount = recordCount;
             }
