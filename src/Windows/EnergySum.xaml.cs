@@ -89,10 +89,10 @@ namespace BrareLix.Windows
             List<object[]> listRows = new List<object[]>();
             // Row order and column order must match the headers above; each array holds label,
             // sum, then tariffs 1-4 for one energy direction.
-            listRows.Add(new object[] { "Активная энергия (А+), Вт*ч", this.sum1.Text, this.tarif1_1.Text, this.tarif2_1.Text, this.tarif3_1.Text, this.tarif4_1.Text });
-            listRows.Add(new object[] { "Активная энергия (А-), Вт*ч", this.sum2.Text, this.tarif1_2.Text, this.tarif2_2.Text, this.tarif3_2.Text, this.tarif4_2.Text });
-            listRows.Add(new object[] { "Реактивная энергия (R+), ВАр*ч", this.sum3.Text, this.tarif1_3.Text, this.tarif2_3.Text, this.tarif3_3.Text, this.tarif4_3.Text });
-            listRows.Add(new object[] { "Реактивная энергия (R-), ВАр*ч", this.sum4.Text, this.tarif1_4.Text, this.tarif2_4.Text, this.tarif3_4.Text, this.tarif4_4.Text });
+            listRows.Add(new object[] { "Активная энергия (А+), кВт*ч", this.sum1.Text, this.tarif1_1.Text, this.tarif2_1.Text, this.tarif3_1.Text, this.tarif4_1.Text });
+            listRows.Add(new object[] { "Активная энергия (А-), кВт*ч", this.sum2.Text, this.tarif1_2.Text, this.tarif2_2.Text, this.tarif3_2.Text, this.tarif4_2.Text });
+            listRows.Add(new object[] { "Реактивная энергия (R+), кВАр*ч", this.sum3.Text, this.tarif1_3.Text, this.tarif2_3.Text, this.tarif3_3.Text, this.tarif4_3.Text });
+            listRows.Add(new object[] { "Реактивная энергия (R-), кВАр*ч", this.sum4.Text, this.tarif1_4.Text, this.tarif2_4.Text, this.tarif3_4.Text, this.tarif4_4.Text });
             foreach (var item in listRows)
             {
                 // Anonymous objects whose property names match the column bindings Param, Sum and
