@@ -1,8 +1,6 @@
 using BrareLix.Engine;
-using BrareLix.Engine.DlmsComunication;
 using BrareLix.Engine.Model;
 using BrareLix.Engine.Model.DayProfile;
-using BrareLix.Engine.Others;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;
 using System;
@@ -221,10 +219,6 @@ namespace BrareLix.Windows.Energy
                     callback.Invoke(false);
                 }
             });
-            readData((result) =>
-            {
-            });
-
         }
 
         private void ExportExcel(object sender, RoutedEventArgs e)
