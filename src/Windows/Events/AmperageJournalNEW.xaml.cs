@@ -1,6 +1,4 @@
-using BrareLix.Classes;
 using BrareLix.Engine;
-using BrareLix.Engine.Gurux;
 using AmperageJournalModel = BrareLix.Engine.Model.Journals.AmperageJournal;
 using BrareLix.HelperClasses;
 using BrareLix.Tasks;
@@ -12,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Gurux.DLMS.Objects.Enums;
 using System.Dynamic;
-using BrareLix.Engine.Specification;
 using System.Windows.Controls.Primitives;
 
 namespace BrareLix.Windows.Events

@@ -1,4 +1,3 @@
-using BrareLix.Classes;
 using BrareLix.Engine;
 using CommunicationActionsJournalModel = BrareLix.Engine.Model.Journals.CommunicationActionsJournal;
 using BrareLix.HelperClasses;

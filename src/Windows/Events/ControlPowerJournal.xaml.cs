@@ -1,13 +1,7 @@
 using BrareLix.Engine;
-using BrareLix.Engine.Model.Common;
 using BrareLix.Engine.Model.ControlPowerJournal;
-using BrareLix.Engine.Translations;
-using BrareLix.Gurux.Error;
 using BrareLix.HelperClasses;
-using BrareLix.Models.ControlParameters;
 using BrareLix.Tasks;
-using BrareLix.Widgets;
-using BrareLix.Windows.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

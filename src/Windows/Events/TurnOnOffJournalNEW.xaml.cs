@@ -1,6 +1,5 @@
 namespace BrareLix.Windows.Events
 {
-    using BitsBase.Exc;
     using Engine;
     using Engine.Model.Journals.TurnOnOffJournal;
     using BrareLix.HelperClasses;

@@ -1,13 +1,12 @@
-using BitsBase.Exc;
-using Engine;
-using Engine.Model.Journals.VoltageJournal;
+using BrareLix.Engine;
+using BrareLix.Engine.Model.Journals.VoltageJournal;
 using BrareLix.HelperClasses;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Tasks;
-using VoltageJournal = Engine.Model.Journals.VoltageJournal.Collection;
+using BrareLix.Tasks;
+using VoltageJournal = BrareLix.Engine.Model.Journals.VoltageJournal.Collection;
 
 namespace BrareLix.Windows.Events
 {
