@@ -53,14 +53,13 @@ namespace BrareLix.Engine.Model.Journals.VoltageJournal
                     // The value must be an object[][] with one inner array per record; any other
                     // type throws and ends in the error message below.
                     var records = (object[][])value;
-                    // An empty outer array throws on records[0] here, so an empty journal shows
-                    // the error message rather than an empty table.
-                    if (records == null || records[0] == null) { return; }
+                    // An empty journal (after a reset) gives an empty table and a count of 0.
+                    if (records == null) { return; }
 
                     // The shape of the first record picks the layout for every record: 3 fields
                     // gives time, event and up-time; otherwise at least 6 fields are read by
                     // index.
-                    if (records.FirstOrDefault().Length == 3)
+                    if (records.FirstOrDefault()?.Length == 3)
                     {
                         for (int i = 0; i < records.Length; i++)
                         {
@@ -83,7 +82,7 @@ namespace BrareLix.Engine.Model.Journals.VoltageJournal
                             {
                                 DateTime = $"{records[i][0]}",
                                 Event = $"({records[i][1]}) " + $"{spodes.EventVoltageCode[Convert.ToInt16(records[i][1])]}",
-                                Voltage = $"{Convert.ToInt32(records[i][2]) / 1000}",
+                                Voltage = $"{Convert.ToDouble(records[i][2]) / 1000}",
                                 VoltageHarmonic = $"{records[i][3]}",
                                 TimeOfRate = $"{records[i][4]}",
                                 TotalUpTime = $"{records[i][5]}"

@@ -48,7 +48,7 @@ namespace BrareLix.Engine.Model.Journals.VoltageJournal
                 if (value == null) return;
                 if (value.ToString().Equals(_entriesInUse)) return;
                 _entriesInUse = value;
-                OnPropertyChanged("_entriesInUse");
+                OnPropertyChanged("EntriesInUse");
             }
         }
 
