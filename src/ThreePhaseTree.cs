@@ -42,7 +42,7 @@ namespace BrareLix
                     children = new List<TreeNode>() {
                         new TreeNode() { header = "Оптический порт", name = "HDLCPort1", uid = "Communications/HDLCPort1" },
                         new TreeNode() { header = "RS-485", name = "HDLCPort2", uid = "Communications/HDLCPort2" },
-                        new TreeNode() { header = "GSM/GPRS", name = "GsmGprs_Upd", uid = "Communications/GsmGprs_Upd" }
+                        new TreeNode() { header = "GSM/GPRS", name = "GsmGprs_Upd", uid = "Communications/GsmGprsUpd" }
                     }
                 },
                 new TreeNode() {

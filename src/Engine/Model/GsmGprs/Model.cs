@@ -151,10 +151,11 @@ namespace BrareLix.Engine.Model.GsmGprs
                 if (value == null) { return; }
                 if (value.ToString().Equals(qualitySignal)) { return; }//A/M
                 double? a = null;
-                // Values above 1 are taken to be on the display scale and divided by 1000, so 250
-                // is stored as 0.25. Values of 1 or less are stored as they are, so 0.5 reads back
-                // as "500". Unparsable input stores null, which reads as empty text.
-                try { a = Convert.ToDouble(value); if ((a > 1) && (a != null)) { a = a / 1000; } } catch { }
+                // Values beyond ±1 are taken to be on the display scale and divided by 1000, so 250
+                // is stored as 0.25 and -65 dBm as -0.065. Values within ±1 (a read through the
+                // register's 0.001 scaler) are stored as they are, so -0.065 reads back as "-65".
+                // Unparsable input stores null, which reads as empty text.
+                try { a = Convert.ToDouble(value); if ((a != null) && (Math.Abs(a.Value) > 1)) { a = a / 1000; } } catch { }
                 qualitySignal = a;
                 OnPropertyChanged($"QualitySignal");
             }
