@@ -105,22 +105,23 @@ namespace BrareLix.Windows
         /// <summary>
         /// Метод записи данных.
         /// </summary>
-        /// <param name="callback">Метод который выполняется после постановки записи в очередь.</param>
+        /// <param name="callback">Метод который выполняется после записи. true если все ок, false - с ошибками.</param>
         private void writeData(Action<bool> callback)
         {
             ModelAccessSetting.Controller controller = (ModelAccessSetting.Controller)Controller;
 
             TaskManager.AddTask(WriteTasks, delegate (object err)
             {
-                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
+                bool result = ((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0;
+                if (result)
                 {
                     controller.FlowFromGxToWorkModel();
                     controller.FlowFromWorkToBackup();
                 }
+                // The caller's message follows the task's result; it touches the password boxes,
+                // so it runs on the page's dispatcher.
+                Dispatcher.Invoke(() => callback(result));
             });
-            // This runs as soon as the write is queued, before the meter answers, so the caller's
-            // "written" message does not mean the write succeeded.
-            callback(true);
         }
 
         private void WriteConfiguratorMethod(Action<bool> callback)
@@ -135,11 +136,8 @@ namespace BrareLix.Windows
                         // different passwords can produce the same bytes.
                         byte[] newVal = System.Text.Encoding.ASCII.GetBytes(Password2.Password);
                         MethodExecute _wpt1_ = new MethodExecute(((ModelAccessSetting.Controller)Controller).ChangeConfiguratorPasswordMethod, newVal);
-                        TaskManager.AddTask(_wpt1_, delegate (object err) { ((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList(); });
-
-                        // This reports success once the method call is queued; the task's error
-                        // list is built and then thrown away.
-                        callback(true);
+                        // The result is reported once the meter has answered the method call.
+                        TaskManager.AddTask(_wpt1_, delegate (object err) { bool result = ((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0; Dispatcher.Invoke(() => callback(result)); });
                     });
                 }
                 catch

@@ -138,10 +138,10 @@ namespace BrareLix.Windows.PushNotifications
                 // three parts throws here, and a null value fails on the split.
                 string[] destArr = (guiModel.Destination as string).Split(' ');
 
-                // If no key matches, FirstOrDefault returns the key type's default value, and that
-                // default is written as the service or message.
-                var service = BrareLix.Engine.Model.PushControl.Data.ComboBoxServices.Keys.Where(x => x.Equals(destArr[0])).FirstOrDefault(); 
-                var message = BrareLix.Engine.Model.PushControl.Data.ComboBoxMessages.Keys.Where(x => x.Equals(destArr[2])).FirstOrDefault(); 
+                // The parts hold the enum names (e.g. "Udp", "ManufacturerSpecific"), so the keys are
+                // matched by name; if none matches, FirstOrDefault gives the key type's default.
+                var service = BrareLix.Engine.Model.PushControl.Data.ComboBoxServices.Keys.Where(x => x.ToString().Equals(destArr[0])).FirstOrDefault(); 
+                var message = BrareLix.Engine.Model.PushControl.Data.ComboBoxMessages.Keys.Where(x => x.ToString().Equals(destArr[2])).FirstOrDefault(); 
 
 
                  setup.CommunicationWindow = communicationWindow;

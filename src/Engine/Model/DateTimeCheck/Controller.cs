@@ -6,7 +6,7 @@ namespace BrareLix.Engine.Model.DateTimeCheck
     /// Reuses the static list and models from Collection, so every Controller instance shares the
     /// same state.
     /// </summary>
-    class Controller : BaseController
+    public class Controller : BaseController
     {
         /// <summary>
         /// The property is settable, but its starting value is the shared static list. Changing
