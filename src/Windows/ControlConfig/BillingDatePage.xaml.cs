@@ -33,7 +33,7 @@ namespace BrareLix.Windows.ControlConfig
         }
 
         List<KeyValuePair<GXDLMSObject, int>> listObj = new List<KeyValuePair<GXDLMSObject, int>>();
-        GXDLMSActionSchedule actionSchedule = new GXDLMSActionSchedule();
+        GXDLMSActionSchedule actionSchedule = new GXDLMSActionSchedule() { LogicalName = "0.0.15.0.0.255" };
 
         public override async void ReadData()
         {
@@ -48,9 +48,8 @@ namespace BrareLix.Windows.ControlConfig
             List<KeyValuePair<GXDLMSObject, int>> listObj = new List<KeyValuePair<GXDLMSObject, int>>();
 
             // The day is accepted only in 1..28, so the same closing day exists in every month,
-            // February included; the upper bound is checked on the model value and the lower bound
-            // on the text box.
-            if (Convert.ToInt32(guiModel.Day) < 29 & Convert.ToInt32(dayNumBox.Text) > 0)
+            // February included; both bounds are checked on the typed value that is written.
+            if (Convert.ToInt32(dayNumBox.Text) < 29 & Convert.ToInt32(dayNumBox.Text) > 0)
             {
                 // Every field except the day of month is set to the not-specified value (65535 for
                 // the year, 255 for the rest), so the schedule fires on that day in every month

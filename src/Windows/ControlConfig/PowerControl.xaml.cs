@@ -1,5 +1,3 @@
-using BrareLix.Engine.Model.TriCommonModel;
-using BrareLix.Event;
 using BrareLix.Tasks;
 using System;
 using System.Collections.Generic;
@@ -10,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using BrareLix.Engine.Model.ElectricMeterModel;
 
 namespace BrareLix.Windows.ControlConfig
 {

@@ -1,5 +1,3 @@
-using BrareLix.Engine.Model.TriCommonModel;
-using BrareLix.Event;
 using BrareLix.Tasks;
 using System;
 using System.Collections.Generic;
@@ -9,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using BrareLix.Engine.Model.ElectricMeterModel;
 
 namespace BrareLix.Windows.ControlConfig
 {
@@ -20,8 +17,8 @@ namespace BrareLix.Windows.ControlConfig
         /// each in percent and volts.
         /// </summary>
         public override Engine.BaseController Controller { get; set; } = new Engine.Model.VoltageControlModel.Controller();
-        private static Engine.Model.VoltageControlModel.GuiModel guiModel = Engine.Model.VoltageControlModel.Collection.GuiModel;
-        private static Engine.Model.VoltageControlModel.MeterModel meterModel = Engine.Model.VoltageControlModel.Collection.MeterModel;
+        private static Engine.Model.VoltageControlModel.GuiModel guiModel = (Engine.Model.VoltageControlModel.GuiModel)Engine.Model.VoltageControlModel.Collection.GuiModel;
+        private static Engine.Model.VoltageControlModel.MeterModel meterModel = (Engine.Model.VoltageControlModel.MeterModel)Engine.Model.VoltageControlModel.Collection.MeterModel;
         public VoltageControl()
         {
             InitializeComponent();
@@ -58,10 +55,10 @@ namespace BrareLix.Windows.ControlConfig
             List<object[]> elements = new List<object[]>()
             {
                 new object[] { "Напряжение. Согласованное напряжение, В:", matchVoltBox.Text },
-                new object[] { "Провал. Значение порога, %:", perenaprPrecentBox.Text },
-                new object[] { "Провал. Значение порога, В:", perenaprVoltBox.Text },
-                new object[] { "Перенапряжение. Значение порога, %:", provalPrecentBox.Text },
-                new object[] { "Перенапряжение. Значение порога, В:", provalVoltBox.Text },
+                new object[] { "Перенапряжение. Значение порога, %:", perenaprPrecentBox.Text },
+                new object[] { "Перенапряжение. Значение порога, В:", perenaprVoltBox.Text },
+                new object[] { "Провал. Значение порога, %:", provalPrecentBox.Text },
+                new object[] { "Провал. Значение порога, В:", provalVoltBox.Text },
                 new object[] { "Пропадание. Значение порога, %:", propadPrecentBox.Text },
                 new object[] { "Пропадание. Значение порога, В:", propadVoltBox.Text },
             };
