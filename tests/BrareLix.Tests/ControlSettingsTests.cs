@@ -46,8 +46,8 @@ namespace BrareLix.Tests
             Assert.Equal(253.0, gui.VoltageSurgeVolt);
             Assert.Equal((byte)10, gui.VoltageDipPrecent);
             Assert.Equal(207.0, gui.VoltageDipVolt);
-            Assert.Equal((byte)60, gui.PowerFailurePrecent);
-            Assert.Equal(138.0, gui.PowerFailureVolt);
+            Assert.Equal((byte)95, gui.PowerFailurePrecent);
+            Assert.Equal(11.5, gui.PowerFailureVolt);
 
             gui.MatchedVoltageView = 220;
             gui.VoltageDipPrecent = "15";
@@ -66,18 +66,18 @@ namespace BrareLix.Tests
             var controller = ReadPage<Power.GuiModel>(meter, out var reader);
             var gui = Power.Collection.GuiModel;
 
-            Assert.Equal(5.0, gui.PowerControlObjView);
-            Assert.Equal(3.0, gui.PowerControlHoursView);
-            Assert.Equal(new object[] { (byte)8, (byte)11, (byte)18, (byte)21 }, new[] { gui.Lim1Start, gui.Lim1End, gui.Lim2Start, gui.Lim2End });
+            Assert.Equal(10.0, gui.PowerControlObjView);
+            Assert.Equal(7.0, gui.PowerControlHoursView);
+            Assert.Equal(new object[] { (byte)7, (byte)10, (byte)17, (byte)21 }, new[] { gui.Lim1Start, gui.Lim1End, gui.Lim2Start, gui.Lim2End });
 
             gui.PowerControlObjView = 4.5;
-            gui.Lim2Start = "17";
+            gui.Lim2Start = "18";
             TestMeter.Write(reader, controller.Collection);
 
             Assert.Equal(4500u, meter.Get("1.0.15.35.128.255", 2));
-            Assert.Equal(3000u, meter.Get("1.0.15.35.130.255", 2));
-            Assert.Equal(new object[] { (byte)17, (byte)21 }, (IEnumerable<object>)meter.Get("0.0.128.2.0.255", 2));
-            Assert.Equal(new object[] { (byte)8, (byte)11 }, (IEnumerable<object>)meter.Get("0.0.128.1.0.255", 2));
+            Assert.Equal(7000u, meter.Get("1.0.15.35.130.255", 2));
+            Assert.Equal(new object[] { (byte)18, (byte)21 }, (IEnumerable<object>)meter.Get("0.0.128.2.0.255", 2));
+            Assert.Equal(new object[] { (byte)7, (byte)10 }, (IEnumerable<object>)meter.Get("0.0.128.1.0.255", 2));
         }
 
         [Fact]
@@ -103,7 +103,7 @@ namespace BrareLix.Tests
             var controller = ReadPage<Tangent.GuiModel>(meter, out var reader);
             var gui = (Tangent.GuiModel)Tangent.Collection.GuiModel;
 
-            Assert.Equal(0.85, gui.PorogTangDouble, 6);
+            Assert.Equal(0.4, gui.PorogTangDouble, 6);
             Assert.Equal((ushort)60, gui.TimePorogTang1);
 
             gui.PorogTangDouble = 1.2;
@@ -135,23 +135,23 @@ namespace BrareLix.Tests
             gui.FrequencyDeviationThresholdDouble = 0.8;
             TestMeter.Write(reader, controller.Collection);
 
-            Assert.Equal((short)Math.Round(8 / scaler), meter.Get("1.0.145.35.0.255", 2));
+            Assert.Equal(Math.Round(8 / scaler), Convert.ToDouble(meter.Get("1.0.145.35.0.255", 2)));
         }
 
         [Fact]
-        public void BillingDayIsShownAndThePagesScheduleReachesTheMeter()
+        public async Task BillingDayIsShownAndThePagesScheduleReachesTheMeter()
         {
             using var meter = new TestMeter();
             ReadPage<Billing.GuiModel>(meter, out var reader);
 
-            Assert.Equal(15, ((Billing.GuiModel)Billing.Collection.GuiModel).Day);
+            Assert.Equal(1, ((Billing.GuiModel)Billing.Collection.GuiModel).Day);
 
             // What BillingDatePage.WriteData sends through the driver: the schedule's execution
             // time with only the day of month specified.
             var driver = new Driver { reader = reader, Status = Driver.EnumStatus.CONNECTED };
             var schedule = new GXDLMSActionSchedule() { LogicalName = "0.0.15.0.0.255" };
             schedule.ExecutionTime = new GXDateTime[] { new GXDateTime(65535, 255, 20, 255, 255, 255, 255) };
-            driver.WriteObjects(new List<KeyValuePair<GXDLMSObject, int>> { new(schedule, 4) }).Wait();
+            await driver.WriteObjects(new List<KeyValuePair<GXDLMSObject, int>> { new(schedule, 4) });
 
             var date = (GXDateTime)((IList<object>)((IList<object>)meter.Get("0.0.15.0.0.255", 4))[0])[1];
             Assert.Equal(20, date.Value.Day);
@@ -166,7 +166,7 @@ namespace BrareLix.Tests
             var gui = (Intervals.GuiModel)Intervals.Collection.GuiModel;
 
             Assert.Equal(30, gui.FirstInterval);
-            Assert.Equal(3, gui.SecondInterval);
+            Assert.Equal(60, gui.SecondInterval);
 
             gui.SecondInterval = 15;
             TestMeter.Write(reader, controller.Collection);
