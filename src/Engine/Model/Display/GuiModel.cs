@@ -196,9 +196,9 @@ namespace BrareLix.Engine.Model.Display
 
         public GuiModel()
         {    
-            // Both lists start from Data.Collection_1Ph, so the left list shares that instance
-            // until DisplayObj replaces it with a copy.
-            AllObjectDisplayCollection = Data.Collection_1Ph;
+            // The left list starts as a copy of Data.Collection_1Ph, so moves never touch the
+            // source list.
+            AllObjectDisplayCollection = GetObjectList();
             ClickCommand = new RelayCommand(CleanPushes);
             ObjToDisplayCommand = new RelayCommand(ObjToDisplay);
             DisplayToObjCommand = new RelayCommand(DisplayToObj);
@@ -345,10 +345,10 @@ namespace BrareLix.Engine.Model.Display
 
         private void ResetAllDisplayList()
         {
-            // Clear runs on the current instance, which may be Data.Collection_1Ph itself, so the
-            // shared source is emptied before it is reassigned.
+            // Clear runs on the current copy; the left list then gets a fresh copy of
+            // Data.Collection_1Ph.
             AllObjectDisplayCollection.Clear();
-            AllObjectDisplayCollection = Data.Collection_1Ph;
+            AllObjectDisplayCollection = GetObjectList();
             _displayOutupCollection.Clear();
         }
         

@@ -30,9 +30,8 @@ namespace BrareLix.Engine.Model.Display
                 // A null is ignored: the old value stays and no change is raised.
                 if (value == null) return;
                 if (value.ToString().Equals(_jki)) return;
-                // The unboxing cast needs a boxed byte here; a boxed int or a string throws
-                // InvalidCastException.
-                _jki = (byte)value;
+                // Converted, so the int the checkboxes compose is held as the meter's byte.
+                _jki = Convert.ToByte(value);
                 OnPropertyChanged(nameof(Jki));
             }
         }

@@ -20,8 +20,8 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
     {
         #region Collections
         /// <summary>
-        /// Starts as the same instance as Data.Collection_3Ph (see the constructor), so removing
-        /// items here also removes them from that shared collection.
+        /// Starts as a copy of Data.Collection_3Ph (see the constructor), so removing items here
+        /// leaves that shared collection whole.
         /// </summary>
         private ObservableCollection<ObjectDisplay> allObjectDisplayCollection = new ObservableCollection<ObjectDisplay>();
         private ObservableCollection<ObjectDisplay> _displayOutupCollection = new ObservableCollection<ObjectDisplay>();
@@ -226,9 +226,8 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
         #endregion
         public GuiModel() : base()
         {
-            // Uses the shared instance, not a copy. Compare GetObjectList, which returns a new
-            // collection.
-            AllObjectDisplayCollection = Data.Collection_3Ph;
+            // A copy from GetObjectList, not the shared instance.
+            AllObjectDisplayCollection = GetObjectList();
 
             ClickCommand = new GalaSoft.MvvmLight.Command.RelayCommand(CleanPushes);
 
@@ -385,14 +384,13 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
 
         }
         /// <summary>
-        /// Clear runs on the current instance before the reassignment. Right after construction
-        /// that instance is Data.Collection_3Ph itself, so the reset can empty the source list it
-        /// then reassigns.
+        /// Clear runs on the current copy before the reassignment; the available list then gets a
+        /// fresh copy of Data.Collection_3Ph.
         /// </summary>
         void ResetAllDisplayList()
         {
             AllObjectDisplayCollection.Clear();
-            AllObjectDisplayCollection = Data.Collection_3Ph;
+            AllObjectDisplayCollection = GetObjectList();
             _displayOutupCollection.Clear();
         }
 

@@ -39,9 +39,8 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                 if (value == null) return;
                 if (value.ToString().Equals(this._jki))
                     return;
-                // The value must already be a boxed byte; an int or a string throws
-                // InvalidCastException here.
-                this._jki = (Byte) value;
+                // Converted, so the int the checkboxes compose is held as the meter's byte.
+                this._jki = Convert.ToByte(value);
                 this.OnPropertyChanged("Jki");
             }
         }
