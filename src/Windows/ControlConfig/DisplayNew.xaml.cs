@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Data;
+using BrareLix.Engine;
+using BrareLix.Engine.Model.Display;
+using BrareLix.Tasks;
+
+namespace BrareLix.Windows.ControlConfig
+{
+    /// <summary>
+    /// Дисплей (однофазный прибор): объекты на ЖКИ, режим отображения и период автопрокрутки.
+    /// </summary>
+    public partial class DisplayNew : ExtendedPage
+    {
+        public override BaseController Controller { get; set; } = new Controller();
+
+        public DisplayNew()
+        {
+            InitializeComponent();
+            DataContext = Collection.GuiModel;
+
+            readTasks.Add(new ReadListObjects(Controller.Collection));
+            writeTasks.Add(new WriteListObjects(Controller.Collection));
+            ReadData();
+        }
+
+        public override void ReadData()
+        {
+            var controller = (Controller)Controller;
+            TaskManager.AddTask(ReadTasks, (err) =>
+            {
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
+                {
+                    controller.FlowFromGxToWorkModel();
+                    controller.FlowFromWorkToBackup();
+                }
+            });
+        }
+
+        public override void WriteData()
+        {
+            var controller = (Controller)Controller;
+            TaskManager.AddTask(WriteTasks, (err) =>
+            {
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
+                {
+                    controller.FlowFromGxToWorkModel();
+                    controller.FlowFromWorkToBackup();
+                }
+            });
+        }
+
+        public override DataGrid GetCreatedDatagrid()
+        {
+            var dataGrid = new DataGrid();
+            dataGrid.Columns.Add(new DataGridTextColumn() { Header = "Наименование", Binding = new Binding("Name") });
+            dataGrid.Columns.Add(new DataGridTextColumn() { Header = "Значение", Binding = new Binding("Value") });
+            foreach (var item in ((GuiModel)Collection.GuiModel).DisplayOutPutCollection)
+            {
+                dataGrid.Items.Add(new Pair<string, string>("Объект на дисплее:", item.Title));
+            }
+            dataGrid.Items.Add(new Pair<string, string>("Период автопрокрутки, с:", periodBox.Text));
+            return dataGrid;
+        }
+    }
+}
