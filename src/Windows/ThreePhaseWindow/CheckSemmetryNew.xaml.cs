@@ -19,8 +19,8 @@ public partial class CheckSemmetryNew : ExtendedPage
     /// Static fields are read from Collection once per type, so every instance of this page shares
     /// the same models.
     /// </summary>
-    private static Engine.Model._3Ph.CheckSemmetry.GuiModel guiModel = Collection.GuiModel;
-    private static MeterModel meterModel = Collection.MeterModel;
+    private static Engine.Model._3Ph.CheckSemmetry.GuiModel guiModel = (Engine.Model._3Ph.CheckSemmetry.GuiModel)Collection.GuiModel;
+    private static MeterModel meterModel = (MeterModel)Collection.MeterModel;
 
     public CheckSemmetryNew()
     {

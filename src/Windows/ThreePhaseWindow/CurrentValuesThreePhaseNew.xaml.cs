@@ -11,7 +11,6 @@ using BrareLix.Engine;
 using Gurux.DLMS;
 using BrareLix.Grafica;
 using BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase;
-using BrareLix.Engine.ComProfile._3Ph;
 using static BrareLix.Grafica.UIF;
 using static BrareLix.HelperClasses.MsgHelper;
 using static BrareLix.Models.InfoType;

@@ -1,5 +1,7 @@
 using static BrareLix.Models.SpodesObjects.Objects;
 using System.Collections.Generic;
+using Gui = BrareLix.Engine.Model.CurrentValues.InstanceValues.GuiModel;
+using Meter = BrareLix.Engine.Model.CurrentValues.InstanceValues.MeterModel;
 
 namespace BrareLix.Engine.Model.CurrentValues.InstanceValues
 {
