@@ -20,8 +20,8 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
         public static Model MeterModel = new MeterModel();
 
         /// <summary>
-        /// The scaler entries are read-only and are listed first. The three sequence voltages are
-        /// ReadWrite. The remaining entries set no access mode, so they get the GuruxValue default.
+        /// The scaler entries are read-only and are listed first. The measured values are read-only
+        /// too. The three thresholds set no access mode, so they get the GuruxValue default.
         /// </summary>
         static Collection()
         {
@@ -52,19 +52,19 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
 
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "PositiveSequenceVoltage"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "PositiveSequenceVoltage"})
-                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.PositiveSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.PositiveSequenceVoltage.attribute, accessMode = GxValueAccessMode.ReadWrite} },
+                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.PositiveSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.PositiveSequenceVoltage.attribute, accessMode = GxValueAccessMode.Read} },
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "NegativeSequenceVoltage"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "NegativeSequenceVoltage"})
-                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.NegativeSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.NegativeSequenceVoltage.attribute, accessMode = GxValueAccessMode.ReadWrite} },
+                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.NegativeSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.NegativeSequenceVoltage.attribute, accessMode = GxValueAccessMode.Read} },
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "ZeroSequenceVoltage"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "ZeroSequenceVoltage"})
-                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.ZeroSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.ZeroSequenceVoltage.attribute, accessMode = GxValueAccessMode.ReadWrite} },
+                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.ZeroSequenceVoltage.obj, attribute = Models.SpodesObjects.Objects.ZeroSequenceVoltage.attribute, accessMode = GxValueAccessMode.Read} },
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "NegativeVoltageUnbalance"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "NegativeVoltageUnbalance"})
-                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.NegativeVoltageUnbalance.obj, attribute = Models.SpodesObjects.Objects.NegativeVoltageUnbalance.attribute} },
+                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.NegativeVoltageUnbalance.obj, attribute = Models.SpodesObjects.Objects.NegativeVoltageUnbalance.attribute, accessMode = GxValueAccessMode.Read} },
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "ZeroSequenceVoltageUnbalance"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "ZeroSequenceVoltageUnbalance"})
-                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.ZeroSequenceVoltageUnbalance.obj, attribute = Models.SpodesObjects.Objects.ZeroSequenceVoltageUnbalance.attribute} },
+                        { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.ZeroSequenceVoltageUnbalance.obj, attribute = Models.SpodesObjects.Objects.ZeroSequenceVoltageUnbalance.attribute, accessMode = GxValueAccessMode.Read} },
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "ThresholdFixingVoltageUnbalance"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "ThresholdFixingVoltageUnbalance"})
                         { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.ThresholdFixingVoltageUnbalance.obj, attribute = Models.SpodesObjects.Objects.ThresholdFixingVoltageUnbalance.attribute} },
