@@ -4,9 +4,6 @@ using BrareLix.Engine.Model.Tariffs.SpecialDays;
 using BrareLix.HelperClasses;
 using Gurux.Net;
 using BrareLix.Tasks;
-using BrareLix.Windows.DeviceTime;
-using BrareLix.Windows.RunCopiesWindow.RunCopiesContent;
-using BrareLix.Windows.SecurityMatrix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Xml.Serialization;
-using BrareLix.Windows.ReadingDevices;
-using static BrareLix.Engine.Model.Tariffs.SpecialDays.Data;
 
 namespace BrareLix.Windows.Tariffs
 {
@@ -48,7 +43,7 @@ namespace BrareLix.Windows.Tariffs
 
         public override async void WriteData()
         {
-            var arr = new GXDLMSSpecialDaysTable();
+            var arr = new GXDLMSSpecialDaysTable() { LogicalName = BrareLix.Models.SpodesObjects.Objects.SpecialDaysTable.obj.LogicalName };
             // The "as" cast yields null when SpecialDaysTable is not already a GXDLMSSpecialDay
             // array, and Entries is then written as null.
             arr.Entries = guiModel.SpecialDaysTable as GXDLMSSpecialDay[];
