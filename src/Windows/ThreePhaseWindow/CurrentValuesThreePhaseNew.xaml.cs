@@ -11,7 +11,6 @@ using BrareLix.Engine;
 using Gurux.DLMS;
 using BrareLix.Grafica;
 using BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase;
-using BrareLix.Engine.ComProfile._3Ph;
 using static BrareLix.Grafica.UIF;
 using static BrareLix.HelperClasses.MsgHelper;
 using static BrareLix.Models.InfoType;
@@ -80,26 +79,26 @@ namespace BrareLix.Windows.ThreePhaseWindow
                 new object[] {"Фаза А", "Напряжение Ua, В", TextBoxVoltage.Text },
                 new object[] {"Фаза А", "Сила тока, А", TextBoxCurrentA.Text },
                 new object[] {"Фаза А", "Коэффициент мощности фазы А (cos ф)", TextBoxCurrentN.Text },
-                new object[] {"Фаза А", "Коэффициент реактивной мощности фазы А, Вт", TextBoxActivePower.Text },
-                new object[] {"Фаза А", "Активная мощность фазы А, ВАр", TextBoxReactivePower.Text },
-                new object[] {"Фаза А", "Реактивная мощность фазы А, ВА", TextBoxApparentPower.Text },
-                new object[] {"Фаза А", "Полная мощность фазы А", TextBoxPowerFactor.Text },
+                new object[] {"Фаза А", "Коэффициент реактивной мощности фазы А", TextBoxActivePower.Text },
+                new object[] {"Фаза А", "Активная мощность фазы А, Вт", TextBoxReactivePower.Text },
+                new object[] {"Фаза А", "Реактивная мощность фазы А, ВАр", TextBoxApparentPower.Text },
+                new object[] {"Фаза А", "Полная мощность фазы А, ВА", TextBoxPowerFactor.Text },
                 new object[] {"Фаза А", "Угол UI фазы А, °", angleUIPhaseABox.Text },
                 new object[] {"Фаза B", "Напряжение Ub, В", TextBoxVoltageB.Text },
                 new object[] {"Фаза B", "Сила тока, А", TextBoxCurrentB.Text },
                 new object[] {"Фаза B", "Коэффициент мощности фазы B (cos ф)", TextBoxCurrentNB.Text },
-                new object[] {"Фаза B", "Коэффициент реактивной мощности фазы B, Вт", TextBoxActivePowerB.Text },
-                new object[] {"Фаза B", "Активная мощность фазы B, ВАр", TextBoxReactivePowerB.Text },
-                new object[] {"Фаза B", "Реактивная мощность фазы B, ВА", TextBoxApparentPowerB.Text },
-                new object[] {"Фаза B", "Полная мощность фазы B", TextBoxPowerFactorB.Text },
+                new object[] {"Фаза B", "Коэффициент реактивной мощности фазы B", TextBoxActivePowerB.Text },
+                new object[] {"Фаза B", "Активная мощность фазы B, Вт", TextBoxReactivePowerB.Text },
+                new object[] {"Фаза B", "Реактивная мощность фазы B, ВАр", TextBoxApparentPowerB.Text },
+                new object[] {"Фаза B", "Полная мощность фазы B, ВА", TextBoxPowerFactorB.Text },
                 new object[] {"Фаза B", "Угол UI фазы B, °", angleUIPhaseB.Text },
                 new object[] {"Фаза С", "Напряжение Uc, В", TextBoxVoltageC.Text },
                 new object[] {"Фаза С", "Сила тока, А", TextBoxCurrentC.Text },
                 new object[] {"Фаза С", "Коэффициент мощности фазы С (cos ф)", TextBoxCurrentNC.Text },
-                new object[] {"Фаза С", "Коэффициент реактивной мощности фазы С, Вт", TextBoxActivePowerC.Text },
-                new object[] {"Фаза С", "Активная мощность фазы С, ВАр", TextBoxReactivePowerC.Text },
-                new object[] {"Фаза С", "Реактивная мощность фазы С, ВА", TextBoxApparentPowerC.Text },
-                new object[] {"Фаза С", "Полная мощность фазы С", TextBoxPowerFactorC.Text },
+                new object[] {"Фаза С", "Коэффициент реактивной мощности фазы С", TextBoxActivePowerC.Text },
+                new object[] {"Фаза С", "Активная мощность фазы С, Вт", TextBoxReactivePowerC.Text },
+                new object[] {"Фаза С", "Реактивная мощность фазы С, ВАр", TextBoxApparentPowerC.Text },
+                new object[] {"Фаза С", "Полная мощность фазы С, ВА", TextBoxPowerFactorC.Text },
                 new object[] {"Фаза С", "Угол UI фазы С, °", anglePhaseC.Text },
                 new object[] {"Общие показания мгновенных значений", "Угол Uab, °", angleUabText.Text },
                 new object[] {"Общие показания мгновенных значений", "Угол Ubc, °", angleUbcText.Text },
