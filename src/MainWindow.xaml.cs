@@ -98,6 +98,11 @@ namespace BrareLix
             PageFrame.Content = new UpgradeFirmwarePage();
         }
 
+        private void ConfiguratorStateButton_Click(object sender, RoutedEventArgs e)
+        {
+            PageFrame.Content = new ConfiguratorStatePage();
+        }
+
         private void FillTree()
         {
             var tree = ThreePhaseRadio.IsChecked == true ? ThreePhaseTree.GetTree() : SinglePhaseTree.GetTree();

@@ -175,7 +175,6 @@ namespace BrareLix.Models
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_jki, 2));
                 // One object can appear several times with different attribute indices, such as
                 // value and scaler or unit.
-                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_jki, 4));
 
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_displayObject, 3));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_displayObject, 4));
@@ -282,9 +281,9 @@ namespace BrareLix.Models
         public async Task<string> ToJson()
         {
             await StartProccess();
-            // XmlIgnore has no effect on Json.NET, so the result depends on Json.NET's own rules
-            // for private and readonly fields.
-            return JsonConvert.SerializeObject(this);
+            // Every field is private, so the read values are written as the list of logical
+            // name, attribute and value that was read.
+            return JsonConvert.SerializeObject(listObj.Select(it => new { it.Key.LogicalName, Attribute = it.Value, Value = it.Key.GetValues()[it.Value - 1] }));
         }
 
         /// <summary>

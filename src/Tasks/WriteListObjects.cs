@@ -65,8 +65,8 @@ namespace BrareLix.Tasks
                             }
                             catch (Exception ex)
                             {
-                                // The failure is only reported to the operator; the task still
-                                // returns NONE because result is never changed.
+                                // The failure is reported to the operator, and the task returns
+                                // ERROR_METER.
                                 resultOperation = false;
 
                                 MsgHelper.AddMsgToMainWindowInfoListView(
@@ -80,6 +80,10 @@ namespace BrareLix.Tasks
                             }
                         }
                     );
+                    if (!resultOperation)
+                    {
+                        result = DlmsTaskError.ERROR_METER;
+                    }
                 }
             }
             return result;

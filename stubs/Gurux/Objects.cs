@@ -197,7 +197,7 @@ namespace Gurux.DLMS.Objects
 
         public override object GetWireValue(int index)
         {
-            if (index == 2 && Scaler != 1 && IsNumber(Value))
+            if (index == 2 && Scaler != 1 && (IsNumber(Value) || Value is string text && double.TryParse(text, out _)))
             {
                 return Convert.ToDouble(Value) / Scaler;
             }

@@ -4,6 +4,10 @@ using System.Text;
 using BrareLix.Engine;
 using BrareLix.Tasks;
 using Gurux.DLMS.Objects;
+using Xunit;
+
+// The pages' models and the catalogue objects are static and shared, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace BrareLix.Tests
 {

@@ -2045,7 +2045,7 @@ namespace BrareLix.Models.SpodesObjects
             attribute = 2
         };
         /// <summary>
-        /// arturSrez is a profile generic with the usual layout. Attribute 4 is the capture period
+        /// telnozaSrez is a profile generic with the usual layout. Attribute 4 is the capture period
         /// in seconds and method 2 is capture. CurrentValueProfile_CapturePeriod and
         /// CurrentValueProfile_Capture share id 338 but differ in meaning.
         /// </summary>
@@ -2056,7 +2056,7 @@ namespace BrareLix.Models.SpodesObjects
             attribute = 2
         };
         /// <summary>
-        /// This reads the recordingInterval register, not attribute 4 of arturSrez. The same
+        /// This reads the recordingInterval register, not attribute 4 of telnozaSrez. The same
         /// register is used by the first integration interval entry.
         /// </summary>
         public static SpodesObject CurrentValueProfileRecordingInterval = new SpodesObject
