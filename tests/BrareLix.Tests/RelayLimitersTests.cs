@@ -117,12 +117,12 @@ namespace BrareLix.Tests
             controller.FlowFromWorkToBackup();
 
             var gui = (Lim.GuiModel)Lim.Collection.GuiModel;
-            gui.PowerLimiterUpd = 20;
+            gui.PowerLimiterUpd = 4.1;
             gui.IsCheckedMagneticLimiter = true;
             gui.TemperatureLimiterDuration = "45";
             TestMeter.Write(reader, controller.Collection);
 
-            Assert.Equal(20000000, meter.Get("0.0.17.0.0.255", 3));
+            Assert.Equal(4100000, meter.Get("0.0.17.0.0.255", 3));
             Assert.Equal((byte)0, meter.Get("0.0.17.0.3.255", 3));
             Assert.Equal(45u, meter.Get("0.0.17.0.5.255", 6));
             Assert.Equal(60000, meter.Get("0.0.17.0.1.255", 3));
@@ -141,11 +141,13 @@ namespace BrareLix.Tests
             var gui = (Lim3.GuiModel)Lim3.Collection.GuiModel;
             Assert.Equal((15d, 60d, 265u, "100"), (gui.PowerLimiterUpd, gui.AmperageLimiterUpd, gui.VoltageLimiterUpd, gui.MagneticLimiter));
 
+            gui.PowerLimiterUpd = 8.2;
             gui.AmperageLimiterUpd = 40;
             gui.IsCheckedVoltageLimiter = true;
             gui.MagneticLimiterTimer = "90";
             TestMeter.Write(reader, controller.Collection);
 
+            Assert.Equal(8200000, meter.Get("0.0.17.0.0.255", 3));
             Assert.Equal(40000, meter.Get("0.0.17.0.1.255", 3));
             Assert.Equal(0u, meter.Get("0.0.17.0.2.255", 3));
             Assert.Equal(90u, meter.Get("0.0.17.0.3.255", 7));

@@ -160,7 +160,7 @@ namespace BrareLix.Engine.Model.Limiters
                 // Round-trips through text, so parsing uses the current culture.
                 double newValue = Convert.ToDouble(value.ToString());
                 _PowerLimiterUpd = newValue;
-                powerLimiter = newValue * 1e6;
+                powerLimiter = Convert.ToInt32(newValue * 1e6);
                 OnPropertyChanged("PowerLimiterUpd");
             }
         }

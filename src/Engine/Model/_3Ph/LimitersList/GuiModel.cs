@@ -132,7 +132,7 @@ namespace BrareLix.Engine.Model._3Ph.LimitersList
                 _PowerLimiterUpd = _v;
                 // Writes the field, not the property, so the PowerLimiter setter and its
                 // enable/checkbox logic do not run again.
-                powerLimiter = _v * 1_000_000;
+                powerLimiter = Convert.ToInt32(_v * 1_000_000);
                 OnPropertyChanged(nameof(PowerLimiterUpd));
             }
         }
