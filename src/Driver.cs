@@ -115,14 +115,7 @@ namespace BrareLix
             {
                 if (Status == EnumStatus.CONNECTED)
                 {
-                    // Status is set to ACTION on the worker thread. If the read throws, it stays
-                    // ACTION, and later calls that require CONNECTED are skipped.
-                    await Task.Run(() =>
-                    {
-                        Status = EnumStatus.ACTION;
-                        reader.ReadOneObject(obj, attributeIndex, attributeCount);
-                        Status = EnumStatus.CONNECTED;
-                    });
+                    await Run(() => reader.ReadOneObject(obj, attributeIndex, attributeCount));
                 }
             }
             catch (InvalidOperationException ex)
@@ -138,14 +131,12 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (KeyValuePair<GXDLMSObject, int> it in list)
                     {
                         reader.Read(it.Key, it.Value);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
@@ -154,14 +145,12 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (int ln in attributeIndex)
                     {
                         reader.Read(obj, ln);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
@@ -170,14 +159,12 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (KeyValuePair<GXDLMSObject, int> it in list)
                     {
                         reader.Read(it.Key, it.Value);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
@@ -186,14 +173,12 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (KeyValuePair<GXDLMSObject, int> it in list)
                     {
                         reader.Write(it.Key, it.Value);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
@@ -202,9 +187,8 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (KeyValuePair<GXDLMSObject, int> it in list)
                     {
                         // The read follows each write so the object shows what the meter actually
@@ -212,7 +196,6 @@ namespace BrareLix
                         reader.Write(it.Key, it.Value);
                         reader.Read(it.Key, it.Value);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
@@ -225,34 +208,29 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-                Task.Run(() =>
+                Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     foreach (KeyValuePair<GXDLMSObject, int> it in list)
                     {
                         reader.Write(it.Key, it.Value);
                         reader.Read(it.Key, it.Value);
                     }
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
         }
         /// <summary>
-        /// Returns false when the driver is not CONNECTED or when the write throws. After a throw,
-        /// Status is left as ACTION.
+        /// Returns false when the driver is not CONNECTED or when the write throws.
         /// </summary>
         public async Task<bool> Write(GXDLMSObject obj, int attributeIndex = 2, int attributeCount = 1)
         {
             var result = false;
             if (Status == EnumStatus.CONNECTED)
             {
-               await Task.Run(() =>
+               await Run(() =>
                 {
                     try
                     {
-                        this.Status = EnumStatus.ACTION;
                         reader.Write(obj, attributeIndex, attributeCount);
-                        this.Status = EnumStatus.CONNECTED;
                         result = true;
                     }
                     catch { result = false; }
@@ -265,14 +243,12 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-               _ = Task.Run(() =>
+               _ = Run(() =>
                  {
-                     this.Status = EnumStatus.ACTION;
                      foreach (var it in obj)
                      {
                          reader.Write(it, attributeIndex, attributeCount);
                      }
-                     this.Status = EnumStatus.CONNECTED;
                  });
             }
         }
@@ -281,11 +257,9 @@ namespace BrareLix
         {
             if (Status == EnumStatus.CONNECTED)
             {
-               _ = Task.Run(() =>
+               _ = Run(() =>
                  {
-                     this.Status = EnumStatus.ACTION;
                      reader.WriteList(list);
-                     this.Status = EnumStatus.CONNECTED;
                  });
             }
         }
@@ -295,12 +269,10 @@ namespace BrareLix
             var result = false;
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     // A method with no parameter is sent as value 0 with DataType.None.
                     result = reader.Method(it, num, 0, DataType.None);
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
             return result;
@@ -311,16 +283,25 @@ namespace BrareLix
             var result = false;
             if (Status == EnumStatus.CONNECTED)
             {
-                await Task.Run(() =>
+                await Run(() =>
                 {
-                    this.Status = EnumStatus.ACTION;
                     // The secret is sent as an OctetString parameter of the method call.
                     result = reader.Method(it, num, pass, DataType.OctetString);
-                    this.Status = EnumStatus.CONNECTED;
                 });
             }
             return result;
         }
+
+        /// <summary>
+        /// Runs a meter operation on a worker thread under ACTION. Status is CONNECTED again however
+        /// the operation ends, and its error still reaches the caller.
+        /// </summary>
+        private Task Run(Action action) => Task.Run(() =>
+        {
+            Status = EnumStatus.ACTION;
+            try { action(); }
+            finally { Status = EnumStatus.CONNECTED; }
+        });
 
         /// <summary>
         /// This runs without checking Status and without changing it. Completion and errors are not

@@ -26,5 +26,20 @@ namespace BrareLix.Tests
             settings.net.Port = 0;
             Assert.Equal(BrareLix.Driver.ErrorEnum.TCP_ADDRESS_INCORRECT, (await Driver(settings).Connection()).Item1);
         }
+
+        [Fact]
+        public async Task AfterARefusedReadConnectionDisconnects()
+        {
+            using var meter = new TestMeter();
+            var driver = Driver(meter.Settings());
+            driver.SObjects = new SPODESObjects();
+            Assert.Equal(BrareLix.Driver.ErrorEnum.NONE, (await driver.Connection()).Item1);
+
+            await Assert.ThrowsAsync<Gurux.DLMS.GXDLMSException>(() => driver.ReadOneObject(new Gurux.DLMS.Objects.GXDLMSData("0.0.96.99.99.255")));
+
+            // The disconnect closes the port, then tells the main window, which can't load here.
+            await Assert.ThrowsAnyAsync<Exception>(driver.Connection);
+            Assert.False(driver.reader.Media.IsOpen);
+        }
     }
 }
