@@ -8,6 +8,7 @@ using Power = BrareLix.Engine.Model.PowerControlModel;
 using Magnetic = BrareLix.Engine.Model.ControlConfigs.MagneticFieldControl;
 using Tangent = BrareLix.Engine.Model.LoadTangentControlmModel;
 using Frequency = BrareLix.Engine.Model.FrequencyСontrol;
+using Symmetry = BrareLix.Engine.Model._3Ph.CheckSemmetry;
 using Billing = BrareLix.Engine.Model.BillingDatePageModel;
 using Intervals = BrareLix.Engine.Model.ControlConfigs.IntegrationIntervalsControl;
 
@@ -115,27 +116,24 @@ namespace BrareLix.Tests
         }
 
         [Fact]
-        public void FrequencyThresholdIsShownInHertzAndWrittenInTenths()
+        public void FrequencyThresholdIsShownAndWrittenInHertzAfterTheSymmetryPage()
         {
             using var meter = new TestMeter();
-            var controller = Controller<Frequency.GuiModel>();
             var reader = meter.Connect();
-            var register = (GXDLMSRegister)controller.Collection[0].GuruxValue.guruxObject;
+            TestMeter.Read(reader, new Symmetry.Controller().Collection);
+            var controller = Controller<Frequency.GuiModel>();
             TestMeter.Read(reader, controller.Collection);
-            // The register is shared with the three-phase symmetry page, which reads its scaler;
-            // once read, the value arrives scaled and this page scales it again (left as it is).
-            double scaler = register.Scaler, read = Convert.ToDouble(register.Value);
             controller.FlowFromGxToWorkModel();
             controller.FlowFromWorkToBackup();
             var gui = (Frequency.GuiModel)Frequency.Collection.GuiModel;
 
-            Assert.Equal(read * 0.1, gui.FrequencyDeviationThresholdDouble, 6);
+            Assert.Equal(0.4, gui.FrequencyDeviationThresholdDouble);
             Assert.True(gui.FrequencyDeviationIsEnble);
 
-            gui.FrequencyDeviationThresholdDouble = 0.8;
+            gui.FrequencyDeviationThresholdDouble = 1.2;
             TestMeter.Write(reader, controller.Collection);
 
-            Assert.Equal(Math.Round(8 / scaler), Convert.ToDouble(meter.Get("1.0.145.35.0.255", 2)));
+            Assert.Equal((ushort)12, meter.Get("1.0.145.35.0.255", 2));
         }
 
         [Fact]

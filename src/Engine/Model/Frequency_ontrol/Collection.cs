@@ -10,10 +10,17 @@ namespace BrareLix.Engine.Model.FrequencyСontrol
         public static Model MeterModel = new MeterModel();
 
         /// <summary>
-        /// A single entry: the threshold in tenths, shared by the GUI and meter models.
+        /// The scaler, read first so the register hands its threshold over in hertz, then the
+        /// threshold, shared by the GUI and meter models.
         /// </summary>
         public static List<ModelExchange> collection = new List<ModelExchange>()
         {
+            new ModelExchange(
+                new PropertyDecorator() { destinationObject = GuiModel, propertyName = nameof(Model.FrequencyDeviationThresholdScaler) },
+                new PropertyDecorator() { destinationObject = MeterModel, propertyName = nameof(Model.FrequencyDeviationThresholdScaler) })
+            {
+                GuruxValue = new() {guruxObject = FrequencyDeviationThresholdScaler.obj, attribute = FrequencyDeviationThresholdScaler.attribute, accessMode = GxValueAccessMode.Read}
+            },
             new ModelExchange(
                 new PropertyDecorator() { destinationObject = GuiModel, propertyName = nameof(Model.FrequencyDeviationThreshold) },
                 new PropertyDecorator() { destinationObject = MeterModel, propertyName = nameof(Model.FrequencyDeviationThreshold) })

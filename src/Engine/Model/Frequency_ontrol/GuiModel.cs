@@ -5,8 +5,7 @@ using Gurux.DLMS;
 namespace BrareLix.Engine.Model.FrequencyСontrol
 {
     /// <summary>
-    /// Shows the threshold in units of 0.1 as a double, while the base property keeps the integer
-    /// tenths.
+    /// Shows the threshold in hertz as a double; the register scales it by the scaler read before it.
     /// </summary>
     public class GuiModel : Model
     {
@@ -29,9 +28,7 @@ namespace BrareLix.Engine.Model.FrequencyСontrol
             {
                 var frequencyDeviationThresholdStr = value.ToString();
                 _frequencyDeviationThresholdDouble = Convert.ToDouble(frequencyDeviationThresholdStr);
-                // Example: 0.5 becomes 5; Convert rounds to nearest and throws OverflowException
-                // outside 0..65535.
-                _frequencyDeviationThreshold = Convert.ToUInt16(_frequencyDeviationThresholdDouble * 10);
+                _frequencyDeviationThreshold = _frequencyDeviationThresholdDouble;
                 OnPropertyChanged(nameof(FrequencyDeviationThresholdDouble));
             }
         }
@@ -48,9 +45,8 @@ namespace BrareLix.Engine.Model.FrequencyСontrol
                     FrequencyDeviationIsEnble = true;
 
                     base.FrequencyDeviationThreshold = value;
-                    // Example: stored 5 shows as 0.5; the backing field is set directly so the
-                    // tenths are not recomputed.
-                    _frequencyDeviationThresholdDouble = Convert.ToDouble(value) * 0.1;
+                    // The backing field is set directly so the threshold is not recomputed.
+                    _frequencyDeviationThresholdDouble = Math.Round(Convert.ToDouble(value), 3);
                     OnPropertyChanged(nameof(FrequencyDeviationThresholdDouble));
                 }
                 else
