@@ -1,7 +1,5 @@
 using BrareLix.Engine;
-using BrareLix.Models.SpodesObjects;
 using BrareLix.Tasks;
-using Gurux.DLMS.Objects;
 using Xunit;
 using Accumulators = BrareLix.Engine.Model.Accumulators;
 using EnergySum3Ph = BrareLix.Engine.Model._3Ph.EnergySum3Ph;
@@ -37,10 +35,11 @@ namespace BrareLix.Tests
         }
 
         [Fact]
-        public void TheThreePhaseAccumulatorsShowPhasesAndTariffs()
+        public void TheThreePhaseAccumulatorsShowPhasesAndTariffsAfterTheSinglePhasePage()
         {
             using var meter = new TestMeter();
             var reader = meter.Connect();
+            TestMeter.Read(reader, new Accumulators.Controller().Collection);
             var controller = new EnergySum3Ph.Controller();
 
             TestMeter.Read(reader, controller.Collection);
@@ -49,10 +48,8 @@ namespace BrareLix.Tests
             var gui = EnergySum3Ph.Collection.GuiModel;
             Assert.Equal(11310.2.ToString(), gui.ActiveEnergyItogPhAImport);
             Assert.Equal(16.987.ToString(), gui.ReactiveEnergyItogPhBExport);
-            // The sums carry the register's scaler: the catalogue's preset 0.001, or the meter's own
-            // once the single-phase page has read attribute 3 of the same objects.
-            double scaler = ((GXDLMSRegister)Objects.ActiveEnegryImportSum.obj).Scaler;
-            Assert.Equal(string.Format("{0:0.000}", 33925923 * scaler), gui.ActiveEnegryImportSum);
+            Assert.Equal(string.Format("{0:0.000}", 33925.923), gui.ActiveEnegryImportSum);
+            Assert.Equal(string.Format("{0:0.000}", 18234.567), gui.ActiveEnergyImportT1);
         }
 
         [Fact]

@@ -33,6 +33,68 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
         /// </summary>
         public static List<ModelExchange> collection = new()
         {
+            // The scalers of the sums and tariffs come first: once read, those registers hand their
+            // values over in Wh (varh) whatever page read them before, as for the per-phase totals.
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyImportSumScaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyImportSumScaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyImportSumScaler.obj, attribute = Objects.ActiveEnergyImportSumScaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyImportT1Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyImportT1Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyImportT1Scaler.obj, attribute = Objects.ActiveEnergyImportT1Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyImportT2Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyImportT2Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyImportT2Scaler.obj, attribute = Objects.ActiveEnergyImportT2Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyImportT3Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyImportT3Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyImportT3Scaler.obj, attribute = Objects.ActiveEnergyImportT3Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyImportT4Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyImportT4Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyImportT4Scaler.obj, attribute = Objects.ActiveEnergyImportT4Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyExportSumScaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyExportSumScaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyExportSumScaler.obj, attribute = Objects.ActiveEnergyExportSumScaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyExportT1Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyExportT1Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyExportT1Scaler.obj, attribute = Objects.ActiveEnergyExportT1Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyExportT2Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyExportT2Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyExportT2Scaler.obj, attribute = Objects.ActiveEnergyExportT2Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyExportT3Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyExportT3Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyExportT3Scaler.obj, attribute = Objects.ActiveEnergyExportT3Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ActiveEnergyExportT4Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ActiveEnergyExportT4Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ActiveEnergyExportT4Scaler.obj, attribute = Objects.ActiveEnergyExportT4Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyImportSumScaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyImportSumScaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyImportSumScaler.obj, attribute = Objects.ReactiveEnergyImportSumScaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyImportT1Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyImportT1Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyImportT1Scaler.obj, attribute = Objects.ReactiveEnergyImportT1Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyImportT2Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyImportT2Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyImportT2Scaler.obj, attribute = Objects.ReactiveEnergyImportT2Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyImportT3Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyImportT3Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyImportT3Scaler.obj, attribute = Objects.ReactiveEnergyImportT3Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyImportT4Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyImportT4Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyImportT4Scaler.obj, attribute = Objects.ReactiveEnergyImportT4Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyExportSumScaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyExportSumScaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyExportSumScaler.obj, attribute = Objects.ReactiveEnergyExportSumScaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyExportT1Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyExportT1Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyExportT1Scaler.obj, attribute = Objects.ReactiveEnergyExportT1Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyExportT2Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyExportT2Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyExportT2Scaler.obj, attribute = Objects.ReactiveEnergyExportT2Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyExportT3Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyExportT3Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyExportT3Scaler.obj, attribute = Objects.ReactiveEnergyExportT3Scaler.attribute } },
+            new ModelExchange(new PropertyDecorator { destinationObject = GuiModel, propertyName = "ReactiveEnergyExportT4Scaler" },
+                new PropertyDecorator { destinationObject = MeterModel, propertyName = "ReactiveEnergyExportT4Scaler" })
+            { GuruxValue = new GuruxValue { accessMode = Gurux.Common.GxValueAccessMode.Read, guruxObject = Objects.ReactiveEnergyExportT4Scaler.obj, attribute = Objects.ReactiveEnergyExportT4Scaler.attribute } },
             new ModelExchange(new PropertyDecorator
         {
             destinationObject = GuiModel,

@@ -6,8 +6,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 {
     /// <summary>
     /// Model for the three-phase energy screen. The per-phase totals (the Itog properties) are kept
-    /// as doubles divided by 1000. The tariff and sum values (T1 to T4 and Sum) are kept as
-    /// three-decimal strings. Every getter returns a string, even though the declared type is
+    /// as doubles divided by 1000. The tariff and sum values (T1 to T4 and Sum) are divided by 1000
+    /// too and kept as three-decimal strings. Every getter returns a string, even though the declared type is
     /// object.
     /// </summary>
     public class Model : INotifyPropertyChanged
@@ -260,6 +260,30 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
             }
         }
 
+        /// <summary>
+        /// The scalers of the sum and tariff registers, read before their values.
+        /// </summary>
+        public object ActiveEnergyImportSumScaler { get; set; }
+        public object ActiveEnergyImportT1Scaler { get; set; }
+        public object ActiveEnergyImportT2Scaler { get; set; }
+        public object ActiveEnergyImportT3Scaler { get; set; }
+        public object ActiveEnergyImportT4Scaler { get; set; }
+        public object ActiveEnergyExportSumScaler { get; set; }
+        public object ActiveEnergyExportT1Scaler { get; set; }
+        public object ActiveEnergyExportT2Scaler { get; set; }
+        public object ActiveEnergyExportT3Scaler { get; set; }
+        public object ActiveEnergyExportT4Scaler { get; set; }
+        public object ReactiveEnergyImportSumScaler { get; set; }
+        public object ReactiveEnergyImportT1Scaler { get; set; }
+        public object ReactiveEnergyImportT2Scaler { get; set; }
+        public object ReactiveEnergyImportT3Scaler { get; set; }
+        public object ReactiveEnergyImportT4Scaler { get; set; }
+        public object ReactiveEnergyExportSumScaler { get; set; }
+        public object ReactiveEnergyExportT1Scaler { get; set; }
+        public object ReactiveEnergyExportT2Scaler { get; set; }
+        public object ReactiveEnergyExportT3Scaler { get; set; }
+        public object ReactiveEnergyExportT4Scaler { get; set; }
+
         // электроэнергия
         public object ActiveEnegryImportSum
         {
@@ -272,12 +296,10 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
-                // Each tariff or sum value is stored as a string with exactly three decimals in
-                // the current culture, with no scaling: 1234.5 becomes "1234.500" and 2.0006
-                // becomes "2.001". The stored text parses back to the same number, so writing a
-                // getter result back in leaves it unchanged. The per-phase totals differ, because
-                // they are divided by 1000 on every write.
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
+                // Each tariff or sum value is divided by 1000, like the per-phase totals, and
+                // stored as a string with exactly three decimals in the current culture: 1234500
+                // becomes "1234.500" and 2000.6 becomes "2.001".
                 activeEnegryImportSum = String.Format("{0:0.000}", eee);
                 // The notification is raised on every write, even when the formatted text equals
                 // the stored one.
@@ -296,7 +318,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyImportT1 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -313,7 +335,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyImportT2 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -330,7 +352,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyImportT3 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -347,7 +369,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyImportT4 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -364,7 +386,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnegryExportSum = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -381,7 +403,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyExportT1 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -398,7 +420,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyExportT2 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -415,7 +437,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyExportT3 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -432,7 +454,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 activeEnergyExportT4 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -449,7 +471,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnegryImportSum = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -466,7 +488,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyImportT1 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -483,7 +505,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyImportT2 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -500,7 +522,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyImportT3 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -517,7 +539,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyImportT4 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -534,7 +556,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnegryExportSum = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -551,7 +573,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyExportT1 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -568,7 +590,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyExportT2 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -585,7 +607,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyExportT3 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
@@ -602,7 +624,7 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString()));
+                double eee = (Convert.ToDouble(value.ToString())) / 1000;
                 reactiveEnergyExportT4 = String.Format("{0:0.000}", eee);
                 OnPropertyChanged();
             }
