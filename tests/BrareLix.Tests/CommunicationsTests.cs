@@ -100,6 +100,7 @@ namespace BrareLix.Tests
         /// </summary>
         [Theory]
         [InlineData(-0.065, "-65")]
+        [InlineData(-87 * 0.001, "-87")]
         [InlineData(-65.0, "-65")]
         [InlineData(-113.0, "-113")]
         [InlineData(0.099, "99")]

@@ -104,15 +104,17 @@ namespace BrareLix.Tests
             var controller = ReadPage<Tangent.GuiModel>(meter, out var reader);
             var gui = (Tangent.GuiModel)Tangent.Collection.GuiModel;
 
-            Assert.Equal(0.4, gui.PorogTangDouble, 6);
+            Assert.Equal(0.4, gui.PorogTangDouble);
             Assert.Equal((ushort)60, gui.TimePorogTang1);
 
-            gui.PorogTangDouble = 1.2;
+            gui.PorogTangDouble = 0.57;
             gui.TimePorogTang1 = "90";
             TestMeter.Write(reader, controller.Collection);
+            controller.FlowFromGxToWorkModel();
 
-            Assert.Equal((ushort)120, meter.Get("1.0.131.35.0.255", 2));
+            Assert.Equal((ushort)57, meter.Get("1.0.131.35.0.255", 2));
             Assert.Equal((ushort)90, meter.Get("1.0.131.44.0.255", 2));
+            Assert.Equal(0.57, gui.PorogTangDouble);
         }
 
         [Fact]

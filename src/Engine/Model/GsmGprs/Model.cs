@@ -145,7 +145,7 @@ namespace BrareLix.Engine.Model.GsmGprs
         {
             // The value is kept in thousandths and scaled back for display, so a stored 0.25 is
             // shown as "250".
-            get { if (qualitySignal != null) { return (Convert.ToDouble(qualitySignal) * 1000).ToString(); } else { return string.Empty; } }
+            get { if (qualitySignal != null) { return Math.Round(Convert.ToDouble(qualitySignal) * 1000, 3).ToString(); } else { return string.Empty; } }
             set
             {
                 if (value == null) { return; }

@@ -29,7 +29,7 @@ namespace BrareLix.Engine.Model.LoadTangentControlmModel
             {
                 base.PorogTang = value;
                 // Meter value 85 shows as 0.85.
-                _porogTangDouble = Convert.ToDouble(value) * 0.01;
+                _porogTangDouble = Math.Round(Convert.ToDouble(value) * 0.01, 3);
                 OnPropertyChanged(nameof(PorogTangDouble));
             }
             get => base.PorogTang;

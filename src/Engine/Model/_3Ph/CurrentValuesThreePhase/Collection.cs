@@ -643,6 +643,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
             GuruxValue = new()
             {
+                accessMode = GxValueAccessMode.Read,
                 guruxObject = AngleUI_PhaseBScaler.obj,
                 attribute = AngleUI_PhaseBScaler.attribute
             }
@@ -1502,6 +1503,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
             GuruxValue = new()
             {
+                accessMode = GxValueAccessMode.Read,
                 guruxObject = angleUca.obj,
                 attribute = angleUca.attribute
             }
