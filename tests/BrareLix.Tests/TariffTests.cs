@@ -155,7 +155,7 @@ namespace BrareLix.Tests
             // GuiModel.SpecialDaysTable makes the rows on the WPF dispatcher (followed by reading);
             // here they are made as it makes them.
             var read = (GXDLMSSpecialDay[])Objects.SpecialDaysTable.obj.GetValues()[Objects.SpecialDaysTable.attribute - 1];
-            gui.Collection = new(read.Select(it => new SpecialDay { Date = it.Date, DayId = it.DayId, Index = it.Index }));
+            gui.Collection = new(read.Select(it => new SpecialDay { Date = it.Date, Skip = it.Date.Skip, DayId = it.DayId, Index = it.Index }));
 
             gui.AddCommand.Execute(null);
             var added = gui.Collection.Last();
@@ -173,6 +173,9 @@ namespace BrareLix.Tests
             Assert.Equal(read.Skip(1).Select(it => (int)it.Index).Append(read.Max(it => it.Index) + 1), held.Entries.Select(it => (int)it.Index));
             Assert.Equal(1, held.Entries.Last().DayId);
             Assert.Equal(read.Max(it => (DateTime)it.Date).AddDays(1), (DateTime)held.Entries.Last().Date);
+            // The holidays stay yearly; the dated day (31.12.2026) and the added one keep their year.
+            Assert.Equal(Enumerable.Repeat(true, 8).Concat([false, false]), held.Entries.Select(it => it.Date.Skip.HasFlag(DateTimeSkips.Year)));
+            Assert.Equal(2026, held.Entries[^2].Date.Value.Year);
         }
 
         [Fact]

@@ -110,6 +110,7 @@ public class GuiModel : Model
                     var specialDay = new SpecialDay()
                     {
                         Date = (DateTime)(Parameter)item.Date,
+                        Skip = item.Date.Skip,
                         DayId = item.DayId,
                         Index = item.Index,
                     };
@@ -246,7 +247,7 @@ public class GuiModel : Model
             arr[i] = new GXDLMSSpecialDay()
             {
                 DayId = byte.Parse(Collection[i].DayId.ToString()), 
-                Date = new Gurux.DLMS.GXDate(Collection[i].Date),
+                Date = new Gurux.DLMS.GXDate(new Parameter(Collection[i].Date) { Skip = Collection[i].Skip }),
                 Index = UInt16.Parse(Collection[i].Index.ToString())
             };
         }

@@ -40,6 +40,12 @@ namespace BrareLix.Engine.Model.Tariffs.SpecialDays
         }
 
         /// <summary>
+        /// The fields the read date leaves unspecified: a date without a year repeats every year.
+        /// A field, so the page's grid makes no column of it.
+        /// </summary>
+        public Gurux.DLMS.Enums.DateTimeSkips Skip;
+
+        /// <summary>
         /// No copy is kept; each read returns GuiModel.Days.
         /// </summary>
         public  ObservableCollection<int> Days { get { return GuiModel.Days; } }
