@@ -271,7 +271,8 @@ namespace BrareLix.Tasks
 
         /// <summary>
         /// Sends a frame and waits for the reply, sending again after a timeout up to RetryCount
-        /// times. A failure of the link while connected raises OnError.
+        /// times; a reply with another invoke id answers an earlier request and is dropped. A failure
+        /// of the link while connected raises OnError.
         /// </summary>
         private byte[] SendReceive(byte[] frame)
         {
@@ -282,8 +283,13 @@ namespace BrareLix.Tasks
                     OnTrace?.Invoke("TX: " + BitConverter.ToString(frame), LogType.Info);
                     Media.Send(frame);
                     OnTxPacket?.Invoke();
-                    var header = Media.Receive(4, Timeouts.WaitingTimeout);
-                    var reply = Media.Receive(GXDLMSCodec.PayloadLength(header), Timeouts.WaitingTimeout);
+                    byte[] header, reply;
+                    do
+                    {
+                        header = Media.Receive(GXDLMSCodec.HeaderLength, Timeouts.WaitingTimeout);
+                        reply = Media.Receive(GXDLMSCodec.PayloadLength(header), Timeouts.WaitingTimeout);
+                    }
+                    while (GXDLMSCodec.InvokeId(header) != GXDLMSCodec.InvokeId(frame));
                     OnRxPacket?.Invoke();
                     OnTrace?.Invoke("RX: " + BitConverter.ToString(reply), LogType.Info);
                     return reply;

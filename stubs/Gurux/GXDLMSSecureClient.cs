@@ -3,7 +3,9 @@
 // The stand-in does not speak the real DLMS/HDLC wire format: its frames are its own simple encoding,
 // the same over TCP and over a serial port.
 //
-//   frame    = length (u32, big-endian, bytes of the payload) payload
+//   frame    = length (u32, big-endian, bytes of the payload) invoke-id (u8) payload
+//              (the client numbers its requests, a resend keeps the number; a reply carries the
+//               number of the request it answers, so a reply to a request that gave up is dropped)
 //   request  = AARQ   0x60 client (u16) server (u32) authentication (u8) password (value)
 //            | GET    0xC0 class (u16) LN (6 bytes) attribute (i8) selector (u8) [range (value)]
 //            | SET    0xC1 class (u16) LN (6 bytes) attribute (i8) value
@@ -42,17 +44,23 @@ namespace Gurux.DLMS.Internal
         public const byte GetRequest = 0xC0, SetRequest = 0xC1, ActionRequest = 0xC3;
         public const byte GetResponse = 0xC4, SetResponse = 0xC5, ActionResponse = 0xC7;
 
-        /// <summary>Prefixes the payload with its length.</summary>
-        public static byte[] Frame(List<byte> payload)
+        public const int HeaderLength = 5;
+
+        /// <summary>Prefixes the payload with its length and the invoke id.</summary>
+        public static byte[] Frame(List<byte> payload, byte invokeId)
         {
-            var frame = new List<byte>(payload.Count + 4);
+            var frame = new List<byte>(payload.Count + HeaderLength);
             WriteUInt32(frame, (uint)payload.Count);
+            frame.Add(invokeId);
             frame.AddRange(payload);
             return frame.ToArray();
         }
 
         /// <summary>Payload length given by the first four bytes of a frame.</summary>
         public static int PayloadLength(byte[] header) => (int)ReadUInt32(header, 0);
+
+        /// <summary>Invoke id given by the fifth byte of a frame.</summary>
+        public static byte InvokeId(byte[] header) => header[4];
 
         public static void WriteUInt16(List<byte> buff, ushort value)
         {
@@ -425,6 +433,8 @@ namespace Gurux.DLMS.Secure
         public GXHdlcSettings HdlcSettings { get; } = new GXHdlcSettings();
         public GXDLMSSettings Settings { get; } = new GXDLMSSettings();
 
+        private byte invokeId;
+
         public GXDLMSSecureClient(bool useLogicalNameReferencing = true)
         {
             UseLogicalNameReferencing = useLogicalNameReferencing;
@@ -437,13 +447,13 @@ namespace Gurux.DLMS.Secure
             GXDLMSCodec.WriteUInt32(buff, (uint)ServerAddress);
             buff.Add((byte)Authentication);
             GXDLMSCodec.WriteValue(buff, Password ?? [], DataType.OctetString);
-            return GXDLMSCodec.Frame(buff);
+            return GXDLMSCodec.Frame(buff, ++invokeId);
         }
 
         /// <summary>Throws GXDLMSException when the meter refuses the association.</summary>
         public void ParseAAREResponse(byte[] reply) => ParseResponse(reply, out _);
 
-        public byte[] ReleaseRequest() => GXDLMSCodec.Frame(new List<byte> { GXDLMSCodec.Rlrq });
+        public byte[] ReleaseRequest() => GXDLMSCodec.Frame(new List<byte> { GXDLMSCodec.Rlrq }, ++invokeId);
 
         /// <summary>Reads the logical name of the current association.</summary>
         public byte[] GetKeepAlive() => Read(new GXDLMSAssociationLogicalName { LogicalName = "0.0.40.0.0.255" }, 1);
@@ -473,14 +483,14 @@ namespace Gurux.DLMS.Secure
         public byte[] Method(GXDLMSObject obj, int index, object value, DataType type) =>
             Request(GXDLMSCodec.ActionRequest, obj, index, buff => GXDLMSCodec.WriteValue(buff, value, type));
 
-        private static byte[] Request(byte command, GXDLMSObject obj, int index, Action<List<byte>> body)
+        private byte[] Request(byte command, GXDLMSObject obj, int index, Action<List<byte>> body)
         {
             var buff = new List<byte> { command };
             GXDLMSCodec.WriteUInt16(buff, (ushort)obj.ClassId);
             buff.AddRange(GXDLMSCodec.LogicalNameToBytes(obj.LogicalName));
             buff.Add((byte)index);
             body(buff);
-            return GXDLMSCodec.Frame(buff);
+            return GXDLMSCodec.Frame(buff, ++invokeId);
         }
 
         /// <summary>

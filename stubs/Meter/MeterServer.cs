@@ -146,13 +146,14 @@ namespace Meter
                 {
                     while (true)
                     {
-                        var request = ReadExactly(stream, GXDLMSCodec.PayloadLength(ReadExactly(stream, 4)));
+                        var header = ReadExactly(stream, GXDLMSCodec.HeaderLength);
+                        var request = ReadExactly(stream, GXDLMSCodec.PayloadLength(header));
                         List<byte> reply;
                         lock (sync)
                         {
                             reply = Handle(session, request);
                         }
-                        stream.Write(GXDLMSCodec.Frame(reply));
+                        stream.Write(GXDLMSCodec.Frame(reply, GXDLMSCodec.InvokeId(header)));
                     }
                 }
                 catch (Exception ex) when (ex is IOException or ObjectDisposedException or EndOfStreamException)

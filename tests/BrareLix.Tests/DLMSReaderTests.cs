@@ -1,4 +1,6 @@
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using BrareLix.Engine;
 using BrareLix.Tasks;
@@ -152,6 +154,44 @@ namespace BrareLix.Tests
 
             reader.Disconnect(true);
             Assert.False(reader.KeepAlive());
+        }
+
+        [Fact]
+        public void AReplyThatComesLateIsNotTakenForTheNextRequest()
+        {
+            using var meter = new TestMeter();
+            // A relay between the reader and the meter that holds the second reply (the first
+            // after the association) back for 700 ms.
+            var relay = new TcpListener(IPAddress.Loopback, 0);
+            relay.Start();
+            Task.Factory.StartNew(() =>
+            {
+                var program = relay.AcceptTcpClient().GetStream();
+                var device = new TcpClient("127.0.0.1", meter.Server.Port).GetStream();
+                relay.Stop();
+                Task.Factory.StartNew(() => { program.CopyTo(device); device.Close(); }, TaskCreationOptions.LongRunning);
+                var buffer = new byte[4096];
+                for (int n, count = 0; (n = device.Read(buffer)) > 0; program.Write(buffer, 0, n))
+                {
+                    if (++count == 2) Thread.Sleep(700);
+                }
+            }, TaskCreationOptions.LongRunning);
+            var settings = meter.Settings();
+            settings.net.Port = ((IPEndPoint)relay.LocalEndpoint).Port;
+            settings.TcpTimeouts.WaitingTimeout = 400;
+            settings.CreateClient();
+            var reader = new DLMSReader(settings) { Media = settings.net, Timeouts = settings.TcpTimeouts, Client = settings.client };
+            Assert.True(reader.Connection());
+            var objects = new SPODESObjects();
+
+            reader.Read(objects.serialNumberPU, 2);
+            reader.Read(objects.deviceId, 2);
+            reader.Read(objects.typePU, 2);
+
+            Assert.Equal("20260012345", Encoding.ASCII.GetString((byte[])objects.serialNumberPU.Value));
+            Assert.Equal("2.4.1", Encoding.ASCII.GetString((byte[])objects.deviceId.Value));
+            Assert.Equal("BX-101", Encoding.ASCII.GetString((byte[])objects.typePU.Value));
+            reader.Disconnect(true);
         }
     }
 }
