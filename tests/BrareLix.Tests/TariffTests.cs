@@ -4,6 +4,7 @@ using BrareLix.Tasks;
 using Gurux.DLMS;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.Objects;
+using System.Text;
 using Xunit;
 using Active = BrareLix.Engine.Model.Tariffs.ActiveCalendarGX;
 using Passive = BrareLix.Engine.Model.Tariffs.PassiveCalendarGX;
@@ -128,6 +129,50 @@ namespace BrareLix.Tests
             var start = held.SeasonProfilePassive[0].Start;
             Assert.Equal((3, 15), (start.Value.Month, start.Value.Day));
             Assert.True(start.Skip.HasFlag(DateTimeSkips.Year));
+        }
+
+        [Fact]
+        public void PassiveCalendarEntriesAddedAndRemovedByTheButtonsAreWritten()
+        {
+            using var meter = new TestMeter();
+            var reader = meter.Connect();
+            ReadPassive(reader);
+            var gui = PassiveGui;
+
+            gui.AddDayCommand.Execute(null);
+            gui.AddTariffCommand.Execute(null);
+            gui.AddWeekCommand.Execute(null);
+            gui.AddSeasonCommand.Execute(null);
+            Assert.Equal("00:00=1 00:30=1", Shown(gui.DayTariffsShow));
+            gui.SelectedDay = gui.DayProfileList[0];
+            gui.SelectedTariff = gui.DayTariffsShow[1];
+            gui.RemoveTariffCommand.Execute(null);
+
+            // What WriteData builds and sends, as in the test above.
+            var calendar = new SPODESObjects().calendar;
+            calendar.CalendarNamePassive = gui.CalendarName as string;
+            calendar.DayProfileTablePassive = gui.DayProfileList.Select((day, i) => new GXDLMSDayProfile(day.Id,
+                gui.DayProfileTariffsList[i].Select(it => new GXDLMSDayProfileAction { ScriptLogicalName = "0.0.10.0.100.255",
+                    StartTime = new GXTime(it.TariffStartDateTime) { Skip = DateTimeSkips.Date }, ScriptSelector = Convert.ToUInt16(it.ScriptSelector) }).ToArray())).ToArray();
+            calendar.WeekProfileTablePassive = gui.WeeksProfileList
+                .Select(it => new GXDLMSWeekProfile(it.WeekName, it.Mon, it.Tue, it.Wed, it.Thu, it.Fri, it.Sat, it.Sun)).ToArray();
+            calendar.SeasonProfilePassive = gui.SeasonsProfileList.Select(it => new GXDLMSSeasonProfile(it.SeasonName,
+                new GXDateTime(it.StartDateTime) { Skip = DateTimeSkips.Year }, it.SelectedWeeklyName)).ToArray();
+            foreach (var attribute in new[] { 6, 8, 7, 9 })
+            {
+                reader.Write(calendar, attribute, 1);
+            }
+
+            var held = new GXDLMSActivityCalendar();
+            foreach (var attribute in new[] { 7, 8, 9 })
+            {
+                held.SetWireValue(attribute, meter.Get(Calendar, attribute));
+            }
+            Assert.Equal(["1: 00:00=2 23:00=2", "2: 00:00=2", "3: 00:00=1 00:30=1"], held.DayProfileTablePassive.Select(day =>
+                $"{day.DayId}: " + string.Join(" ", day.DaySchedules.Select(it => $"{(DateTime)it.StartTime:HH:mm}={it.ScriptSelector}"))));
+            Assert.Equal(("Week2", 3, 3), (Encoding.ASCII.GetString(held.WeekProfileTablePassive[1].Name), held.WeekProfileTablePassive[1].Monday, held.WeekProfileTablePassive[1].Sunday));
+            var season = held.SeasonProfilePassive[1];
+            Assert.Equal(("Season1", 2, 1, "Week2"), (Encoding.ASCII.GetString(season.Name), season.Start.Value.Month, season.Start.Value.Day, Encoding.ASCII.GetString(season.WeekName)));
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Text;
+using System.Windows.Input;
+using GalaSoft.MvvmLight.Command;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
 
@@ -53,6 +55,31 @@ public class GuiModel : Model
         }
         public string SelectedWeeklyName { get; set; }
         public event PropertyChangedEventHandler PropertyChanged;
+    }
+
+    public ICommand AddDayCommand { get; set; }
+    public ICommand RemoveDayCommand { get; set; }
+    public ICommand AddTariffCommand { get; set; }
+    public ICommand RemoveTariffCommand { get; set; }
+    public ICommand AddWeekCommand { get; set; }
+    public ICommand RemoveWeekCommand { get; set; }
+    public ICommand AddSeasonCommand { get; set; }
+    public ICommand RemoveSeasonCommand { get; set; }
+
+    public DayTariffItem SelectedTariff { get; set; }
+    public WeekItem SelectedWeek { get; set; }
+    public SeasonProfileItem SelectedSeason { get; set; }
+
+    public GuiModel()
+    {
+        AddDayCommand = new RelayCommand(AddDayMethod);
+        RemoveDayCommand = new RelayCommand(RemoveDayMethod);
+        AddTariffCommand = new RelayCommand(AddTariffMethod);
+        RemoveTariffCommand = new RelayCommand(RemoveTariffMethod);
+        AddWeekCommand = new RelayCommand(AddWeekMethod);
+        RemoveWeekCommand = new RelayCommand(RemoveWeekMethod);
+        AddSeasonCommand = new RelayCommand(AddSeasonMethod);
+        RemoveSeasonCommand = new RelayCommand(RemoveSeasonMethod);
     }
 
     /// <summary>
@@ -179,5 +206,90 @@ public class GuiModel : Model
             }
             base.PassiveSeasonProfile = value;
         }
+    }
+
+    /// <summary>
+    /// A new day takes the next id and one switch time at 00:00, and is chosen so its tariffs are
+    /// shown. The lists are replaced rather than changed, so the grids show the change.
+    /// </summary>
+    void AddDayMethod()
+    {
+        var day = new DayItem { Id = DayProfileList.Select(it => it.Id).DefaultIfEmpty().Max() + 1 };
+        DayProfileTariffsList.Add(new List<DayTariffItem> { new DayTariffItem { ScriptSelector = 1, TariffStartDateTime = DateTime.Today } });
+        DayProfileList = DayProfileList.Append(day).ToList();
+        SelectedDay = day;
+    }
+
+    /// <summary>
+    /// Removes the chosen day with its switch times; the first day's tariffs are shown again, as
+    /// after a read.
+    /// </summary>
+    void RemoveDayMethod()
+    {
+        var idx = DayProfileList.IndexOf(SelectedDay);
+        if (idx < 0) return;
+        DayProfileTariffsList.RemoveAt(idx);
+        DayProfileList = DayProfileList.Where(it => it != SelectedDay).ToList();
+        DayTariffsShow = new ObservableCollection<DayTariffItem>(DayProfileTariffsList.FirstOrDefault() ?? []);
+    }
+
+    /// <summary>
+    /// Adds to the shown day (the chosen one, else the first, as after a read) a switch time 30
+    /// minutes after its last one with the same tariff.
+    /// </summary>
+    void AddTariffMethod()
+    {
+        var idx = Math.Max(DayProfileList.IndexOf(SelectedDay), 0);
+        if (idx >= DayProfileTariffsList.Count) return;
+        var last = DayProfileTariffsList[idx].LastOrDefault();
+        var tariff = new DayTariffItem { ScriptSelector = last?.ScriptSelector ?? 1, TariffStartDateTime = last?.TariffStartDateTime.AddMinutes(30) ?? DateTime.Today };
+        DayProfileTariffsList[idx].Add(tariff);
+        DayTariffsShow.Add(tariff);
+    }
+
+    /// <summary>
+    /// The shown rows are the day's own, so the chosen row is removed from its day and from the
+    /// shown list.
+    /// </summary>
+    void RemoveTariffMethod()
+    {
+        DayProfileTariffsList.ForEach(tariffs => tariffs.Remove(SelectedTariff));
+        DayTariffsShow.Remove(SelectedTariff);
+    }
+
+    /// <summary>
+    /// A new week takes the first free name WeekN and the last day profile on every day.
+    /// </summary>
+    void AddWeekMethod()
+    {
+        var day = DayProfileList.LastOrDefault()?.Id ?? 1;
+        var name = Enumerable.Range(1, WeeksProfileList.Count + 1).Select(n => $"Week{n}").First(n => WeeksProfileList.All(it => it.WeekName != n));
+        WeeksProfileList = WeeksProfileList.Append(new WeekItem { WeekName = name, Mon = day, Tue = day, Wed = day, Thu = day, Fri = day, Sat = day, Sun = day }).ToList();
+    }
+
+    void RemoveWeekMethod()
+    {
+        WeeksProfileList = WeeksProfileList.Where(it => it != SelectedWeek).ToList();
+    }
+
+    /// <summary>
+    /// A new season takes the first free name SeasonN, starts a month after the last one (as the
+    /// page moves a start that is out of order) and runs the last week.
+    /// </summary>
+    void AddSeasonMethod()
+    {
+        var last = SeasonsProfileList.LastOrDefault();
+        var name = Enumerable.Range(1, SeasonsProfileList.Count + 1).Select(n => $"Season{n}").First(n => SeasonsProfileList.All(it => it.SeasonName != n));
+        SeasonsProfileList = SeasonsProfileList.Append(new SeasonProfileItem
+        {
+            SeasonName = name,
+            StartDateTime = last?.StartDateTime.AddMonths(1) ?? new DateTime(DateTime.Today.Year, 1, 1),
+            SelectedWeeklyName = WeeksProfileList.LastOrDefault()?.WeekName
+        }).ToList();
+    }
+
+    void RemoveSeasonMethod()
+    {
+        SeasonsProfileList = SeasonsProfileList.Where(it => it != SelectedSeason).ToList();
     }
 }
