@@ -45,6 +45,42 @@ namespace BrareLix.Tests
             return controller;
         }
 
+        /// <summary>
+        /// What WriteData builds into driver.SObjects.calendar and sends with driver.Write, in its
+        /// order 6, 8, 7, 9 (the page itself needs WPF).
+        /// </summary>
+        private static void WritePassive(DLMSReader reader, Passive.GuiModel gui)
+        {
+            var calendar = new SPODESObjects().calendar;
+            calendar.CalendarNamePassive = gui.CalendarName as string;
+            calendar.DayProfileTablePassive = gui.DayProfileList.Select((day, i) => new GXDLMSDayProfile(day.Id,
+                gui.DayProfileTariffsList[i].Select(it => new GXDLMSDayProfileAction
+                {
+                    ScriptLogicalName = "0.0.10.0.100.255",
+                    StartTime = new GXTime(it.TariffStartDateTime) { Skip = DateTimeSkips.Date },
+                    ScriptSelector = Convert.ToUInt16(it.ScriptSelector)
+                }).ToArray())).ToArray();
+            calendar.WeekProfileTablePassive = gui.WeeksProfileList
+                .Select(it => new GXDLMSWeekProfile(it.WeekName, it.Mon, it.Tue, it.Wed, it.Thu, it.Fri, it.Sat, it.Sun)).ToArray();
+            calendar.SeasonProfilePassive = gui.SeasonsProfileList.Select(it => new GXDLMSSeasonProfile(it.SeasonName,
+                new GXDateTime(it.StartDateTime) { Skip = DateTimeSkips.Year }, it.SelectedWeeklyName)).ToArray();
+            foreach (var attribute in new[] { 6, 8, 7, 9 })
+            {
+                reader.Write(calendar, attribute, 1);
+            }
+        }
+
+        /// <summary>The passive calendar the meter stand-in holds.</summary>
+        private static GXDLMSActivityCalendar HeldPassive(TestMeter meter)
+        {
+            var held = new GXDLMSActivityCalendar();
+            foreach (var attribute in new[] { 6, 7, 8, 9 })
+            {
+                held.SetWireValue(attribute, meter.Get(Calendar, attribute));
+            }
+            return held;
+        }
+
         private static string Shown(IEnumerable<Passive.GuiModel.DayTariffItem> tariffs) =>
             string.Join(" ", tariffs.Select(it => $"{it.TariffStartDateTime:HH:mm}={it.ScriptSelector}"));
 
@@ -98,31 +134,9 @@ namespace BrareLix.Tests
             gui.WeeksProfileList[0].Sat = 1;
             gui.SeasonsProfileList[0].StartDateTime = new DateTime(2000, 3, 15);
 
-            // What WriteData builds into driver.SObjects.calendar and sends with driver.Write, in
-            // its order 6, 8, 7, 9 (the page itself needs WPF).
-            var calendar = new SPODESObjects().calendar;
-            calendar.CalendarNamePassive = gui.CalendarName as string;
-            calendar.DayProfileTablePassive = gui.DayProfileList.Select((day, i) => new GXDLMSDayProfile(day.Id,
-                gui.DayProfileTariffsList[i].Select(it => new GXDLMSDayProfileAction
-                {
-                    ScriptLogicalName = "0.0.10.0.100.255",
-                    StartTime = new GXTime(it.TariffStartDateTime) { Skip = DateTimeSkips.Date },
-                    ScriptSelector = Convert.ToUInt16(it.ScriptSelector)
-                }).ToArray())).ToArray();
-            calendar.WeekProfileTablePassive = gui.WeeksProfileList
-                .Select(it => new GXDLMSWeekProfile(it.WeekName, it.Mon, it.Tue, it.Wed, it.Thu, it.Fri, it.Sat, it.Sun)).ToArray();
-            calendar.SeasonProfilePassive = gui.SeasonsProfileList.Select(it => new GXDLMSSeasonProfile(it.SeasonName,
-                new GXDateTime(it.StartDateTime) { Skip = DateTimeSkips.Year }, it.SelectedWeeklyName)).ToArray();
-            foreach (var attribute in new[] { 6, 8, 7, 9 })
-            {
-                reader.Write(calendar, attribute, 1);
-            }
+            WritePassive(reader, gui);
 
-            var held = new GXDLMSActivityCalendar();
-            foreach (var attribute in new[] { 6, 7, 8, 9 })
-            {
-                held.SetWireValue(attribute, meter.Get(Calendar, attribute));
-            }
+            var held = HeldPassive(meter);
             Assert.Equal("Edited", held.CalendarNamePassive);
             Assert.Equal(new TimeSpan(8, 30, 0), ((DateTime)held.DayProfileTablePassive[0].DaySchedules[1].StartTime).TimeOfDay);
             Assert.Equal(1, held.WeekProfileTablePassive[0].Saturday);
@@ -148,26 +162,9 @@ namespace BrareLix.Tests
             gui.SelectedTariff = gui.DayTariffsShow[1];
             gui.RemoveTariffCommand.Execute(null);
 
-            // What WriteData builds and sends, as in the test above.
-            var calendar = new SPODESObjects().calendar;
-            calendar.CalendarNamePassive = gui.CalendarName as string;
-            calendar.DayProfileTablePassive = gui.DayProfileList.Select((day, i) => new GXDLMSDayProfile(day.Id,
-                gui.DayProfileTariffsList[i].Select(it => new GXDLMSDayProfileAction { ScriptLogicalName = "0.0.10.0.100.255",
-                    StartTime = new GXTime(it.TariffStartDateTime) { Skip = DateTimeSkips.Date }, ScriptSelector = Convert.ToUInt16(it.ScriptSelector) }).ToArray())).ToArray();
-            calendar.WeekProfileTablePassive = gui.WeeksProfileList
-                .Select(it => new GXDLMSWeekProfile(it.WeekName, it.Mon, it.Tue, it.Wed, it.Thu, it.Fri, it.Sat, it.Sun)).ToArray();
-            calendar.SeasonProfilePassive = gui.SeasonsProfileList.Select(it => new GXDLMSSeasonProfile(it.SeasonName,
-                new GXDateTime(it.StartDateTime) { Skip = DateTimeSkips.Year }, it.SelectedWeeklyName)).ToArray();
-            foreach (var attribute in new[] { 6, 8, 7, 9 })
-            {
-                reader.Write(calendar, attribute, 1);
-            }
+            WritePassive(reader, gui);
 
-            var held = new GXDLMSActivityCalendar();
-            foreach (var attribute in new[] { 7, 8, 9 })
-            {
-                held.SetWireValue(attribute, meter.Get(Calendar, attribute));
-            }
+            var held = HeldPassive(meter);
             Assert.Equal(["1: 00:00=2 23:00=2", "2: 00:00=2", "3: 00:00=1 00:30=1"], held.DayProfileTablePassive.Select(day =>
                 $"{day.DayId}: " + string.Join(" ", day.DaySchedules.Select(it => $"{(DateTime)it.StartTime:HH:mm}={it.ScriptSelector}"))));
             Assert.Equal(("Week2", 3, 3), (Encoding.ASCII.GetString(held.WeekProfileTablePassive[1].Name), held.WeekProfileTablePassive[1].Monday, held.WeekProfileTablePassive[1].Sunday));
