@@ -7,8 +7,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
     /// <summary>
     /// Model for the three-phase energy screen. The per-phase totals (the Itog properties) are kept
     /// as doubles divided by 1000. The tariff and sum values (T1 to T4 and Sum) are divided by 1000
-    /// too and kept as three-decimal strings. Every getter returns a string, even though the declared type is
-    /// object.
+    /// too and kept as three-decimal strings. Every getter returns a string, even though the
+    /// declared type is object.
     /// </summary>
     public class Model : INotifyPropertyChanged
     {
