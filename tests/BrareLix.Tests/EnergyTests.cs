@@ -53,6 +53,24 @@ namespace BrareLix.Tests
         }
 
         [Fact]
+        public void WritingTheThreePhaseAccumulatorsUneditedSendsNothing()
+        {
+            using var meter = new TestMeter();
+            var reader = meter.Connect();
+            var controller = new EnergySum3Ph.Controller();
+            TestMeter.Read(reader, controller.Collection);
+            controller.FlowFromGxToWorkModel();
+            controller.FlowFromWorkToBackup();
+
+            // The page's write path: the list written, then the objects shown again on success.
+            TestMeter.Write(reader, controller.Collection);
+            controller.FlowFromGxToWorkModel();
+
+            Assert.Equal(18234567, Convert.ToInt32(meter.Get("1.0.1.8.1.255", 2)));
+            Assert.Equal(string.Format("{0:0.000}", 18234.567), EnergySum3Ph.Collection.GuiModel.ActiveEnergyImportT1);
+        }
+
+        [Fact]
         public void TheUserProfileShowsTheRowsOfThePeriod()
         {
             using var meter = new TestMeter();

@@ -347,9 +347,10 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
             propertyName = "ActiveEnergyImportT1"
         })
         {
-            // Tariff T1 active import. This initializer sets only the object and the attribute.
+            // Tariff T1 active import, read-only.
             GuruxValue = new GuruxValue
             {
+                accessMode = Gurux.Common.GxValueAccessMode.Read,
                 guruxObject = Objects.ActiveEnergyImportT1.obj,
                 attribute = Objects.ActiveEnergyImportT1.attribute
             }
