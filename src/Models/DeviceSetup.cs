@@ -193,16 +193,16 @@ namespace BrareLix.Models
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_modeImpulseOutputMode2, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_modeImpulseOutputMode1, 2));
 
-                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_frequencyDeviationThreshold, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_frequencyDeviationThreshold, 3));
+                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_frequencyDeviationThreshold, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_powerFailurePrecent, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_voltageDipPrecent, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_voltageSurgePrecent, 2));
-                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_matchedPowerSupplyVoltage, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_matchedPowerSupplyVoltage, 3));
+                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_matchedPowerSupplyVoltage, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_controlTgTime, 2));
-                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_porogTang, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_porogTang, 3));
+                listObj.Add(new KeyValuePair<GXDLMSObject, int>(_porogTang, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_powerControlHours, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_powerControlObj, 2));
                 listObj.Add(new KeyValuePair<GXDLMSObject, int>(_twoHour, 2));
