@@ -92,9 +92,9 @@ namespace Back
         accessControlSettings.ClientAddress = value;
         if (client != null)
         {
-          // The live client's authentication is not updated here, so a changed level only takes
-          // effect after CreateClient is called again.
+          // The live client's authentication is updated together with the address.
           client.ClientAddress = value;
+          client.Authentication = accessControlSettings.AuthType;
         }
       }
     }
