@@ -50,7 +50,6 @@ namespace BrareLix.Engine.Model.AccessSetting
                     byte[] result = Encoding.ASCII.GetBytes(value.ToString());
                     readerAccess = result;
                 }
-                readerAccess =value;
                 OnPropertyChanged(nameof(ReaderAccess));
             }
         }
