@@ -17,9 +17,13 @@ namespace BrareLix.Engine.Model.ControlConfigs.BillingDatePageModel
             set
             {
                 base.ActionSchedule = value;
-                // Expects a non-empty GXDateTime array; only the first entry's day is used.
-                _day = (value as GXDateTime[])[0].Value.Day;
-                OnPropertyChanged("Day");
+                // Only the first entry's day of a non-empty GXDateTime array is used.
+                GXDateTime[] schedule = value as GXDateTime[];
+                if (schedule != null && schedule.Length > 0)
+                {
+                    _day = schedule[0].Value.Day;
+                    OnPropertyChanged("Day");
+                }
             }
         }
         public dynamic Day
