@@ -22,7 +22,7 @@ public class Model : INotifyPropertyChanged
 		set
 		{
 			// Skips only when the stored object is a string with identical text.
-			if (value.ToString().Equals(magneticField))
+			if (Equals(value?.ToString(), magneticField))
 				return;
 			magneticField = value;
 			OnPropertyChanged(nameof(MagneticField));
