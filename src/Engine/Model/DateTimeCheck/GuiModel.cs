@@ -38,7 +38,7 @@ namespace BrareLix.Engine.Model.DateTimeCheck
         public override object Clock { get => base.Clock; set { base.Clock = value;
                 // Sets the backing field rather than ClockDT, so base.Clock is not rewritten from
                 // the converted value.
-                _clockDT= (DateTime)(value as GXDateTime); OnPropertyChanged("ClockDT");
+                if (value is GXDateTime gxClock) { _clockDT = (DateTime)gxClock; OnPropertyChanged("ClockDT"); }
             }
         }
         public override object TimeZone
