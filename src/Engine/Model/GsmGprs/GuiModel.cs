@@ -25,11 +25,11 @@ namespace BrareLix.Engine.Model.GsmGprs
         {
             get
             {
-                // A null mode falls to the empty string; a mode missing from the dictionary throws
-                // KeyNotFoundException.
+                // A null mode falls to the empty string; a mode missing from the dictionary is
+                // returned as it is, so it reaches the meter model unchanged.
                 return base.Mode switch
                 {
-                    object currentMode => Data.ComboBoxGsmMode[currentMode],
+                    object currentMode => Data.ComboBoxGsmMode.TryGetValue(currentMode, out string modeText) ? modeText : currentMode,
                     _ => string.Empty
                 };
             }
