@@ -16,7 +16,11 @@ namespace BrareLix.Engine.Model.GsmGprs
             set
             {
                 // NOTE: api требует определённый тип данных
-                if (value is not AutoConnectMode)
+                if (value is AutoConnectMode)
+                {
+                    mode = value;
+                }
+                else if (value is not null)
                 {
                     // First throws InvalidOperationException when the text matches no dictionary
                     // entry; no fallback here, unlike the GUI model.
