@@ -15,9 +15,9 @@ namespace BrareLix.Engine.Model.OpticalPort
                 var baudrate = base.Baudrate;
                 if (baudrate != null)
                 {
-                    // The dictionary indexer throws KeyNotFoundException if the stored value is
-                    // not one of the six keys.
-                    return Data.ComboBoxOpticalPortBaudrate[baudrate];
+                    // A stored value that is not one of the six keys is returned as it is, so it
+                    // reaches the meter model unchanged.
+                    return Data.ComboBoxOpticalPortBaudrate.TryGetValue(baudrate, out var text) ? text : baudrate;
                 }
                 else
                 {
