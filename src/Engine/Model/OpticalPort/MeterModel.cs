@@ -17,9 +17,12 @@ namespace BrareLix.Engine.Model.OpticalPort
             }
             set
             {
-                // Only non-enum values are translated and stored. An incoming BaudRate leaves the
-                // stored value unchanged.
-                if (value is BaudRate == false)
+                // A BaudRate is stored as is; other non-null values are translated.
+                if (value is BaudRate)
+                {
+                    baudrate = value;
+                }
+                else if (value != null)
                 {
                     // The match uses string Equals, so only a string such as "2400" matches. Any
                     // other input makes First throw InvalidOperationException.
