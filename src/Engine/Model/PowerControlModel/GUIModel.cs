@@ -38,10 +38,9 @@ namespace BrareLix.Engine.Model.PowerControlModel
                 isActiveIntervals = value;OnPropertyChanged("IsActiveIntervalsChecked"); }
         }
         /// <summary>
-        /// Sets both windows to 0..23 on every write, then flips the flag instead of taking the
-        /// value, so the flag only tracks how many writes happened.
+        /// Sets both windows to 0..23 when checked, then stores the value as given.
         /// </summary>
-        public bool IsCheckedAllDay { get => isCheckedAllDay; set { Lim1Start = 0; Lim1End = 23; Lim2Start = 0; Lim2End = 23; isCheckedAllDay = !isCheckedAllDay; OnPropertyChanged("IsCheckedAllDay"); } }
+        public bool IsCheckedAllDay { get => isCheckedAllDay; set { if (value) { Lim1Start = 0; Lim1End = 23; Lim2Start = 0; Lim2End = 23; } isCheckedAllDay = value; OnPropertyChanged("IsCheckedAllDay"); } }
         /// <summary>
         /// Incoming watts are shown as kilowatts, e.g. 2500 becomes 2.5; the field is set directly
         /// so the setter does not convert back to the model.
