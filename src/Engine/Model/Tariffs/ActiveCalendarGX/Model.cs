@@ -151,10 +151,9 @@ public class Model : INotifyPropertyChanged
     {
         get
         {
-            // Only a GXDateTime may be stored here, because the as-cast gives null for any other
-            // type and reading Value then throws. An unset field reads as DateTime.MinValue, not
-            // an empty string.
-            return (activeteTime == null) ? DateTime.MinValue : DateTime.Parse((activeteTime as GXDateTime).Value.ToString());
+            // A GXDateTime is read through its Value; any other stored type is parsed from its
+            // text. An unset field reads as DateTime.MinValue, not an empty string.
+            return (activeteTime == null) ? DateTime.MinValue : DateTime.Parse(((activeteTime as GXDateTime)?.Value ?? activeteTime).ToString());
         }
         set
         {
