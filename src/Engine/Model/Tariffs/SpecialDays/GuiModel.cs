@@ -172,6 +172,8 @@ public class GuiModel : Model
                     
             using (TextReader sr = new StreamReader(openFileDialog.FileName))
                 Collection = (ObservableCollection<SpecialDay>)deserializer.Deserialize(sr)!;
+            foreach (var specialDay in Collection)
+                specialDay.ChangeSpecialDay += SpecialDayChanged;
             
             // Removes duplicate day IDs from the existing list; the loaded file does not add IDs.
             Days = new ObservableCollection<int>(days.GroupBy(x => x).Select(g => g.First()));
