@@ -95,7 +95,7 @@ namespace BrareLix.Engine
             Type type = obj1.GetType();
 
             //если значения простые, то тут можно было бы убрать Equal
-            if (type.IsPrimitive || typeof(string).Equals(type))
+            if (type.IsPrimitive || type.IsValueType || typeof(string).Equals(type))
             {
                 return obj1.Equals(obj2);
             }
