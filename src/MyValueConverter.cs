@@ -1,6 +1,6 @@
 namespace BrareLix;
 using System;
-using System.Drawing;
+using System.Windows.Media;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
