@@ -42,7 +42,10 @@ namespace BrareLix.Tasks
         public void AddTask(List<DlmsTask> listTask, Action<Object> callback = null)
         {
             CollectionTasks task = new CollectionTasks(listTask, callback);
-            tasks.Enqueue(task);
+            lock (tasks)
+            {
+                tasks.Enqueue(task);
+            }
         }
 
         /// <summary>
@@ -53,9 +56,14 @@ namespace BrareLix.Tasks
         {
             while (this.isRun)
             {
-                if (this.tasks.Count != 0)
+                CollectionTasks task = null;
+                lock (this.tasks)
                 {
-                    CollectionTasks task = this.tasks.Dequeue();
+                    if (this.tasks.Count != 0)
+                        task = this.tasks.Dequeue();
+                }
+                if (task != null)
+                {
                     List<DlmsTaskError> result = new List<DlmsTaskError>();
                     foreach (DlmsTask t in task.list)
                     {
