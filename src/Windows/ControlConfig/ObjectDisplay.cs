@@ -60,13 +60,13 @@ namespace BrareLix.Windows.ControlConfig
             Title = title;
         }
         /// <summary>
-        /// Every change notification whose property name differs from the text of StatusCheck
-        /// ("True" or "False") sets StatusCheck to true.
+        /// Every change notification for a property other than StatusCheck sets StatusCheck
+        /// to true.
         /// </summary>
         protected override void OnPropertyChanged(string propertyName, object oldValue, object newValue)
         {
             base.OnPropertyChanged(propertyName, oldValue, newValue);
-            if (propertyName != StatusCheck.ToString())
+            if (propertyName != nameof(StatusCheck))
             {
                 StatusCheck = true;
             }
