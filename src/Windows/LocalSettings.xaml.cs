@@ -29,6 +29,7 @@ namespace BrareLix.Windows
             {
                 // Clearing the items can fire SelectionChanged with no selection. The cast to
                 // string then yields null in the port handler.
+                string savedPortName = drv.settings.serial.PortName;
                 ComboBoxComPorts.Items.Clear();
                 string[] ports = GXSerial.GetPortNames();
                 foreach (string port in ports)
@@ -40,7 +41,7 @@ namespace BrareLix.Windows
                     bool foundPort = false;
 
                     for (int i = 0; i < ComboBoxComPorts.Items.Count; i++)
-                        if (drv.settings.serial.PortName == ComboBoxComPorts.Items[i].ToString())
+                        if (savedPortName == ComboBoxComPorts.Items[i].ToString())
                         {
                             ComboBoxComPorts.SelectedIndex = i;
                             foundPort = true;
@@ -401,8 +402,9 @@ namespace BrareLix.Windows
         {
             TextBoxAddress.IsEnabled = true;
             // This restores the number that was saved when broadcast was switched on. If that text
-            // is empty or not a number, Convert throws here and nothing catches it.
-            UpdateServerAddress(Convert.ToInt32(oldDeviceNumber) + 0x10);
+            // is empty or not a number, the server address is left as it is.
+            if (int.TryParse(oldDeviceNumber, out int oldNumber))
+                UpdateServerAddress(oldNumber + 0x10);
             BroadcastAddressPanel.IsEnabled = false;
             RB127.IsChecked = false;
             RB16383.IsChecked = false;
