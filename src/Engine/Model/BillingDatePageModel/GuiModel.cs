@@ -18,12 +18,15 @@ namespace BrareLix.Engine.Model.BillingDatePageModel
             set
             {
                 base.ActionSchedule = value;
-                // The incoming value is taken to be a non-empty GXDateTime array. Only the day of
-                // the first entry is read and the others are ignored.
-                _day = (value as GXDateTime[])[0].Value.Day;
-                // Raised for Day rather than ActionSchedule, so a value loaded from the meter
-                // refreshes the day field on screen.
-                OnPropertyChanged(nameof(Day));
+                // Only the day of the first entry of a non-empty GXDateTime array is read and the
+                // others are ignored.
+                if (value is GXDateTime[] schedule && schedule.Length > 0)
+                {
+                    _day = schedule[0].Value.Day;
+                    // Raised for Day rather than ActionSchedule, so a value loaded from the meter
+                    // refreshes the day field on screen.
+                    OnPropertyChanged(nameof(Day));
+                }
                 
             }
         }

@@ -3,8 +3,8 @@ using Gurux.DLMS.Objects.Enums;
 namespace BrareLix.Engine.Model.RelayControl
 {
     /// <summary>
-    /// Meter-side model. Setters turn display text back into meter values. Values that are already
-    /// typed are ignored, so a raw meter value never overwrites them here.
+    /// Meter-side model. Setters turn display text back into meter values. Typed states are
+    /// ignored, so a raw meter value never overwrites them here; a typed mode is stored as is.
     /// </summary>
     public class MeterModel : Model
     {
@@ -59,7 +59,11 @@ namespace BrareLix.Engine.Model.RelayControl
 
             set
             {
-                if (value is not ControlMode)
+                if (value is ControlMode)
+                {
+                    modeControl = value;
+                }
+                else
                 {
                     // Unknown combo text throws from First(). GuiModel instead falls back to None.
                     var buff = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();

@@ -20,9 +20,12 @@ namespace BrareLix.Engine.Model.SerialPort
             get => base.Baudrate;
             set
             {
-                // A BaudRate value is ignored here and the stored rate stays as it was; only text
-                // is mapped.
-                if (!(value is BaudRate))
+                // A BaudRate value is stored as is; only text is mapped.
+                if (value is BaudRate)
+                {
+                    base.baudrate = value;
+                }
+                else
                 {
                     // Text not found in the table, such as "14400", makes First throw
                     // InvalidOperationException.
