@@ -1,6 +1,7 @@
 using System.Text;
 using BrareLix.Engine;
 using Gurux.DLMS;
+using Gurux.DLMS.Objects.Enums;
 using Xunit;
 using Gsm = BrareLix.Engine.Model.GsmGprs;
 using Optical = BrareLix.Engine.Model.OpticalPort;
@@ -92,6 +93,28 @@ namespace BrareLix.Tests
             Assert.Equal(5000, Number(meter.Get("0.2.25.0.0.255", 2)));
             Assert.Equal(new[] { "10.10.1.20:4059", "10.10.1.16:4059", "10.10.2.1:4059", "*" },
                 ((IEnumerable<object>)meter.Get("0.0.2.1.0.255", 6)).Select(it => Encoding.ASCII.GetString((byte[])it)));
+        }
+
+        /// <summary>
+        /// A baud rate or modem mode the screen has no text for is read, and an unedited write
+        /// leaves it on the meter.
+        /// </summary>
+        [Theory]
+        [InlineData("0.0.22.0.0.255", BaudRate.Baudrate38400)]
+        [InlineData("0.0.2.1.0.255", (AutoConnectMode)102)]
+        public void AValueTheScreenHasNoTextForIsKeptByAnUneditedWrite(string ln, object value)
+        {
+            BaseController controller = ln == "0.0.2.1.0.255" ? new Gsm.Controller() : new Optical.Controller();
+            using var meter = new TestMeter();
+            var reader = meter.Connect();
+            reader.WriteOneObject(controller.Collection.First(it => it.GuruxValue.guruxObject.LogicalName == ln).GuruxValue.guruxObject, 2, value);
+
+            TestMeter.Read(reader, controller.Collection);
+            controller.FlowFromGxToWorkModel();
+            controller.FlowFromWorkToBackup();
+            TestMeter.Write(reader, controller.Collection);
+
+            Assert.Equal(Convert.ToInt32(value), Number(meter.Get(ln, 2)));
         }
 
         /// <summary>
