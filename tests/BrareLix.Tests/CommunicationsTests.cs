@@ -10,7 +10,7 @@ using Rs485 = BrareLix.Engine.Model.SerialPort;
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// Issue 14: the optical port (HDLCPort1), RS-485 port (HDLCPort2) and GSM/GPRS (GsmGprsUpd)
+    /// The optical port (HDLCPort1), RS-485 port (HDLCPort2) and GSM/GPRS (GsmGprsUpd)
     /// pages through their controllers, as their ReadData and WriteData run them.
     /// </summary>
     public class CommunicationsTests

@@ -15,7 +15,7 @@ using Intervals = BrareLix.Engine.Model.ControlConfigs.IntegrationIntervalsContr
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// The control-settings pages (issue 15): each page's controller and models against the meter
+    /// The control-settings pages: each page's controller and models against the meter
     /// stand-in, read as the page's read task does, written as its write task does.
     /// </summary>
     public class ControlSettingsTests

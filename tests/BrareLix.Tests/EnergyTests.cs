@@ -11,7 +11,7 @@ using Month = BrareLix.Engine.Model.MonthProfile;
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// Accumulators and energy profiles (issue 10). The pages' models are static, so the tests of
+    /// Accumulators and energy profiles. The pages' models are static, so the tests of
     /// this class, which run one after another, are the only ones that use them.
     /// </summary>
     public class EnergyTests

@@ -11,7 +11,7 @@ using Push = BrareLix.Engine.Model.PushControl;
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// Issue 18: the passport, access passwords, clock and push notification pages through their
+    /// The passport, access passwords, clock and push notification pages through their
     /// controllers, as their ReadData and WriteData run them.
     /// </summary>
     public class PassportAccessClockPushTests

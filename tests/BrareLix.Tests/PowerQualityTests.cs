@@ -6,7 +6,7 @@ using Month = BrareLix.Engine.Model.MonthlyPowerQualityMagazine;
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// Issue 11: the network-quality log and the monthly power-quality magazine, through their
+    /// The network-quality log and the monthly power-quality magazine, through their
     /// controllers and models against the meter stand-in.
     /// </summary>
     public class PowerQualityTests

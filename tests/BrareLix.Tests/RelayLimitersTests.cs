@@ -7,7 +7,7 @@ using Lim3 = BrareLix.Engine.Model._3Ph.LimitersList;
 namespace BrareLix.Tests
 {
     /// <summary>
-    /// Issue 17: relay control and the limiters of both trees, through their controllers and
+    /// Relay control and the limiters of both trees, through their controllers and
     /// models against the meter stand-in.
     /// </summary>
     public class RelayLimitersTests
