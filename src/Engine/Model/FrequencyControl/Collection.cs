@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using static BrareLix.Models.SpodesObjects.Objects;
 using BrareLix.Engine.Model;
 
-namespace BrareLix.Engine.Model.FrequencyСontrol
+namespace BrareLix.Engine.Model.FrequencyControl
 {
     public class Collection
     {

@@ -1,4 +1,4 @@
-namespace BrareLix.Engine.Model.FrequencyСontrol
+namespace BrareLix.Engine.Model.FrequencyControl
 {
     /// <summary>
     /// Adds nothing; the threshold goes to the meter exactly as the base model holds it.

@@ -1,5 +1,5 @@
 using BrareLix.Engine;
-using BrareLix.Engine.Model.FrequencyСontrol;
+using BrareLix.Engine.Model.FrequencyControl;
 using BrareLix.Tasks;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Windows.Input;
 namespace BrareLix.Windows.ControlConfig
 {
     /// <summary>
-    /// Логика взаимодействия для FrequencyСontrol.xaml
+    /// Логика взаимодействия для FrequencyControl.xaml
     /// </summary>
     public partial class FrequencyСontrol : ExtendedPage
     {

@@ -2,7 +2,7 @@ using System;
 using Gurux.DLMS;
 
 
-namespace BrareLix.Engine.Model.FrequencyСontrol
+namespace BrareLix.Engine.Model.FrequencyControl
 {
     /// <summary>
     /// Shows the threshold in hertz as a double; the register scales it by the scaler read before it.

@@ -3,7 +3,7 @@ using Gurux.DLMS;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace BrareLix.Engine.Model.FrequencyСontrol
+namespace BrareLix.Engine.Model.FrequencyControl
 {
     /// <summary>
     /// Frequency control (1.6.3.3)

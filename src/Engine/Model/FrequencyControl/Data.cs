@@ -1,4 +1,4 @@
-namespace BrareLix.Engine.Model.FrequencyСontrol
+namespace BrareLix.Engine.Model.FrequencyControl
 {
     /// <summary>
     /// Has no members and is used by no shown code.
