@@ -432,7 +432,7 @@ public class SPODESObjects
 
 	// Журнал токов
 
-	public SortedList<int, string> EventAmperageСode;
+	public SortedList<int, string> EventAmperageCode;
 
    
 
@@ -1127,7 +1127,7 @@ public class SPODESObjects
     /// Wraps a plain data object for the terminal cover / case limiter setting. The default caption
     /// applies only when no description is passed; every call in this class passes one.
     /// </summary>
-    private static GXDLMSData CreateTerminalСover(string logicalName, string description = "ХЗ")
+    private static GXDLMSData CreateTerminalCover(string logicalName, string description = "ХЗ")
 	{
 		// Only the logical name and caption are set. All other attributes keep the library
 		// defaults until they are read from the meter.
@@ -1702,7 +1702,7 @@ public class SPODESObjects
 
 
 	// Журнал токов
-	private static SortedList<int, string> CreateEventAmperageСode()
+	private static SortedList<int, string> CreateEventAmperageCode()
 	{
 		// Holds the same codes 1–38 as the current log table, with slightly different wording.
 		// Both are kept, so edits to one are not reflected in the other.
@@ -1959,7 +1959,7 @@ public class SPODESObjects
 		EventProgramingPortTypeCode = CreateEventProgramingPortTypeCode();
 		EventExternalInfluenceCode = CreateEventExternalInfluenceCode();
 		EventCommunicationCode = CreateEventCommunicationCode();
-		EventAmperageСode = CreateEventAmperageСode();
+		EventAmperageCode = CreateEventAmperageCode();
 		EventAccessCode = CreateEventAccessCode();
 		EventSelfDiagCode = CreateEventSelfDiagCode();
 		EventTangentCode = CreateEventTangentCode();
@@ -2137,7 +2137,7 @@ public class SPODESObjects
 		// The disconnect and limiter objects are created last. Limiter thresholds stay unset until
 		// read from the meter.
 		disconnectControl = CreateDisconnectControl("0.0.96.3.10.255", "Управление отключения");
-		TerminalCover = CreateTerminalСover("0.0.97.98.11.255", "Лимитер по крышке клеммы/корпуса");
+		TerminalCover = CreateTerminalCover("0.0.97.98.11.255", "Лимитер по крышке клеммы/корпуса");
 		PowerLimiter = CreateLimiter("0.0.17.0.0.255", "Ограничитель по мощности");
 		AmperageLimiter = CreateLimiter("0.0.17.0.1.255", "Ограничитель по току (любая фаза)");
 		VoltageLimiter = CreateLimiter("0.0.17.0.2.255", "Ограничитель по напряжению (любая фаза)");

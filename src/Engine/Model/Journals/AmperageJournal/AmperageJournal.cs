@@ -26,7 +26,7 @@ namespace BrareLix.Engine.Model.Journals.AmperageJournal
 
             var c = new List<ModelExchange>();
 
-            // Raw event records; GuiModel.Data looks up each event code in EventAmperageСode.
+            // Raw event records; GuiModel.Data looks up each event code in EventAmperageCode.
             c.Add
             (
                 new ModelExchange

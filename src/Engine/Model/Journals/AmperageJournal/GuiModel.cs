@@ -33,7 +33,7 @@ namespace BrareLix.Engine.Model.Journals.AmperageJournal
                     dataLisit.Add(new DataItem()
                     {
                         Time = array[i][0].ToString(),
-                        Event = $"({array[i][1]}) {sPODESObjects.EventAmperageСode[(short)Convert.ToInt16(array[i][1])]}",
+                        Event = $"({array[i][1]}) {sPODESObjects.EventAmperageCode[(short)Convert.ToInt16(array[i][1])]}",
                         TotalUpTime = array[i][2].ToString(),
                     });
                 }
