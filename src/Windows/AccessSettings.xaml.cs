@@ -174,7 +174,7 @@ namespace BrareLix.Windows
 
             // The new password is put into the shared model before the write tasks are queued,
             // because those tasks send the model's values to the meter.
-            guiModel.ReaderAccess1 = Password1.Password;
+            guiModel.ReaderAccessText = Password1.Password;
 
             writeData((result) =>
             {

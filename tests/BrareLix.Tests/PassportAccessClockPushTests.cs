@@ -47,7 +47,7 @@ namespace BrareLix.Tests
             controller.FlowFromGxToWorkModel();
             controller.FlowFromWorkToBackup();
 
-            gui.ReaderAccess1 = "654321";
+            gui.ReaderAccessText = "654321";
             TestMeter.Write(reader, controller.Collection);
             var result = new MethodExecute(controller.ChangeConfiguratorPasswordMethod, Encoding.ASCII.GetBytes("87654321")).Execute(reader).Result;
 
