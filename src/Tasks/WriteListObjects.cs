@@ -30,8 +30,8 @@ namespace BrareLix.Tasks
 
             foreach (ModelExchange record in list)
             {
-                // An access mode of zero is treated as not writable, so the record is skipped.
-                if (record != null && (int)record.GuruxValue.accessMode != 0)
+                // A read-only record is skipped.
+                if (record != null && record.GuruxValue.accessMode != GxValueAccessMode.Read)
                 {
                     bool resultOperation = true;
                     await Task.Run(() =>

@@ -79,7 +79,7 @@ namespace BrareLix.Tests
         /// </summary>
         public static void Write(DLMSReader reader, IEnumerable<ModelExchange> list)
         {
-            foreach (var record in list.Where(it => it != null && (int)it.GuruxValue.accessMode != 0))
+            foreach (var record in list.Where(it => it != null && it.GuruxValue.accessMode != Gurux.Common.GxValueAccessMode.Read))
             {
                 object previousValue = record.GetValueWorkModel();
                 object valueBackup = record.GetValueBackupModel();
