@@ -673,8 +673,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
             propertyName = "ReactiveEnergyExportT4"
         })
         {
-            // Tariff T4 reactive export. This is the final entry, so the list holds 32 exchanges
-            // in all: 12 per-phase and 20 sum or tariff.
+            // Tariff T4 reactive export. This is the final entry, so the list holds 52 exchanges
+            // in all: 20 scalers, 12 per-phase and 20 sum or tariff.
             GuruxValue = new GuruxValue
             {
                 accessMode = Gurux.Common.GxValueAccessMode.Read,
