@@ -96,7 +96,7 @@ namespace BrareLix
             reader.OnTxPacket += () => { };
             reader.OnRxPacket += () => { };
             // Any reader error other than NONE tears down the session without calling the DLMS
-            // disconnect sequence (result false).
+            // disconnect sequence (graceful false).
             reader.OnError += async (DLMSReader.ReaderError err) => {if (err != DLMSReader.ReaderError.NONE){await this.disconnect(false); }};
             reader.OnErrorMeterRead += (DLMSReader.MeterError err) => { if (this.OnMessageBox != null) { this.OnMessageBox("Ошибка чтения"); } };
 
@@ -147,9 +147,9 @@ namespace BrareLix
             {
                 await Run(() =>
                 {
-                    foreach (int ln in attributeIndex)
+                    foreach (int attribute in attributeIndex)
                     {
-                        reader.Read(obj, ln);
+                        reader.Read(obj, attribute);
                     }
                 });
             }
@@ -411,13 +411,12 @@ namespace BrareLix
             return (result, model);
         }
 
-        private async Task<bool> disconnect(bool result)
+        private async Task<bool> disconnect(bool graceful)
         {
-            Boolean statusOperation = false;
             await Task.Run(() =>
             {
                 Status = EnumStatus.ACTION;
-                statusOperation = reader.Disconnect(result);
+                reader.Disconnect(graceful);
                 CallDisconnectMethodOnMainWindow();
             });
             TimerKeepAliveStop();
@@ -426,7 +425,7 @@ namespace BrareLix
             // on every call.
             EnumStatus tmp = Status;
             Status = EnumStatus.DISCONNECTED;
-            if (this.OnDisconnect != null && tmp != EnumStatus.DISCONNECTED) { this.OnDisconnect(result); }
+            if (this.OnDisconnect != null && tmp != EnumStatus.DISCONNECTED) { this.OnDisconnect(graceful); }
             return true;
         }
 

@@ -12,14 +12,12 @@ namespace BrareLix
     public class FileWork
     {
         /// <summary>
-        /// Returns false on any exception instead of throwing. The XmlWriterSettings are built but
-        /// not passed to the writer, so indentation follows the serializer default.
+        /// Returns false on any exception instead of throwing.
         /// </summary>
         public static bool saveXML(object obj, string filepath)
         {
             try
             {
-                var xmlsttings = new XmlWriterSettings { Indent = true };
                 var serializer = new XmlSerializer(obj.GetType());
                 // If Serialize throws, the writer is not closed and the file can stay locked until
                 // it is finalized.

@@ -30,37 +30,24 @@ namespace BrareLix
         {
             foreach (var itm in item.Items)
             {
-                var itmTree = itm as TreeViewItem;
+                var child = itm as TreeViewItem;
 
                 // The cast to TreeViewItem is not checked, so a non-TreeViewItem child would cause
                 // a null dereference here.
-                if (itmTree.Items.Count > 0)
+                if (child.Items.Count > 0)
                 {
-                    foreach (var sitm in itmTree.Items)
+                    foreach (var grandChildObj in child.Items)
                     {
-                        var sitmTain = sitm as TreeViewItem;
-                        if (OneIsSelected(sitmTain)) return true;
-                        if (sitmTain.IsSelected) return true;
+                        var grandChild = grandChildObj as TreeViewItem;
+                        if (OneIsSelected(grandChild)) return true;
+                        if (grandChild.IsSelected) return true;
                     }
                 }
 
-                if (itmTree.IsSelected) return true;
+                if (child.IsSelected) return true;
             }
 
             return false;
-        }
-
-        /// <summary>
-        /// Counts how many TreeViewItem ancestors item has; stops at the first parent that is not a
-        /// TreeViewItem.
-        /// </summary>
-        static private void CheckParents(TreeViewItem item, ref int count)
-        {
-            if (item.Parent != null && item.Parent is TreeViewItem)
-            {
-                count++;
-                CheckParents(item.Parent as TreeViewItem, ref count);
-            }
         }
 
         /// <summary>
@@ -69,35 +56,32 @@ namespace BrareLix
         /// </summary>
         private static  TreeViewItem GetItem(TreeNode node)
         {
-            TreeViewItem mItemTemp = new TreeViewItem();
-            mItemTemp.Name = node.name;
-            mItemTemp.Uid = node.uid;
-            mItemTemp.Header = node.header;
+            TreeViewItem item = new TreeViewItem();
+            item.Name = node.name;
+            item.Uid = node.uid;
+            item.Header = node.header;
 
             foreach (var ch in node.children)
             {
                 var treeItem = GetItem(ch);
-                mItemTemp.Items.Add(treeItem);
+                item.Items.Add(treeItem);
             }
             // Clicking a group header with no selected descendant selects its first child, so a
             // page is always shown.
-            mItemTemp.MouseLeftButtonUp += delegate
+            item.MouseLeftButtonUp += delegate
             {
-                if (mItemTemp.Items.Count > 0 && !OneIsSelected(mItemTemp))
+                if (item.Items.Count > 0 && !OneIsSelected(item))
                 {
-                    var countParents = 0;
-                    CheckParents(mItemTemp, ref countParents);
-
-                    (mItemTemp.Items[0] as TreeViewItem).IsSelected = true;
+                    (item.Items[0] as TreeViewItem).IsSelected = true;
                 }
 
 
                 // Expands on every click, including leaves, where it has no visible effect.
-                mItemTemp.IsExpanded = true;
+                item.IsExpanded = true;
 
             };
 
-            return mItemTemp;
+            return item;
         }
 
 

@@ -27,9 +27,9 @@ namespace BrareLix.Elements
             InitializeComponent();
 
             // Combo box entries follow the dictionary's value enumeration order.
-            foreach (string i in BrareLix.Engine.Model.DateTimeCheck.Data.clockZoneDictionary.Values)
+            foreach (string zoneLabel in BrareLix.Engine.Model.DateTimeCheck.Data.clockZoneDictionary.Values)
             {
-                TimeZoneCB.Items.Add(i);
+                TimeZoneCB.Items.Add(zoneLabel);
             }
 
             // Bindings such as ClockDT resolve against the shared gui model.

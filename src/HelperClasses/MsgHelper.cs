@@ -35,14 +35,13 @@ namespace BrareLix.HelperClasses
         }
         public static void AddMsgToMainWindowInfoListView(string errorMsg, Models.InfoType infoType)
         {
-            var app = Application.Current;
             // Invoke runs the update on the UI thread, so callers may sit on worker threads, and
             // it blocks until the message is added. The main window must be a MainWindow.
-            app.Dispatcher.Invoke((Action)(() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
-                var el = (MainWindow)Application.Current.MainWindow;
-                el.AddErrorBox(errorMsg, infoType);
-            }));
+                var mainWindow = (MainWindow)Application.Current.MainWindow;
+                mainWindow.AddErrorBox(errorMsg, infoType);
+            });
         }
     }
 }

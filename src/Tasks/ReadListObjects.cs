@@ -34,7 +34,6 @@ namespace BrareLix.Tasks
         {
             this.startDate = startDate;
             this.endDate = endDate;
-            this.list = list;
         }
 
         public override async Task<DlmsTaskError> Execute(DLMSReader reader)

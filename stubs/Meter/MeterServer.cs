@@ -306,13 +306,13 @@ namespace Meter
         private void Action(string ln, int index, object parameter)
         {
             var obj = Find(ln);
-            var a = obj.Attributes;
+            var attributes = obj.Attributes;
             switch (obj.ClassId, index)
             {
                 case (70, 1):
                 case (70, 2):
-                    a[2] = index == 2;
-                    a[3] = new GXEnum((byte)(index == 2 ? 1 : 0));
+                    attributes[2] = index == 2;
+                    attributes[3] = new GXEnum((byte)(index == 2 ? 1 : 0));
                     break;
                 case (7, 1):
                     obj.Rows.Clear();
@@ -323,29 +323,29 @@ namespace Meter
                 case (20, 1):
                     for (int i = 2; i <= 5; ++i)
                     {
-                        a[i] = a.GetValueOrDefault(i + 4);
+                        attributes[i] = attributes.GetValueOrDefault(i + 4);
                     }
                     break;
                 case (15, 2):
-                    a[7] = (byte[])parameter;
+                    attributes[7] = (byte[])parameter;
                     break;
                 case (18, 1):
                     var initiate = (List<object>)parameter;
                     imageIdentification = (byte[])initiate[0];
                     image = new byte[Convert.ToInt32(initiate[1])];
-                    a[6] = new GXEnum(1);
+                    attributes[6] = new GXEnum(1);
                     break;
                 case (18, 2):
                     var block = (List<object>)parameter;
                     var data = (byte[])block[1];
-                    Buffer.BlockCopy(data, 0, image, (int)(Convert.ToUInt32(block[0]) * Convert.ToUInt32(a[2])), data.Length);
+                    Buffer.BlockCopy(data, 0, image, (int)(Convert.ToUInt32(block[0]) * Convert.ToUInt32(attributes[2])), data.Length);
                     break;
                 case (18, 3):
-                    a[6] = new GXEnum(3);
+                    attributes[6] = new GXEnum(3);
                     break;
                 case (18, 4):
                     objects[FirmwareVersion].Attributes[2] = imageIdentification;
-                    a[6] = new GXEnum(6);
+                    attributes[6] = new GXEnum(6);
                     break;
                 default:
                     throw new GXDLMSException(11);

@@ -151,7 +151,7 @@ namespace BrareLix.Tests
 
         /// <summary>
         /// The destination keeps service and message by their enum names, which PushNew.WriteData
-        /// matches against the dictionaries' keys (B14); the combo boxes show the dictionaries' texts.
+        /// matches against the dictionaries' keys; the combo boxes show the dictionaries' texts.
         /// </summary>
         [Theory]
         [InlineData("Tcp", "CosemApdu", "Tcp 10.0.0.1:4059 CosemApdu")]
