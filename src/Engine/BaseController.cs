@@ -20,7 +20,7 @@ namespace BrareLix.Engine
             {
                 // attribute is 1-based while GetValues returns a 0-based array; for example,
                 // attribute 2 reads element 1.
-                payload.SetValueWorkModel(((object[])payload.GuruxValue.guruxObject.GetValues())[payload.GuruxValue.attribute-1]);
+                payload.SetValueWorkModel(payload.GuruxValue.guruxObject.GetValues()[payload.GuruxValue.attribute-1]);
             }
         }
 

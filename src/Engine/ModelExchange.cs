@@ -42,7 +42,6 @@ namespace BrareLix.Engine
             GetValueBackupModel = () =>
             {
                 PropertyInfo backup = meterProperty.destinationObject.GetType().GetProperty(meterProperty.propertyName);
-                backup.GetValue(meterProperty.destinationObject);
                 return backup.GetValue(meterProperty.destinationObject);
             };
 
@@ -135,10 +134,10 @@ namespace BrareLix.Engine
                     }
                 }
 
-                foreach (FieldInfo prop in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+                foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
                 {
-                    object o1 = prop.GetValue(obj1);
-                    object o2 = prop.GetValue(obj2);
+                    object o1 = field.GetValue(obj1);
+                    object o2 = field.GetValue(obj2);
                     if (Compare(o1, o2) == false)
                     {
                         return false;

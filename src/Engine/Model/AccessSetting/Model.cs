@@ -47,8 +47,7 @@ namespace BrareLix.Engine.Model.AccessSetting
                 }
                 else
                 {
-                    byte[] result = Encoding.ASCII.GetBytes(value.ToString());
-                    readerAccess = result;
+                    readerAccess = Encoding.ASCII.GetBytes(value.ToString());
                 }
                 OnPropertyChanged(nameof(ReaderAccess));
             }

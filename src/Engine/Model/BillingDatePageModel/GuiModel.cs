@@ -48,11 +48,11 @@ namespace BrareLix.Engine.Model.BillingDatePageModel
 
                 // Only the day is fixed. 65535 and 255 fill the year and month fields, and the
                 // time is midnight.
-                var day = new[] {new GXDateTime(65535, 255, intValue, 0, 0, 0, 0)};
+                var schedule = new[] {new GXDateTime(65535, 255, intValue, 0, 0, 0, 0)};
 
                 // This writes the backing field rather than the ActionSchedule property, so the
                 // overridden setter above does not run and does not parse the value a second time.
-                actionSchedule = day;
+                actionSchedule = schedule;
 
                 OnPropertyChanged(nameof(Day));
             }

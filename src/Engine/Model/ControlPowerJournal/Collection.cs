@@ -21,7 +21,7 @@ namespace BrareLix.Engine.Model.ControlPowerJournal
 
             // No access mode is set on any entry, unlike the profile collection where counts are
             // marked read-only.
-            var list = new List<ModelExchange>
+            collection = new List<ModelExchange>
             {
                 new ModelExchange(
                     new PropertyDecorator { destinationObject = GuiModel, propertyName = nameof(GuiModel.Data) },
@@ -54,8 +54,6 @@ namespace BrareLix.Engine.Model.ControlPowerJournal
                     }
                 },
             };
-
-            collection = list;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace BrareLix.Engine.Model.CurrentUnbalanceControlModell
             GuiModel = new GuiModel();
             MeterModel = new MeterModel();
 
-            var list = new List<ModelExchange>
+            collection = new List<ModelExchange>
             {
                 new ModelExchange(
                     new PropertyDecorator { destinationObject = GuiModel, propertyName = nameof(GuiModel.Porog) },
@@ -42,8 +42,6 @@ namespace BrareLix.Engine.Model.CurrentUnbalanceControlModell
                     }
                 },
             };
-
-            collection = list;
         }
 
         public Collection() { }

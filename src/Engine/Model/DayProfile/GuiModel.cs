@@ -124,10 +124,10 @@ namespace BrareLix.Engine.Model.DayProfile
                             var record = new Record();
                             record.time = (((object[][])value)[i][0]).ToString();
                             // Divided by 1000 for display; a raw 12345 is shown as 12.345.
-                            record.aimport = ((Convert.ToDouble(((object[][])value)[i][1]) / 1000).ToString() ?? "");
-                            record.aexport = ((Convert.ToDouble(((object[][])value)[i][6]) / 1000).ToString() ?? "");
-                            record.rimport = ((Convert.ToDouble(((object[][])value)[i][11]) / 1000).ToString() ?? "");
-                            record.rexport = ((Convert.ToDouble(((object[][])value)[i][16]) / 1000).ToString() ?? "");
+                            record.aimport = (Convert.ToDouble(((object[][])value)[i][1]) / 1000).ToString();
+                            record.aexport = (Convert.ToDouble(((object[][])value)[i][6]) / 1000).ToString();
+                            record.rimport = (Convert.ToDouble(((object[][])value)[i][11]) / 1000).ToString();
+                            record.rexport = (Convert.ToDouble(((object[][])value)[i][16]) / 1000).ToString();
                             list.Add(record);
                         }
                         DataProfile = list;
@@ -137,10 +137,10 @@ namespace BrareLix.Engine.Model.DayProfile
                         {
                             var record = new Record();
                             record.time = (((object[][])value)[i][0]).ToString();
-                            record.aimport = ((Convert.ToDouble(((object[][])value)[i][2]) / 1000).ToString() ?? "");
-                            record.aexport = ((Convert.ToDouble(((object[][])value)[i][7]) / 1000).ToString() ?? "");
-                            record.rimport = ((Convert.ToDouble(((object[][])value)[i][12]) / 1000).ToString() ?? "");
-                            record.rexport = ((Convert.ToDouble(((object[][])value)[i][17]) / 1000).ToString() ?? "");
+                            record.aimport = (Convert.ToDouble(((object[][])value)[i][2]) / 1000).ToString();
+                            record.aexport = (Convert.ToDouble(((object[][])value)[i][7]) / 1000).ToString();
+                            record.rimport = (Convert.ToDouble(((object[][])value)[i][12]) / 1000).ToString();
+                            record.rexport = (Convert.ToDouble(((object[][])value)[i][17]) / 1000).ToString();
                             list.Add(record);
                         }
                         DataProfile = list;
@@ -150,10 +150,10 @@ namespace BrareLix.Engine.Model.DayProfile
                         {
                             var record = new Record();
                             record.time = (((object[][])value)[i][0]).ToString();
-                            record.aimport = ((Convert.ToDouble(((object[][])value)[i][3]) / 1000).ToString() ?? "");
-                            record.aexport = ((Convert.ToDouble(((object[][])value)[i][8]) / 1000).ToString() ?? "");
-                            record.rimport = ((Convert.ToDouble(((object[][])value)[i][13]) / 1000).ToString() ?? "");
-                            record.rexport = ((Convert.ToDouble(((object[][])value)[i][18]) / 1000).ToString() ?? "");
+                            record.aimport = (Convert.ToDouble(((object[][])value)[i][3]) / 1000).ToString();
+                            record.aexport = (Convert.ToDouble(((object[][])value)[i][8]) / 1000).ToString();
+                            record.rimport = (Convert.ToDouble(((object[][])value)[i][13]) / 1000).ToString();
+                            record.rexport = (Convert.ToDouble(((object[][])value)[i][18]) / 1000).ToString();
                             list.Add(record);
                         }
                         DataProfile = list;
@@ -163,10 +163,10 @@ namespace BrareLix.Engine.Model.DayProfile
                         {
                             var record = new Record();
                             record.time = (((object[][])value)[i][0]).ToString();
-                            record.aimport = ((Convert.ToDouble(((object[][])value)[i][4]) / 1000).ToString() ?? "");
-                            record.aexport = ((Convert.ToDouble(((object[][])value)[i][9]) / 1000).ToString() ?? "");
-                            record.rimport = ((Convert.ToDouble(((object[][])value)[i][14]) / 1000).ToString() ?? "");
-                            record.rexport = ((Convert.ToDouble(((object[][])value)[i][19]) / 1000).ToString() ?? "");
+                            record.aimport = (Convert.ToDouble(((object[][])value)[i][4]) / 1000).ToString();
+                            record.aexport = (Convert.ToDouble(((object[][])value)[i][9]) / 1000).ToString();
+                            record.rimport = (Convert.ToDouble(((object[][])value)[i][14]) / 1000).ToString();
+                            record.rexport = (Convert.ToDouble(((object[][])value)[i][19]) / 1000).ToString();
                             list.Add(record);
                         }
                         DataProfile = list;
@@ -176,10 +176,10 @@ namespace BrareLix.Engine.Model.DayProfile
                         {
                             var record = new Record();
                             record.time = (((object[][])value)[i][0]).ToString();
-                            record.aimport = ((Convert.ToDouble(((object[][])value)[i][5]) / 1000).ToString() ?? "");
-                            record.aexport = ((Convert.ToDouble(((object[][])value)[i][10]) / 1000).ToString() ?? "");
-                            record.rimport = ((Convert.ToDouble(((object[][])value)[i][15]) / 1000).ToString() ?? "");
-                            record.rexport = ((Convert.ToDouble(((object[][])value)[i][20]) / 1000).ToString() ?? "");
+                            record.aimport = (Convert.ToDouble(((object[][])value)[i][5]) / 1000).ToString();
+                            record.aexport = (Convert.ToDouble(((object[][])value)[i][10]) / 1000).ToString();
+                            record.rimport = (Convert.ToDouble(((object[][])value)[i][15]) / 1000).ToString();
+                            record.rexport = (Convert.ToDouble(((object[][])value)[i][20]) / 1000).ToString();
                             list.Add(record);
                         }
                         DataProfile = list;
@@ -187,7 +187,7 @@ namespace BrareLix.Engine.Model.DayProfile
                 }
 
                 //Отображаем выведнные строки и общее по колиечству записей в профиле
-                (recordCount as int[])[0] = DataProfile.Count;
+                recordCount[0] = DataProfile.Count;
             }
         }
 
@@ -202,7 +202,7 @@ namespace BrareLix.Engine.Model.DayProfile
             set
             {
                 base.Entries = value;
-                (recordCount as int[])[1] = Convert.ToInt32(value);
+                recordCount[1] = Convert.ToInt32(value);
                 RecordCount = recordCount;
             }
         }
@@ -221,7 +221,7 @@ namespace BrareLix.Engine.Model.DayProfile
                 // shown.
                 if (value is int)
                 {
-                    (recordCount as int[])[0] = Convert.ToInt32(value);
+                    recordCount[0] = Convert.ToInt32(value);
                     RecordCount = recordCount;
                 }                
             }
@@ -240,12 +240,12 @@ namespace BrareLix.Engine.Model.DayProfile
 
                 try
                 {
-                    count = (recordCount as int[])[0].ToString();
+                    count = recordCount[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    entries = (recordCount as int[])[1].ToString();
+                    entries = recordCount[1].ToString();
                 }
                 catch { }
 
@@ -270,6 +270,6 @@ namespace BrareLix.Engine.Model.DayProfile
         /// <summary>
         /// Slot 0 holds the shown or used count, slot 1 the capacity.
         /// </summary>
-        public object recordCount = new int[2]; 
+        public int[] recordCount = new int[2]; 
     }
 }

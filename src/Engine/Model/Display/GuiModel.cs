@@ -132,8 +132,7 @@ namespace BrareLix.Engine.Model.Display
                 {
                     // Auto-scroll checked or unchecked also enables or disables the scroll
                     // controls, before the mode byte is recomputed.
-                    if (Convert.ToBoolean(value)) IsEnabledAutoProkrut = true;
-                    else IsEnabledAutoProkrut = false;
+                    IsEnabledAutoProkrut = value;
                 }
                 catch { }
                 OnPropertyChanged("IsCheckedAutoScroll");
@@ -359,8 +358,7 @@ namespace BrareLix.Engine.Model.Display
         {
             // Copy of the source list, so removals made while filling the display do not touch
             // Data.Collection_1Ph.
-            var list = new ObservableCollection<ObjectDisplay>(Data.Collection_1Ph);
-            return list;
+            return new ObservableCollection<ObjectDisplay>(Data.Collection_1Ph);
         }
 
         /// <summary>
@@ -453,8 +451,8 @@ namespace BrareLix.Engine.Model.Display
                 base.Jki = value;
                 try
                 {
-                    byte ptr = Convert.ToByte(value);
-                    OutputPUToGUI(ptr);
+                    byte jkiMode = Convert.ToByte(value);
+                    OutputPUToGUI(jkiMode);
                 }
                 catch { }
                 OnPropertyChanged("Jki");

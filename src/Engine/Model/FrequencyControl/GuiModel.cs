@@ -26,8 +26,7 @@ namespace BrareLix.Engine.Model.FrequencyControl
             get => _frequencyDeviationThresholdDouble;
             set
             {
-                var frequencyDeviationThresholdStr = value.ToString();
-                _frequencyDeviationThresholdDouble = Convert.ToDouble(frequencyDeviationThresholdStr);
+                _frequencyDeviationThresholdDouble = value;
                 _frequencyDeviationThreshold = _frequencyDeviationThresholdDouble;
                 OnPropertyChanged(nameof(FrequencyDeviationThresholdDouble));
             }

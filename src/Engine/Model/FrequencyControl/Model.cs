@@ -31,14 +31,12 @@ namespace BrareLix.Engine.Model.FrequencyControl
             set
             {
                 if (value == null) { return; }
-                value.GetType();
                 // Only a GXStructure is accepted, and its first element is kept. Any other type is
                 // ignored without notice. The event fires for every accepted structure, even when
                 // the element is unchanged.
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    object c = (((value as GXStructure)))[0];
-                    _frequencyDeviationThresholdScaler = c;
+                    _frequencyDeviationThresholdScaler = structure[0];
                     OnPropertyChanged($"FrequencyDeviationThresholdScaler");
                 }
             }

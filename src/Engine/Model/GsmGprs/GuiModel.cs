@@ -101,13 +101,12 @@ namespace BrareLix.Engine.Model.GsmGprs
                 if (destinationAutoConnect is not null)
                 {
                     base.DestinationAutoConnect = destinationAutoConnect;
-                    var array = destinationAutoConnect;
                     // Order is fixed: 0 main client, 1 reserve client, 2 main auto-connect, 3
                     // reserve auto-connect.
-                    MainClientAddress = array[0];
-                    ReserveClientAddress = array[1];
-                    MainAutoConnectAddress = array[2];
-                    ReserveAutoConnectAddress = array[3];
+                    MainClientAddress = destinationAutoConnect[0];
+                    ReserveClientAddress = destinationAutoConnect[1];
+                    MainAutoConnectAddress = destinationAutoConnect[2];
+                    ReserveAutoConnectAddress = destinationAutoConnect[3];
                 }
             }
         }
@@ -144,7 +143,6 @@ namespace BrareLix.Engine.Model.GsmGprs
                     // Writes the raw value, not the normalised one, so "*" stays "*" in the array;
                     // a null value throws here.
                     temp[0] = value.ToString();
-                    destinationAutoConnect = temp;
                 }
 
                 OnPropertyChanged(nameof(MainClientAddress));
@@ -178,7 +176,6 @@ namespace BrareLix.Engine.Model.GsmGprs
                 {
                     string[] temp = destinationAutoConnect as string[];
                     temp[1] = value.ToString();
-                    destinationAutoConnect = temp;
                 }
 
                 OnPropertyChanged(nameof(ReserveClientAddress));
@@ -246,7 +243,6 @@ namespace BrareLix.Engine.Model.GsmGprs
                 {
                     string[] temp = destinationAutoConnect as string[];
                     temp[3] = value.ToString();
-                    destinationAutoConnect = temp;
                 }
 
                 OnPropertyChanged(nameof(ReserveAutoConnectAddress));

@@ -24,12 +24,10 @@ namespace BrareLix.Engine.Model.GsmGprs
                 {
                     // First throws InvalidOperationException when the text matches no dictionary
                     // entry; no fallback here, unlike the GUI model.
-                    object result = Data.ComboBoxGsmMode
+                    mode = Data.ComboBoxGsmMode
                         .Where(m => m.Value.Equals(value))
                         .Select(m => m.Key)
                         .First();
-
-                    mode = result;
                 }
             }
         }
@@ -40,15 +38,15 @@ namespace BrareLix.Engine.Model.GsmGprs
             {
                 if (base.DestinationAutoConnect is not null)
                 {
-                    var resultByte = base.DestinationAutoConnect as string[];
+                    var addresses = base.DestinationAutoConnect as string[];
                     // Each address becomes UTF-8 bytes; an array shorter than four or holding a
                     // null entry throws.
                     return new[]
                     {
-                        Encoding.UTF8.GetBytes(resultByte[0]),
-                        Encoding.UTF8.GetBytes(resultByte[1]),
-                        Encoding.UTF8.GetBytes(resultByte[2]),
-                        Encoding.UTF8.GetBytes(resultByte[3])
+                        Encoding.UTF8.GetBytes(addresses[0]),
+                        Encoding.UTF8.GetBytes(addresses[1]),
+                        Encoding.UTF8.GetBytes(addresses[2]),
+                        Encoding.UTF8.GetBytes(addresses[3])
                     };
                 }
 

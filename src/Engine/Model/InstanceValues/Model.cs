@@ -91,14 +91,12 @@ namespace BrareLix.Engine.Model.InstanceValues
             set
             {
                 if (value == null) return;
-                value.GetType();
                 // Only a GXStructure is accepted. Element 0 is kept, which in a DLMS scaler-unit
                 // structure is the scaler, and the unit is dropped. Any other value is ignored
                 // without notification.
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    object ddd = (value as GXStructure)[0];
-                    voltageScaler = ddd;
+                    voltageScaler = structure[0];
                     // There is no equality check on this path, so every structure assigned raises
                     // a notification, even when the scaler is unchanged.
                     OnPropertyChanged();

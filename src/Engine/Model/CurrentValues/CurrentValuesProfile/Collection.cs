@@ -22,7 +22,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 
             // Each entry pairs the same-named property on the screen model and the meter model
             // with one meter attribute.
-            var list = new List<ModelExchange>
+            collection = new List<ModelExchange>
             {
                 new ModelExchange(
                     new PropertyDecorator { destinationObject = GuiModel, propertyName = nameof(GuiModel.Profile) },
@@ -81,9 +81,6 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
                     }
                 }
             };
-
-            // Assigned last so the field is never seen half-built.
-            collection = list;
         }
     }
 }

@@ -52,7 +52,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
             get => _selectedPeriod;
             set
             {
-                period = Convert.ToInt32(value * 60);
+                period = value * 60;
                 _selectedPeriod = value;
                 OnPropertyChanged(nameof(SelectedPeriod));
             }
@@ -71,8 +71,8 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 
                 // Empty try blocks turn a missing array or short index into the placeholder
                 // instead of an exception.
-                try { count = (recordCount as int[])[0].ToString(); } catch (Exception) { }
-                try { count2 = (recordCount as int[])[1].ToString(); } catch (Exception) { }
+                try { count = recordCount[0].ToString(); } catch (Exception) { }
+                try { count2 = recordCount[1].ToString(); } catch (Exception) { }
 
                 count = string.IsNullOrEmpty(count) ? "----" : count;
                 count2 = string.IsNullOrEmpty(count2) ? "----" : count2;
@@ -91,7 +91,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
             {
                 base.Entries = value;
 
-                (recordCount as int[])[1] = Convert.ToInt32(value);
+                recordCount[1] = Convert.ToInt32(value);
 
                 RecordCount = recordCount;
             }
@@ -108,7 +108,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
                 // count unchanged.
                 if (value is int)
                 {
-                    (recordCount as int[])[0] = Convert.ToInt32(value);
+                    recordCount[0] = Convert.ToInt32(value);
 
                     RecordCount = recordCount;
                 }
@@ -154,7 +154,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 
                     for(int i = 0; i < values.Length; i++)
                     {
-                        var iPOW = Convert.ToDouble(values[i][1]);
+                        var iBySum = Convert.ToDouble(values[i][1]);
                         var ineBySum = Convert.ToDouble(values[i][2]);
                         var uBySum = Convert.ToDouble(values[i][3]);
                         var pfBySum = Convert.ToDouble(values[i][4]);
@@ -162,10 +162,10 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
                         var s_BySum = Convert.ToDouble(values[i][6]);
                         var pBySum = Convert.ToDouble(values[i][7]);
                         var q_BySum = Convert.ToDouble(values[i][8]);
-                        var a1_BySum = Convert.ToDouble(values[i][9]);
-                        var a2_BySum = Convert.ToDouble(values[i][10]);
-                        var r1BySum = Convert.ToDouble(values[i][11]);
-                        var r2BySum = Convert.ToDouble(values[i][12]);
+                        var aPlusBySum = Convert.ToDouble(values[i][9]);
+                        var aMinusBySum = Convert.ToDouble(values[i][10]);
+                        var rPlusBySum = Convert.ToDouble(values[i][11]);
+                        var rMinusBySum = Convert.ToDouble(values[i][12]);
                         var eBySum = Convert.ToDouble(values[i][13]);
                         var v_BySum = Convert.ToDouble(values[i][14]);
                         var kTg = Convert.ToDouble(values[i][15]);
@@ -176,7 +176,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
                         {
 
                             DateTime = values[i][0].ToString(),
-                            i = (iPOW / 1000).ToString(),
+                            i = (iBySum / 1000).ToString(),
                             ine = (ineBySum / 1000).ToString(),
                             u = (uBySum / 1000).ToString(),
                             pf = (pfBySum / 1000).ToString(),
@@ -184,10 +184,10 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
                             s = (s_BySum / 1000).ToString(),
                             p = (pBySum / 1000).ToString(),
                             q = (q_BySum / 1000).ToString(),
-                            aPlus = (a1_BySum / 1000).ToString(),
-                            aMinus = (a2_BySum / 1000).ToString(),
-                            rPlus = (r1BySum / 1000).ToString(),
-                            rMinus = (r2BySum / 1000).ToString(),
+                            aPlus = (aPlusBySum / 1000).ToString(),
+                            aMinus = (aMinusBySum / 1000).ToString(),
+                            rPlus = (rPlusBySum / 1000).ToString(),
+                            rMinus = (rMinusBySum / 1000).ToString(),
                             tg = (kTg / 100).ToString(),
                             totalTime = values[i][16].ToString(),
                         };
@@ -197,10 +197,10 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
 
                     DataProfile = dataProfile;
 
-                    (recordCount as int[])[0] = Convert.ToInt32(dataProfile.Count);
+                    recordCount[0] = dataProfile.Count;
 
                     // Stored last, after the rows are built.
-                    _ = base.Profile = value;
+                    base.Profile = value;
                 });
             }
         }
@@ -208,7 +208,7 @@ namespace BrareLix.Engine.Model.CurrentValues.CurrentValuesProfile
         /// <summary>
         /// Index 0 is entries in use, index 1 is total entries; both start at zero.
         /// </summary>
-        private object recordCount = new int[2];
+        private int[] recordCount = new int[2];
 
         private bool _isEnableReset = true;
         private bool _isEnableCapture = true;

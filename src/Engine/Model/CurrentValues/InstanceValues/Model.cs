@@ -91,7 +91,6 @@ namespace BrareLix.Engine.Model.CurrentValues.InstanceValues
             {
                 if (value == null) return;
 
-                Type type = value.GetType();
                 // Only a GXStructure is accepted. A plain number or any other type is dropped
                 // without notice.
                 if (value is Gurux.DLMS.GXStructure)
