@@ -26,7 +26,7 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
         static Collection()
         {
             //создаем коллекцию элементов массива с параметрами которых будем работать
-            var collection = new List<ModelExchange>
+            collection = new List<ModelExchange>
                 {
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "PositiveSequenceVoltageScaler"},
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "PositiveSequenceVoltageScaler"})
@@ -75,8 +75,6 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "FrequencyDeviationThreshold"})
                         { GuruxValue = new GuruxValue() {guruxObject = Models.SpodesObjects.Objects.FrequencyDeviationThreshold.obj, attribute = Models.SpodesObjects.Objects.FrequencyDeviationThreshold.attribute} },
                 };
-            // Required because the local list hides the static field of the same name.
-            Collection.collection = collection;
         }
     }
 }

@@ -50,17 +50,13 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
                 // Only a GXStructure is taken. Any other type is ignored without raising a
                 // notification, so the previous scaler stays on screen.
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
                     // In a COSEM scaler_unit structure, element 0 is the scaler and element 1 is
                     // the unit, so only the scaler is kept and the unit is dropped.
-                    var temp = (value as GXStructure)[0];
-
-                    _positiveSequenceVoltageScaler = temp;
+                    _positiveSequenceVoltageScaler = structure[0];
 
                     OnPropertyChanged(nameof(PositiveSequenceVoltageScaler));
                 }
@@ -94,13 +90,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _negativeSequenceVoltageScaler = temp;
+                    _negativeSequenceVoltageScaler = structure[0];
 
                     OnPropertyChanged(nameof(NegativeSequenceVoltageScaler));
                 }
@@ -136,13 +128,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _zeroSequenceVoltageScaler = temp;
+                    _zeroSequenceVoltageScaler = structure[0];
 
                     OnPropertyChanged(nameof(ZeroSequenceVoltageScaler));
                 }
@@ -178,13 +166,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _negativeVoltageUnbalanceScaler = temp;
+                    _negativeVoltageUnbalanceScaler = structure[0];
 
                     OnPropertyChanged(nameof(NegativeVoltageUnbalanceScaler));
                 }
@@ -219,13 +203,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _zeroSequenceVoltageUnbalanceScaler = temp;
+                    _zeroSequenceVoltageUnbalanceScaler = structure[0];
 
                     OnPropertyChanged(nameof(ZeroSequenceVoltageUnbalanceScaler));
                 }
@@ -262,13 +242,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _thresholdFixingVoltageUnbalanceScaler = temp;
+                    _thresholdFixingVoltageUnbalanceScaler = structure[0];
 
                     OnPropertyChanged(nameof(ThresholdFixingVoltageUnbalanceScaler));
                 }
@@ -303,13 +279,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _negativeSequenceUnbalanceScaler = temp;
+                    _negativeSequenceUnbalanceScaler = structure[0];
 
                     OnPropertyChanged(nameof(NegativeSequenceUnbalanceScaler));
                 }
@@ -345,13 +317,9 @@ namespace BrareLix.Engine.Model._3Ph.CheckSemmetry
             {
                 if (value == null) return;
 
-                value.GetType();
-
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var temp = (value as GXStructure)[0];
-
-                    _frequencyDeviationThresholdScaler = temp;
+                    _frequencyDeviationThresholdScaler = structure[0];
 
                     OnPropertyChanged(nameof(FrequencyDeviationThresholdScaler));
                 }

@@ -30,7 +30,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
         {
 
             //создаем коллекцию элементов массива с параметрами которых будем работать
-            var collection = new List<ModelExchange>
+            collection = new List<ModelExchange>
                 {
                     new (new PropertyDecorator{destinationObject = GuiModel, propertyName = "Profile"}, 
                         new PropertyDecorator{destinationObject = MeterModel, propertyName = "Profile"})
@@ -49,9 +49,6 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
                         { GuruxValue = new GuruxValue() {guruxObject = CurrentValueProfile_EntriesInUse.obj, attribute = CurrentValueProfile_EntriesInUse.attribute, accessMode = GxValueAccessMode.Read } }
                     
                 };
-            // The local list shadows the static field, so it has to be assigned explicitly or the
-            // field stays null.
-            Collection.collection = collection;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
         /// <summary>
         /// Holds [0] = entries in use and [1] = total entries. It starts as {0, 0}.
         /// </summary>
-        private object recordCount = new int[2];
+        private readonly int[] recordCount = new int[2];
 
         public bool IsEnableReset{
             get=>_isEnableReset; 
@@ -68,7 +68,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
             {
                 // This writes the backing field directly, so no change notification for Period is
                 // raised here.
-                period = Convert.ToInt32((value) * 60);
+                period = value * 60;
                 _selectedPeriod = value;
                 OnPropertyChanged("SelectedPeriod");
             }
@@ -87,12 +87,12 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
                 string entries = "";
                 try
                 {
-                    entriesInUse = (recordCount as int[])[0].ToString();
+                    entriesInUse = recordCount[0].ToString();
                 }
                 catch {}
                 try
                 {
-                    entries = (recordCount as int[])[1].ToString();
+                    entries = recordCount[1].ToString();
                 }
                 catch { }
                 entriesInUse = string.IsNullOrEmpty(entriesInUse) ? "----" : entriesInUse;
@@ -118,7 +118,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
             set
             {
                 base.Entries = value;
-                (recordCount as int[])[1] = Convert.ToInt32(value);
+                recordCount[1] = Convert.ToInt32(value);
                 RecordCount = recordCount;
             }
         }
@@ -134,7 +134,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
                 base.EntriesInUse = value;
                 if (value is int)
                 {
-                    (recordCount as int[])[0] = Convert.ToInt32(value);
+                    recordCount[0] = Convert.ToInt32(value);
                     RecordCount = recordCount;
                 }
             }
@@ -150,7 +150,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
             set
             {
                 base.Period = value;
-                _selectedPeriod = Convert.ToInt32((int)value / 60);
+                _selectedPeriod = (int)value / 60;
                 OnPropertyChanged("SelectedPeriod");
             }
         }
@@ -172,28 +172,28 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
                     // totalTime, and columns 4 and 5 are skipped.
                     foreach (var record in (object[][])value)
                     {
-                        double ia = Convert.ToDouble(((object[])record)[1]);
-                        double ib = Convert.ToDouble(((object[])record)[2]);
-                        double ic = Convert.ToDouble(((object[])record)[3]);
-                        double ua = Convert.ToDouble(((object[])record)[6]);
-                        double ub = Convert.ToDouble(((object[])record)[7]);
-                        double uc = Convert.ToDouble(((object[])record)[8]);
-                        double pf = Convert.ToDouble(((object[])record)[9]);
-                        double f = Convert.ToDouble(((object[])record)[10]);
-                        double s = Convert.ToDouble(((object[])record)[11]);
-                        double p = Convert.ToDouble(((object[])record)[12]);
-                        double q = Convert.ToDouble(((object[])record)[13]);
-                        double aPlus = Convert.ToDouble(((object[])record)[14]);
-                        double aMinus = Convert.ToDouble(((object[])record)[15]);
-                        double rPlus = Convert.ToDouble(((object[])record)[16]);
-                        double rMinus = Convert.ToDouble(((object[])record)[17]);
-                        double uab = Convert.ToDouble(((object[])record)[18]);
-                        double ubc = Convert.ToDouble(((object[])record)[19]);
-                        double uac = Convert.ToDouble(((object[])record)[20]);
-                        double tga = Convert.ToDouble(((object[])record)[21]);
-                        double tgb = Convert.ToDouble(((object[])record)[22]);
-                        double tgc = Convert.ToDouble(((object[])record)[23]);
-                        double tgTotal = Convert.ToDouble(((object[])record)[24]);
+                        double ia = Convert.ToDouble(record[1]);
+                        double ib = Convert.ToDouble(record[2]);
+                        double ic = Convert.ToDouble(record[3]);
+                        double ua = Convert.ToDouble(record[6]);
+                        double ub = Convert.ToDouble(record[7]);
+                        double uc = Convert.ToDouble(record[8]);
+                        double pf = Convert.ToDouble(record[9]);
+                        double f = Convert.ToDouble(record[10]);
+                        double s = Convert.ToDouble(record[11]);
+                        double p = Convert.ToDouble(record[12]);
+                        double q = Convert.ToDouble(record[13]);
+                        double aPlus = Convert.ToDouble(record[14]);
+                        double aMinus = Convert.ToDouble(record[15]);
+                        double rPlus = Convert.ToDouble(record[16]);
+                        double rMinus = Convert.ToDouble(record[17]);
+                        double uab = Convert.ToDouble(record[18]);
+                        double ubc = Convert.ToDouble(record[19]);
+                        double uac = Convert.ToDouble(record[20]);
+                        double tga = Convert.ToDouble(record[21]);
+                        double tgb = Convert.ToDouble(record[22]);
+                        double tgc = Convert.ToDouble(record[23]);
+                        double tgTotal = Convert.ToDouble(record[24]);
 
                         // Most values are scaled by 1/1000, for example 230123 gives "230.123".
                         // The tangent columns use 1/100, for example 45 gives "0.45". The strings
@@ -231,7 +231,7 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesProfile3ph
                     }
 
                     DataProfile = datas;
-                    ((int[])this.recordCount)[0] = Convert.ToInt32(datas.Count);
+                    this.recordCount[0] = datas.Count;
                     base.Profile = value;
                 });
             }

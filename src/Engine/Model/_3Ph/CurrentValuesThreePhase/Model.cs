@@ -302,7 +302,6 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
                 // A null value leaves the previous scaler in place.
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 // Only a GXStructure is accepted. A plain number or any other type is ignored
                 // without notification, so a caller that passes an already unpacked scaler changes
                 // nothing.
@@ -313,10 +312,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
                     // dropped here. Example: a scaler of -2 with a raw 23051 corresponds to
                     // 230.51. An empty structure throws ArgumentOutOfRangeException at this index
                     // before the field is touched.
-                    var _scaler = ((List<object>)_tempStructure)[0];
                     // The element is stored as received and is turned into text only when the
                     // getter runs.
-                    _activeEnergyScaler = _scaler;
+                    _activeEnergyScaler = _tempStructure[0];
                     // Unlike the value setters, there is no comparison with the previous scaler,
                     // so every structure received raises the event.
                     OnPropertyChanged(nameof(ActiveEnergyScaler));
@@ -362,11 +360,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _reactiveEnergyScaler = _scaler;
+                    _reactiveEnergyScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(ReactiveEnergyScaler));
 
                 }
@@ -410,11 +406,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _apparentPowerSumScaler = _scaler;
+                    _apparentPowerSumScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(ApparentPowerSumScaler));
 
                 }
@@ -457,11 +451,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUaScaler = _scaler;
+                    _voltageUaScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUaScaler));
 
                 }
@@ -503,11 +495,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUbScaler = _scaler;
+                    _voltageUbScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUbScaler));
 
                 }
@@ -549,11 +539,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUcScaler = _scaler;
+                    _voltageUcScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUcScaler));
 
                 }
@@ -595,11 +583,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _amperageIaScaler = _scaler;
+                    _amperageIaScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AmperageIaScaler));
 
                 }
@@ -641,11 +627,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _amperageIbScaler = _scaler;
+                    _amperageIbScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AmperageIbScaler));
 
                 }
@@ -687,11 +671,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _amperageIcScaler = _scaler;
+                    _amperageIcScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AmperageIcScaler));
 
                 }
@@ -733,11 +715,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseA_PowerFactorScaler = _scaler;
+                    _phaseA_PowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseA_PowerFactorScaler));
 
                 }
@@ -779,11 +759,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseB_PowerFactorScaler = _scaler;
+                    _phaseB_PowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseB_PowerFactorScaler));
 
                 }
@@ -825,11 +803,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseC_PowerFactorScaler = _scaler;
+                    _phaseC_PowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseC_PowerFactorScaler));
 
                 }
@@ -871,11 +847,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseA_ReactivePowerFactorScaler = _scaler;
+                    _phaseA_ReactivePowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseA_ReactivePowerFactorScaler));
 
                 }
@@ -917,11 +891,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseB_ReactivePowerFactorScaler = _scaler;
+                    _phaseB_ReactivePowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseB_ReactivePowerFactorScaler));
 
                 }
@@ -963,11 +935,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseC_ReactivePowerFactorScaler = _scaler;
+                    _phaseC_ReactivePowerFactorScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseC_ReactivePowerFactorScaler));
 
                 }
@@ -1010,11 +980,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseA_ActivePowerScaler = _scaler;
+                    _phaseA_ActivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseA_ActivePowerScaler));
 
                 }
@@ -1056,11 +1024,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseB_ActivePowerScaler = _scaler;
+                    _phaseB_ActivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseB_ActivePowerScaler));
 
                 }
@@ -1102,11 +1068,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseC_ActivePowerScaler = _scaler;
+                    _phaseC_ActivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseC_ActivePowerScaler));
 
                 }
@@ -1148,11 +1112,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseA_ReactivePowerScaler = _scaler;
+                    _phaseA_ReactivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseA_ReactivePowerScaler));
 
                 }
@@ -1194,11 +1156,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseB_ReactivePowerScaler = _scaler;
+                    _phaseB_ReactivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseB_ReactivePowerScaler));
 
                 }
@@ -1240,11 +1200,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseC_ReactivePowerScaler = _scaler;
+                    _phaseC_ReactivePowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseC_ReactivePowerScaler));
 
                 }
@@ -1286,11 +1244,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseA_ApparentPowerScaler = _scaler;
+                    _phaseA_ApparentPowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseA_ApparentPowerScaler));
 
                 }
@@ -1332,11 +1288,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseB_ApparentPowerScaler = _scaler;
+                    _phaseB_ApparentPowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseB_ApparentPowerScaler));
 
                 }
@@ -1378,11 +1332,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _phaseC_ApparentPowerScaler = _scaler;
+                    _phaseC_ApparentPowerScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(PhaseC_ApparentPowerScaler));
 
                 }
@@ -1425,11 +1377,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUI_PhaseAScaler = _scaler;
+                    _angleUI_PhaseAScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUI_PhaseAScaler));
 
                 }
@@ -1471,11 +1421,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUI_PhaseBScaler = _scaler;
+                    _angleUI_PhaseBScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUI_PhaseBScaler));
 
                 }
@@ -1517,11 +1465,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUI_PhaseCScaler = _scaler;
+                    _angleUI_PhaseCScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUI_PhaseCScaler));
 
                 }
@@ -1563,11 +1509,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _frequency3phaseScaler = _scaler;
+                    _frequency3phaseScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(Frequency3phaseScaler));
 
                 }
@@ -1609,11 +1553,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUabScaler = _scaler;
+                    _voltageUabScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUabScaler));
 
                 }
@@ -1655,11 +1597,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUbcScaler = _scaler;
+                    _voltageUbcScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUbcScaler));
 
                 }
@@ -1701,11 +1641,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _voltageUcaScaler = _scaler;
+                    _voltageUcaScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(VoltageUcaScaler));
 
                 }
@@ -1748,11 +1686,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUabScaler = _scaler;
+                    _angleUabScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUabScaler));
 
                 }
@@ -1794,11 +1730,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUbcScaler = _scaler;
+                    _angleUbcScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUbcScaler));
 
                 }
@@ -1841,11 +1775,9 @@ namespace BrareLix.Engine.Model._3Ph.CurrentValuesThreePhase
             {
                 if (value == null)
                     return;
-                var valType = value.GetType();
                 if (value is GXStructure _tempStructure)
                 {
-                    var _scaler = ((List<object>)_tempStructure)[0];
-                    _angleUcaScaler = _scaler;
+                    _angleUcaScaler = _tempStructure[0];
                     OnPropertyChanged(nameof(AngleUcaScaler));
 
                 }

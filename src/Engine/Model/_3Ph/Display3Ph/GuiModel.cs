@@ -155,14 +155,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                 isCheckedAutoScroll = value;
                 try
                 {
-                    if (Convert.ToBoolean(value))
-                    {
-                        IsEnabledAutoProkrut = true;
-                    }
-                    else
-                    {
-                        IsEnabledAutoProkrut = false;
-                    }
+                    IsEnabledAutoProkrut = value;
                 }
                 catch { }
                 OnPropertyChanged("IsCheckedAutoScroll");
@@ -253,7 +246,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
             if (SelectedDispToObjItem != null)
             {
                 ObjectDisplay item = SelectedDispToObjItem as ObjectDisplay;
-                string getObisName = item.Obis.GetType().Name;
+                string typeName = item.Obis.GetType().Name;
                 string obis = item.Obis.LogicalName;
                 string title = item.Title;
                 int position = item.Position;
@@ -265,12 +258,12 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                     allObjectDisplayCollection.Insert(position, new ObjectDisplay
                     {
                         Title = title,
-                        Obis = CreateGXDLMSObject(obis, getObisName),
+                        Obis = CreateGXDLMSObject(obis, typeName),
                         Position = position
 
                     });
                     // Removes the original instance, not the copy inserted above.
-                    _displayOutupCollection.Remove(SelectedDispToObjItem as ObjectDisplay);
+                    _displayOutupCollection.Remove(item);
                     // Reassigning the same instance raises no notification, because the setter has
                     // a reference-equality guard.
                     AllObjectDisplayCollection = allObjectDisplayCollection;
@@ -301,7 +294,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
             if (SelectedObjToDisplayItem != null)
             {
                 ObjectDisplay item = SelectedObjToDisplayItem as ObjectDisplay;
-                string getObisName = item.Obis.GetType().Name;
+                string typeName = item.Obis.GetType().Name;
                 string obis = item.Obis.LogicalName;
                 string title = item.Title;
                 int position = item.Position;
@@ -311,11 +304,11 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                     _displayOutupCollection.Add(new ObjectDisplay
                     {
                         Title = title,
-                        Obis = CreateGXDLMSObject(obis, getObisName),
+                        Obis = CreateGXDLMSObject(obis, typeName),
                         Position = position
 
                     });
-                    allObjectDisplayCollection.Remove(SelectedObjToDisplayItem as ObjectDisplay);
+                    allObjectDisplayCollection.Remove(item);
                     // Unlike AllObjectDisplayCollection, this setter has no equality guard, so
                     // this line always raises PropertyChanged.
                     DisplayOutPutCollection = _displayOutupCollection;
@@ -480,7 +473,7 @@ namespace BrareLix.Engine.Model._3Ph.Display3Ph
                 {
                     // Only the byte values handled in OutputPUToGUI update the checkboxes. Any
                     // other byte, or a value Convert.ToByte rejects, leaves them unchanged.
-                    byte jkiValue = Convert.ToByte(value as object);
+                    byte jkiValue = Convert.ToByte(value);
                     OutputPUToGUI(jkiValue);
                 }
                 catch { }

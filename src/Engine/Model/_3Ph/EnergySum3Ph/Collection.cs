@@ -15,12 +15,12 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
         /// above the list, or every PropertyDecorator below would capture null as its destination
         /// object.
         /// </summary>
-        public static new Model GuiModel = new GuiModel();
+        public static Model GuiModel = new GuiModel();
         /// <summary>
         /// There is one shared meter-model instance for the whole process. Every entry in the list
         /// writes into this same object.
         /// </summary>
-        public static new Model MeterModel = new MeterModel();
+        public static Model MeterModel = new MeterModel();
 
         /// <summary>
         /// The list is static and built once, and every Controller shares the same instance.

@@ -296,11 +296,11 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
                 // Each tariff or sum value is divided by 1000, like the per-phase totals, and
                 // stored as a string with exactly three decimals in the current culture: 1234500
                 // becomes "1234.500" and 2000.6 becomes "2.001".
-                activeEnegryImportSum = String.Format("{0:0.000}", eee);
+                activeEnegryImportSum = String.Format("{0:0.000}", scaled);
                 // The notification is raised on every write, even when the formatted text equals
                 // the stored one.
                 OnPropertyChanged();
@@ -318,8 +318,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyImportT1 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyImportT1 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -335,8 +335,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyImportT2 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyImportT2 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -352,8 +352,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyImportT3 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyImportT3 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -369,8 +369,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyImportT4 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyImportT4 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -386,8 +386,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnegryExportSum = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnegryExportSum = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -403,8 +403,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyExportT1 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyExportT1 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -420,8 +420,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyExportT2 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyExportT2 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -437,8 +437,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyExportT3 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyExportT3 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -454,8 +454,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                activeEnergyExportT4 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                activeEnergyExportT4 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -471,8 +471,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnegryImportSum = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnegryImportSum = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -488,8 +488,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyImportT1 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyImportT1 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -505,8 +505,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyImportT2 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyImportT2 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -522,8 +522,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyImportT3 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyImportT3 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -539,8 +539,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyImportT4 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyImportT4 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -556,8 +556,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnegryExportSum = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnegryExportSum = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -573,8 +573,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyExportT1 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyExportT1 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -590,8 +590,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyExportT2 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyExportT2 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -607,8 +607,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyExportT3 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyExportT3 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }
@@ -624,8 +624,8 @@ namespace BrareLix.Engine.Model._3Ph.EnergySum3Ph
 
             set
             {
-                double eee = (Convert.ToDouble(value.ToString())) / 1000;
-                reactiveEnergyExportT4 = String.Format("{0:0.000}", eee);
+                double scaled = (Convert.ToDouble(value.ToString())) / 1000;
+                reactiveEnergyExportT4 = String.Format("{0:0.000}", scaled);
                 OnPropertyChanged();
             }
         }

@@ -126,13 +126,10 @@ namespace BrareLix.Engine.Model._3Ph.LimitersList
             get => _PowerLimiterUpd;
             set 
             {
-                // Round-trips through a string; this depends on the current culture's decimal
-                // separator.
-                double _v = Convert.ToDouble(value.ToString());
-                _PowerLimiterUpd = _v;
+                _PowerLimiterUpd = value;
                 // Writes the field, not the property, so the PowerLimiter setter and its
                 // enable/checkbox logic do not run again.
-                powerLimiter = Convert.ToInt32(_v * 1_000_000);
+                powerLimiter = Convert.ToInt32(value * 1_000_000);
                 OnPropertyChanged(nameof(PowerLimiterUpd));
             }
         }
@@ -143,11 +140,10 @@ namespace BrareLix.Engine.Model._3Ph.LimitersList
             get => _AmperageLimiterUpd;
             set
             {
-                double _v = Convert.ToDouble(value.ToString());
-                _AmperageLimiterUpd = _v;
+                _AmperageLimiterUpd = value;
                 // Writes the base property so the override above does not convert back and
                 // overwrite the displayed value; 2.5 A is stored as 2500.
-                base.AmperageLimiter = _v * 1_000;         // А -> в мА
+                base.AmperageLimiter = value * 1_000;         // А -> в мА
                 OnPropertyChanged(nameof(AmperageLimiterUpd));
             }
         }
@@ -158,11 +154,10 @@ namespace BrareLix.Engine.Model._3Ph.LimitersList
             get => _VoltageLimiterUpd;
             set
             {
-                uint _v = Convert.ToUInt32(value.ToString());
-                _VoltageLimiterUpd = _v;
+                _VoltageLimiterUpd = value;
                 // Stores whole volts times 1000, so a value loaded as 230,500 is saved back as
                 // 230,000 once edited. uint multiplication wraps above about 4.29 million volts.
-                base.VoltageLimiter = _v * 1_000;      // округление
+                base.VoltageLimiter = value * 1_000;      // округление
                 OnPropertyChanged(nameof(VoltageLimiterUpd));
             }
         }
