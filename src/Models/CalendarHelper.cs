@@ -160,11 +160,11 @@ namespace BrareLix.Models
         public int DayId { get; set; }
         public ObservableCollection<DayTimeTableTariffHelper> DaySchedules { get; set; }
 
-        public DayTimeTableColorHelper(GXDLMSDayProfile DayProfileTableActive)
+        public DayTimeTableColorHelper(GXDLMSDayProfile day)
         {
-            DayId = DayProfileTableActive.DayId;
+            DayId = day.DayId;
             DaySchedules = new ObservableCollection<DayTimeTableTariffHelper>();
-            foreach (GXDLMSDayProfileAction tariff in DayProfileTableActive.DaySchedules)
+            foreach (GXDLMSDayProfileAction tariff in day.DaySchedules)
             {
                 DaySchedules.Add(new DayTimeTableTariffHelper(tariff));
             }
@@ -192,7 +192,7 @@ namespace BrareLix.Models
         public DayTimeTableTariffHelper(GXDLMSDayProfileAction tariff)
         {
             // Only the time of day matters here; the date part comes from the meter value.
-            StartTime = (DateTime)(GXDateTime)tariff.StartTime;
+            StartTime = (DateTime)tariff.StartTime;
             ScriptLogicalName = tariff.ScriptLogicalName;
             ScriptSelector = tariff.ScriptSelector;
         }
@@ -216,7 +216,7 @@ namespace BrareLix.Models
         {
             // Names are decoded as ASCII, so bytes outside that range become '?'.
             Name = Encoding.ASCII.GetString(season.Name);
-            Start = (GXDateTime)season.Start;
+            Start = season.Start;
             WeekName = Encoding.ASCII.GetString(season.WeekName);
         }
         public SeasonProfileHelper()

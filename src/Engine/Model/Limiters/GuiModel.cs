@@ -157,8 +157,7 @@ namespace BrareLix.Engine.Model.Limiters
             get => _PowerLimiterUpd;
             set
             {
-                // Round-trips through text, so parsing uses the current culture.
-                double newValue = Convert.ToDouble(value.ToString());
+                double newValue = value;
                 _PowerLimiterUpd = newValue;
                 powerLimiter = Convert.ToInt32(newValue * 1e6);
                 OnPropertyChanged("PowerLimiterUpd");
@@ -171,7 +170,7 @@ namespace BrareLix.Engine.Model.Limiters
             get => _AmperageLimiterUpd;
             set
             {
-                double newValue = Convert.ToDouble(value.ToString());
+                double newValue = value;
                 _AmperageLimiterUpd = newValue;
                 // Writes base directly so the GuiModel override does not convert the value back to
                 // display units and recurse.
@@ -188,7 +187,7 @@ namespace BrareLix.Engine.Model.Limiters
             {
                 // Display value in whole units times 1000, e.g. 230 becomes 230 000; large inputs
                 // can wrap around in unsigned multiplication.
-                uint newValue = Convert.ToUInt32(value.ToString());
+                uint newValue = value;
                 _VoltageLimiterUpd = newValue;
                 base.VoltageLimiter = newValue * 1000u;
                 OnPropertyChanged("VoltageLimiterUpd");

@@ -238,7 +238,6 @@ namespace BrareLix.Engine.Model.Limiters
                     return;
 
                 prev_balanceLimiter = balanceLimiter;
-                Convert.ToUInt16(value);
                 // Same 0 to 65535 range as temperature. An out-of-range value throws before the
                 // field is assigned.
                 balanceLimiter = Convert.ToUInt16(value);
@@ -513,7 +512,7 @@ namespace BrareLix.Engine.Model.Limiters
                 // Without subscribers the event is null, and this check keeps the setters from
                 // throwing before any binding attaches.
                 if (PropertyChanged != null)
-                    PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs((String)propertyName));
+                    PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
     }
 }

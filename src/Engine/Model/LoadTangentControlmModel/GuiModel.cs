@@ -14,8 +14,7 @@ namespace BrareLix.Engine.Model.LoadTangentControlmModel
         {
             set
             {
-                var str = value.ToString();
-                _porogTangDouble = Convert.ToDouble(str);
+                _porogTangDouble = value;
                 porogTang = Convert.ToUInt16(_porogTangDouble * 100);
                 // An empty name refreshes every binding.
                 OnPropertyChanged("");

@@ -103,46 +103,46 @@ namespace BrareLix.Engine.Model.MonthProfile
                         // Meter values are divided by 1000, so 12345 becomes 12.345.
                         for (int i = 0; i < data.Length; i++)
                             records.Add(new Record(){time = data[i][0].ToString(),
-                                aimport = (Convert.ToDouble(data[i][1]) / 1000D).ToString() ?? "",
-                                aexport = (Convert.ToDouble(data[i][6]) / 1000D).ToString()  ?? "",
-                                rimport = (Convert.ToDouble(data[i][11]) / 1000D).ToString()  ?? "",
-                                rexport = (Convert.ToDouble(data[i][16]) / 1000D).ToString()  ?? ""});
+                                aimport = (Convert.ToDouble(data[i][1]) / 1000D).ToString(),
+                                aexport = (Convert.ToDouble(data[i][6]) / 1000D).ToString(),
+                                rimport = (Convert.ToDouble(data[i][11]) / 1000D).ToString(),
+                                rexport = (Convert.ToDouble(data[i][16]) / 1000D).ToString()});
                         DataProfile = records;
                         break;
                     case BrareLix.Engine.Model.MonthProfile.Data.TariffType.TARIFF1:
                         for (int i = 0; i < data.Length; i++)
                             records.Add(new Record(){time = data[i][0].ToString(),
-                                aimport = (Convert.ToDouble(data[i][2]) / 1000D).ToString() ?? "",
-                                aexport = (Convert.ToDouble(data[i][7]) / 1000D).ToString()  ?? "",
-                                rimport = (Convert.ToDouble(data[i][12]) / 1000D).ToString()  ?? "",
-                                rexport = (Convert.ToDouble(data[i][17]) / 1000D).ToString()  ?? ""});
+                                aimport = (Convert.ToDouble(data[i][2]) / 1000D).ToString(),
+                                aexport = (Convert.ToDouble(data[i][7]) / 1000D).ToString(),
+                                rimport = (Convert.ToDouble(data[i][12]) / 1000D).ToString(),
+                                rexport = (Convert.ToDouble(data[i][17]) / 1000D).ToString()});
                         DataProfile = records;
                         break;
                     case BrareLix.Engine.Model.MonthProfile.Data.TariffType.TARIFF2:
                         for (int i = 0; i < data.Length; i++)
                             records.Add(new Record(){time = data[i][0].ToString(),
-                                aimport = (Convert.ToDouble(data[i][3]) / 1000D).ToString() ?? "",
-                                aexport = (Convert.ToDouble(data[i][8]) / 1000D).ToString()  ?? "",
-                                rimport = (Convert.ToDouble(data[i][13]) / 1000D).ToString()  ?? "",
-                                rexport = (Convert.ToDouble(data[i][18]) / 1000D).ToString()  ?? ""});
+                                aimport = (Convert.ToDouble(data[i][3]) / 1000D).ToString(),
+                                aexport = (Convert.ToDouble(data[i][8]) / 1000D).ToString(),
+                                rimport = (Convert.ToDouble(data[i][13]) / 1000D).ToString(),
+                                rexport = (Convert.ToDouble(data[i][18]) / 1000D).ToString()});
                         DataProfile = records;
                         break;
                     case BrareLix.Engine.Model.MonthProfile.Data.TariffType.TARIFF3:
                         for (int i = 0; i < data.Length; i++)
                             records.Add(new Record(){time = data[i][0].ToString(),
-                                aimport = (Convert.ToDouble(data[i][4]) / 1000D).ToString() ?? "",
-                                aexport = (Convert.ToDouble(data[i][9]) / 1000D).ToString()  ?? "",
-                                rimport = (Convert.ToDouble(data[i][14]) / 1000D).ToString()  ?? "",
-                                rexport = (Convert.ToDouble(data[i][19]) / 1000D).ToString()  ?? ""});
+                                aimport = (Convert.ToDouble(data[i][4]) / 1000D).ToString(),
+                                aexport = (Convert.ToDouble(data[i][9]) / 1000D).ToString(),
+                                rimport = (Convert.ToDouble(data[i][14]) / 1000D).ToString(),
+                                rexport = (Convert.ToDouble(data[i][19]) / 1000D).ToString()});
                         DataProfile = records;
                         break;
                     case BrareLix.Engine.Model.MonthProfile.Data.TariffType.TARIFF4:
                         for (int i = 0; i < data.Length; i++)
                             records.Add(new Record(){time = data[i][0].ToString(),
-                                aimport = (Convert.ToDouble(data[i][5]) / 1000D).ToString() ?? "",
-                                aexport = (Convert.ToDouble(data[i][10]) / 1000D).ToString()  ?? "",
-                                rimport = (Convert.ToDouble(data[i][15]) / 1000D).ToString()  ?? "",
-                                rexport = (Convert.ToDouble(data[i][20]) / 1000D).ToString()  ?? ""});
+                                aimport = (Convert.ToDouble(data[i][5]) / 1000D).ToString(),
+                                aexport = (Convert.ToDouble(data[i][10]) / 1000D).ToString(),
+                                rimport = (Convert.ToDouble(data[i][15]) / 1000D).ToString(),
+                                rexport = (Convert.ToDouble(data[i][20]) / 1000D).ToString()});
                         DataProfile = records;
                         // An unhandled tariff value leaves DataProfile untouched, yet the counter
                         // below is still set to zero.
@@ -194,26 +194,26 @@ namespace BrareLix.Engine.Model.MonthProfile
         {
             get
             {
-                string recordNumber = "";
-                string recordCount = "";
+                string inUse = "";
+                string capacity = "";
                 
                 try
                 {
-                    recordNumber = (this.recordCount as int[])[0].ToString();
+                    inUse = (recordCount as int[])[0].ToString();
                 }
                 catch {}
                 
                 try
                 {
-                    recordCount = (this.recordCount as int[])[1].ToString();
+                    capacity = (recordCount as int[])[1].ToString();
                 }
                 catch {}
                 
                 // Either slot becomes "----" if the array is missing.
-                recordNumber = string.IsNullOrEmpty(recordNumber) ? "----" : recordNumber;
-                recordCount = string.IsNullOrEmpty(recordCount) ? "----" : recordCount;
+                inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+                capacity = string.IsNullOrEmpty(capacity) ? "----" : capacity;
                 
-                return recordNumber + " из " + recordCount;
+                return inUse + " из " + capacity;
             }
             set => OnPropertyChanged(nameof(RecordCount));
         }

@@ -26,7 +26,7 @@ namespace BrareLix.Engine.Model.MonthProfile
             {
                 // Anything but object[][] throws before data is stored; null passes, and no change
                 // notice is raised.
-                var ddd = (object[][])value;
+                _ = (object[][])value;
                 data = value;
             }
         }

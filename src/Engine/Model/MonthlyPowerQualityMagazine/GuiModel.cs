@@ -97,25 +97,25 @@ namespace BrareLix.Engine.Model.MonthlyPowerQualityMagazine
         {
             get
             {
-                string recordNumber = "";
-                string recordCount = "";
+                string inUse = "";
+                string capacity = "";
                 
                 try
                 {
-                    recordNumber = (this.recordCount as int[])[0].ToString();
+                    inUse = (recordCount as int[])[0].ToString();
                 }
                 catch {}
                 
                 try
                 {
-                    recordCount = (this.recordCount as int[])[1].ToString();
+                    capacity = (recordCount as int[])[1].ToString();
                 }
                 catch {}
                 
-                recordNumber = string.IsNullOrEmpty(recordNumber) ? "----" : recordNumber;
-                recordCount = string.IsNullOrEmpty(recordCount) ? "----" : recordCount;
+                inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+                capacity = string.IsNullOrEmpty(capacity) ? "----" : capacity;
                 
-                return recordNumber + " из " + recordCount;
+                return inUse + " из " + capacity;
             }
             // Unlike the monthly profile screen, the setter replaces recordCount, so only an int
             // array with two slots keeps the text.

@@ -20,7 +20,7 @@ public class GuiModel : Model
         {
             // The selected period is in minutes and the interval is stored in seconds, so 60
             // becomes 3600.
-            interval = Convert.ToInt32(value * 60);
+            interval = value * 60;
             _selectedPeriod = value;
             OnPropertyChanged(nameof(SelectedPeriod));
         }
@@ -119,11 +119,11 @@ public class GuiModel : Model
     {
         get
         {
-            string upper = (recordCount as int[])?[0].ToString();
-            string lower = (recordCount as int[])?[1].ToString();
-            upper = string.IsNullOrEmpty(upper) ? "----" : upper;
-            lower = string.IsNullOrEmpty(lower) ? "----" : lower;
-            return upper + " из " + lower;
+            string inUse = (recordCount as int[])?[0].ToString();
+            string total = (recordCount as int[])?[1].ToString();
+            inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+            total = string.IsNullOrEmpty(total) ? "----" : total;
+            return inUse + " из " + total;
         }
         set
         {

@@ -26,8 +26,7 @@ namespace BrareLix.Engine.Model.OpticalPort
                 {
                     // The match uses string Equals, so only a string such as "2400" matches. Any
                     // other input makes First throw InvalidOperationException.
-                    var with_key = Data.ComboBoxOpticalPortBaudrate.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
-                    baudrate = with_key;
+                    baudrate = Data.ComboBoxOpticalPortBaudrate.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
                 }
             }
         }

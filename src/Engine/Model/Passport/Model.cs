@@ -32,12 +32,12 @@ public class Model : INotifyPropertyChanged
       {
          // The stored value must be a byte array, because any other non-null type makes this cast
          // throw InvalidCastException. All the text properties share this rule.
-         byte[] c = (byte[])meterVersion;
-         if ((byte[])meterVersion != null)
+         byte[] bytes = (byte[])meterVersion;
+         if (bytes != null)
          {
             // ASCII decoding turns every byte above 0x7F into '?', so non-ASCII text from the
             // device is shown with those characters replaced.
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          // A field that has not been read yet shows as empty text rather than null, so bound
          // controls display a blank.
@@ -58,10 +58,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])serialNumber;
-         if ((byte[])serialNumber != null)
+         byte[] bytes = (byte[])serialNumber;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }
@@ -78,10 +78,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])deviceType;
-         if ((byte[])deviceType != null)
+         byte[] bytes = (byte[])deviceType;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }
@@ -98,10 +98,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])metrologyVersionApp;
-         if ((byte[])metrologyVersionApp != null)
+         byte[] bytes = (byte[])metrologyVersionApp;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }
@@ -118,10 +118,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])manufacturerName;
-         if ((byte[])manufacturerName != null)
+         byte[] bytes = (byte[])manufacturerName;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }
@@ -138,10 +138,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])dateOfProduction;
-         if ((byte[])dateOfProduction != null)
+         byte[] bytes = (byte[])dateOfProduction;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }
@@ -158,10 +158,10 @@ public class Model : INotifyPropertyChanged
    {
       get
       {
-         byte[] c = (byte[])versionSPODESSpecification;
-         if ((byte[])versionSPODESSpecification != null)
+         byte[] bytes = (byte[])versionSPODESSpecification;
+         if (bytes != null)
          {
-            return System.Text.Encoding.ASCII.GetString(c);
+            return System.Text.Encoding.ASCII.GetString(bytes);
          }
          return "";
       }

@@ -60,7 +60,7 @@ namespace BrareLix.Engine.Model.RelayControl
                 // already display text. Any other type shows as empty.
                 if (res is bool)
                 {
-                    returnValue = RelayControl.Data.AssociationOutputState[base.PhysicalState];
+                    returnValue = RelayControl.Data.AssociationOutputState[res];
                 }
                 if (res is string)
                 {
@@ -200,7 +200,7 @@ namespace BrareLix.Engine.Model.RelayControl
             {
                 if (value is ControlMode)
                 {
-                    modeControl = (ControlMode)value;
+                    modeControl = value;
                 }
                 else if (RelayControl.Data.ComboBoxRelayControlMode.ContainsValue(value.ToString()))
                 {

@@ -26,8 +26,7 @@ namespace BrareLix.Engine.Model.RelayControl
 
                 // First() throws InvalidOperationException for text that is not in
                 // AssociationOutputState.
-                var buff        = RelayControl.Data.AssociationOutputState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
-                physicalState   = buff;
+                physicalState = RelayControl.Data.AssociationOutputState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
             }
         }
 
@@ -44,8 +43,7 @@ namespace BrareLix.Engine.Model.RelayControl
                 // text throws from First().
                 if (value is not ControlState)
                 {
-                    var buff    = RelayControl.Data.AssociationControlState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
-                    programState = buff;
+                    programState = RelayControl.Data.AssociationControlState.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
                 }
             }
         }
@@ -66,8 +64,7 @@ namespace BrareLix.Engine.Model.RelayControl
                 else
                 {
                     // Unknown combo text throws from First(). GuiModel instead falls back to None.
-                    var buff = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
-                    modeControl = buff;
+                    modeControl = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
                 }
             }
         }

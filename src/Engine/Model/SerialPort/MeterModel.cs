@@ -29,7 +29,7 @@ namespace BrareLix.Engine.Model.SerialPort
                 {
                     // Text not found in the table, such as "14400", makes First throw
                     // InvalidOperationException.
-                    base.baudrate = (BaudRate)Data.ComboBoxSerialPortBaudrate
+                    base.baudrate = Data.ComboBoxSerialPortBaudrate
                         .Where(m => m.Value.Equals(value))
                         .Select(m => m.Key)
                         .First();

@@ -22,7 +22,7 @@ public class GuiModel : Model
         {
             // The selected period is in minutes and the interval is stored in seconds, so 15
             // becomes 900.
-            lp1_Interval = Convert.ToInt32(value * 60);
+            lp1_Interval = value * 60;
             _selectedPeriod = value;
             OnPropertyChanged(nameof(SelectedPeriod));
         }
@@ -46,20 +46,20 @@ public class GuiModel : Model
             // Each row is expected as [time, A+, A-, R+, R-]; the energy columns are divided by
             // 1000, so 12345 shows as 12.345.
             dataProfile.Clear();
-            var class1List = new List<LP_Record>();
-            var largeArray = (object[][])value;
-            for (int i = 0; i < largeArray.Length; i++)
+            var records = new List<LP_Record>();
+            var rows = (object[][])value;
+            for (int i = 0; i < rows.Length; i++)
             {
                 var elem = new LP_Record();
-                elem.time = largeArray[i][0].ToString();
-                elem.aimport = (Convert.ToDouble(largeArray[i][1])/1000).ToString();
-                elem.aexport = (Convert.ToDouble(largeArray[i][2]) / 1000).ToString(); 
-                elem.rimport = (Convert.ToDouble(largeArray[i][3]) / 1000).ToString(); 
-                elem.rexport = (Convert.ToDouble(largeArray[i][4]) / 1000).ToString(); 
-                class1List.Add(elem);
+                elem.time = rows[i][0].ToString();
+                elem.aimport = (Convert.ToDouble(rows[i][1])/1000).ToString();
+                elem.aexport = (Convert.ToDouble(rows[i][2]) / 1000).ToString(); 
+                elem.rimport = (Convert.ToDouble(rows[i][3]) / 1000).ToString(); 
+                elem.rexport = (Convert.ToDouble(rows[i][4]) / 1000).ToString(); 
+                records.Add(elem);
             }
-            DataProfile = class1List;
-            (recordCount as int[])![0] = class1List.Count;
+            DataProfile = records;
+            (recordCount as int[])![0] = records.Count;
             base.LP1_Data = value;
         }
     }

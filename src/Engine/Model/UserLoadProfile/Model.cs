@@ -29,7 +29,7 @@ namespace BrareLix.Engine.Model.UserLoadProfile
             {
                 // The cast throws InvalidCastException unless the value is object[][] or null; no
                 // change notice follows.
-                object[][] table = (object[][])value;
+                _ = (object[][])value;
 
                 lp1_Data = value;
             }

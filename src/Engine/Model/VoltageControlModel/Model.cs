@@ -67,10 +67,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
                 if (value == null) { return; }
                 // Only a GXStructure is accepted, and its first element becomes the scaler. Any
                 // other type is dropped with no notice.
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    matchedVoltageScaler = c;
+                    matchedVoltageScaler = structure[0];
                     OnPropertyChanged(nameof(MatchedVoltageScaler));
                 }
             }
@@ -105,10 +104,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    voltageSurgePrecentScaler = c;
+                    voltageSurgePrecentScaler = structure[0];
                     OnPropertyChanged(nameof(VoltageSurgePrecentScaler));
                 }
             }
@@ -144,10 +142,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    voltageSurgeVoltScaler = c;
+                    voltageSurgeVoltScaler = structure[0];
                     OnPropertyChanged(nameof(VoltageSurgeVoltScaler));
                 }
             }
@@ -180,10 +177,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    voltageDipPrecentScaler = c;
+                    voltageDipPrecentScaler = structure[0];
                     OnPropertyChanged(nameof(VoltageDipPrecentScaler));
                 }
             }
@@ -219,10 +215,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    voltageDipVoltScaler = c;
+                    voltageDipVoltScaler = structure[0];
                     OnPropertyChanged(nameof(VoltageDipVoltScaler));
                 }
             }
@@ -241,7 +236,7 @@ namespace BrareLix.Engine.Model.VoltageControlModel
                 if (value.ToString().Equals(powerFailurePrecent)) { return; }
 
                 // Same 0 to 255 parse rule as the surge percent.
-                powerFailurePrecent = Byte.Parse(value.ToString()); ;
+                powerFailurePrecent = Byte.Parse(value.ToString());
                 OnPropertyChanged(nameof(PowerFailurePrecent));
             }
         }
@@ -257,10 +252,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    powerFailurePrecentScaler = c;
+                    powerFailurePrecentScaler = structure[0];
                     OnPropertyChanged(nameof(PowerFailurePrecentScaler));
                 }
             }
@@ -275,10 +269,9 @@ namespace BrareLix.Engine.Model.VoltageControlModel
             set
             {
                 if (value == null) { return; }
-                if (value is GXStructure)
+                if (value is GXStructure structure)
                 {
-                    var c = (value as GXStructure)[0];
-                    powerFailureVoltScaler = c;
+                    powerFailureVoltScaler = structure[0];
                     OnPropertyChanged(nameof(PowerFailureVoltScaler));
                 }
             }

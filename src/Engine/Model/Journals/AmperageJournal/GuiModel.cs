@@ -33,7 +33,7 @@ namespace BrareLix.Engine.Model.Journals.AmperageJournal
                     dataLisit.Add(new DataItem()
                     {
                         Time = array[i][0].ToString(),
-                        Event = $"({array[i][1]}) {sPODESObjects.EventAmperageCode[(short)Convert.ToInt16(array[i][1])]}",
+                        Event = $"({array[i][1]}) {sPODESObjects.EventAmperageCode[Convert.ToInt16(array[i][1])]}",
                         TotalUpTime = array[i][2].ToString(),
                     });
                 }
@@ -103,22 +103,22 @@ namespace BrareLix.Engine.Model.Journals.AmperageJournal
         {
             get
             {
-                string s1 = "";
-                string s2 = "";
+                string inUse = "";
+                string total = "";
                 try
                 {
-                    s1 = recordCount[0].ToString();
+                    inUse = recordCount[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    s2 = recordCount[1].ToString();
+                    total = recordCount[1].ToString();
                 }
                 catch { }
 
-                s1 = String.IsNullOrEmpty(s1) ? "----" : s1;
-                s2 = String.IsNullOrEmpty(s2) ? "----" : s2;
-                return s1 + " из " + s2;
+                inUse = String.IsNullOrEmpty(inUse) ? "----" : inUse;
+                total = String.IsNullOrEmpty(total) ? "----" : total;
+                return inUse + " из " + total;
             }
             set
             {

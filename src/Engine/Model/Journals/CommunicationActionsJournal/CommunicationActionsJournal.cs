@@ -34,13 +34,13 @@ namespace BrareLix.Engine.Model.Journals.CommunicationActionsJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(Data)}",
+                        propertyName = nameof(Data),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(Data)}"
+                        propertyName = nameof(Data)
                     }
                 )
                 {
@@ -58,13 +58,13 @@ namespace BrareLix.Engine.Model.Journals.CommunicationActionsJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(Entries)}",
+                        propertyName = nameof(Entries),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(Entries)}"
+                        propertyName = nameof(Entries)
                     }
                 )
                 {
@@ -82,13 +82,13 @@ namespace BrareLix.Engine.Model.Journals.CommunicationActionsJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(EntriesInUse)}",
+                        propertyName = nameof(EntriesInUse),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(EntriesInUse)}"
+                        propertyName = nameof(EntriesInUse)
                     }
                 )
                 {

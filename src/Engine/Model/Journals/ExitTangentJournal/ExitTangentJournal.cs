@@ -35,13 +35,13 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(CefReactPowerScaler)}",
+                        propertyName = nameof(CefReactPowerScaler),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(CefReactPowerScaler)}"
+                        propertyName = nameof(CefReactPowerScaler)
                     }
                 )
                 {
@@ -62,13 +62,13 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(Data)}",
+                        propertyName = nameof(Data),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(Data)}"
+                        propertyName = nameof(Data)
                     }
                 )
                 {
@@ -87,13 +87,13 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(Entries)}",
+                        propertyName = nameof(Entries),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(Entries)}"
+                        propertyName = nameof(Entries)
                     }
                 )
                 {
@@ -112,13 +112,13 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(EntriesInUse)}",
+                        propertyName = nameof(EntriesInUse),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(EntriesInUse)}"
+                        propertyName = nameof(EntriesInUse)
                     }
                 )
                 {
@@ -136,13 +136,13 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     new PropertyDecorator()
                     {
                         destinationObject = GuiModel,
-                        propertyName = $"{nameof(CefReactPower)}",
+                        propertyName = nameof(CefReactPower),
                     },
 
                     new PropertyDecorator()
                     {
                         destinationObject = MeterModel,
-                        propertyName = $"{nameof(CefReactPower)}"
+                        propertyName = nameof(CefReactPower)
                     }
                 )
                 {

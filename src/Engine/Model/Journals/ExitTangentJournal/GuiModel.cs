@@ -24,7 +24,6 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
                     return;
                 }
                 _data = value;
-                SPODESObjects sPODESObjects = new SPODESObjects();
                 _dataLisit = new List<DataItem>();
                 var dataLisit = new List<DataItem>();
                 // Each record must be an object array with at least three items, or the cast or
@@ -113,22 +112,22 @@ namespace BrareLix.Engine.Model.Journals.ExitTangentJournal
         {
             get
             {
-                string s1 = "";
-                string s2 = "";
+                string inUse = "";
+                string total = "";
                 try
                 {
-                    s1 = recordCount[0].ToString();
+                    inUse = recordCount[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    s2 = recordCount[1].ToString();
+                    total = recordCount[1].ToString();
                 }
                 catch { }
 
-                s1 = String.IsNullOrEmpty(s1) ? "----" : s1;
-                s2 = String.IsNullOrEmpty(s2) ? "----" : s2;
-                return s1 + " из " + s2;
+                inUse = String.IsNullOrEmpty(inUse) ? "----" : inUse;
+                total = String.IsNullOrEmpty(total) ? "----" : total;
+                return inUse + " из " + total;
             }
             set
             {

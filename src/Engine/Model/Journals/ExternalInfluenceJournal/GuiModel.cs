@@ -98,25 +98,25 @@ namespace BrareLix.Engine.Model.Journals.ExternalInfluenceJournal
         {
             get
             {
-                var value_0 = "";
-                var value_1 = "";
+                var inUse = "";
+                var total = "";
                 try
                 {
-                    value_0 = recordCount[0].ToString();
+                    inUse = recordCount[0].ToString();
                 }
                 catch
                 {
                 }
                 try
                 {
-                    value_1 = recordCount[1].ToString();
+                    total = recordCount[1].ToString();
                 }
                 catch
                 {
                 }
-                value_0 = string.IsNullOrEmpty(value_0) ? "----" : value_0;
-                value_1 = string.IsNullOrEmpty(value_1) ? "----" : value_1;
-                return value_0 + " из " + value_1;
+                inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+                total = string.IsNullOrEmpty(total) ? "----" : total;
+                return inUse + " из " + total;
             }
             set
             {

@@ -95,23 +95,23 @@ namespace BrareLix.Engine.Model.Journals.SelfDiagnosticsJournal
         {
             get
             {
-                string m = "";
-                string n = "";
+                string inUse = "";
+                string total = "";
                 try
                 {
-                    m = recordCount[0].ToString();
+                    inUse = recordCount[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    n = recordCount[1].ToString();
+                    total = recordCount[1].ToString();
                 }
                 catch { }
 
-                m = string.IsNullOrEmpty(m) ? "----" : m;
-                n = string.IsNullOrEmpty(n) ? "----" : n;
+                inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+                total = string.IsNullOrEmpty(total) ? "----" : total;
 
-                return $"{m}" + " из " + $"{n}";
+                return $"{inUse}" + " из " + $"{total}";
             }
             set
             {

@@ -90,7 +90,7 @@ namespace BrareLix.Engine.Model.Journals.VoltageJournal
                         }
                     }
 
-                    (recordCount as int[])[0] = Convert.ToInt32(collection.Count);
+                    (recordCount as int[])[0] = collection.Count;
                     // The counter element is changed in place, so the change has to be announced
                     // by name for the binding to refresh.
                     OnPropertyChanged("RecordCount");
@@ -162,23 +162,23 @@ namespace BrareLix.Engine.Model.Journals.VoltageJournal
         {
             get
             {
-                string m = "";
-                string n = "";
+                string inUse = "";
+                string total = "";
                 try
                 {
-                    m = (recordCount as int[])[0].ToString();
+                    inUse = (recordCount as int[])[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    n = (recordCount as int[])[1].ToString();
+                    total = (recordCount as int[])[1].ToString();
                 }
                 catch { }
 
-                m = string.IsNullOrEmpty(m) ? "----" : m;
-                n = string.IsNullOrEmpty(n) ? "----" : n;
+                inUse = string.IsNullOrEmpty(inUse) ? "----" : inUse;
+                total = string.IsNullOrEmpty(total) ? "----" : total;
 
-                return $"{m}" + " из " + $"{n}";
+                return $"{inUse}" + " из " + $"{total}";
             }
             set
             {

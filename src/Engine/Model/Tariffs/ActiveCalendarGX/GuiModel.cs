@@ -228,8 +228,8 @@ namespace BrareLix.Engine.Model.Tariffs.ActiveCalendarGX
                             }
                         }
 
-                        DayProfileList = new System.Collections.Generic.List<DayItem>(dayProfileModelList);
-                        DayProfileTariffsList = new System.Collections.Generic.List<System.Collections.Generic.List<DayTariffItem>>(dayProfileTariffs);
+                        DayProfileList = dayProfileModelList;
+                        DayProfileTariffsList = dayProfileTariffs;
                         // Shows the first day's tariffs; an empty profile array shows none.
                         ShowTariffList = DayProfileTariffsList.FirstOrDefault();
                     }
@@ -270,7 +270,7 @@ namespace BrareLix.Engine.Model.Tariffs.ActiveCalendarGX
                         weekProfilesModelList.Add(weekItem);
                     }
 
-                    WeeksProfileList = new System.Collections.Generic.List<WeekItem>(weekProfilesModelList);
+                    WeeksProfileList = weekProfilesModelList;
                 }
                 base.ActiveWeekProfile = value;
             }
@@ -299,7 +299,7 @@ namespace BrareLix.Engine.Model.Tariffs.ActiveCalendarGX
                         });
                     }
 
-                    SeasonsProfileList = new System.Collections.Generic.List<SeasonProfileItem>(seasonProfileItems);
+                    SeasonsProfileList = seasonProfileItems;
                 }
 
                 base.ActiveSeasonProfile = value;

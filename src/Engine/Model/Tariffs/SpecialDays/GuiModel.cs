@@ -8,7 +8,6 @@ using System.Windows;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Collections.ObjectModel;
-using Parameter = Gurux.DLMS.GXDateTime;
 
 namespace BrareLix.Engine.Model.Tariffs.SpecialDays;
 
@@ -109,7 +108,7 @@ public class GuiModel : Model
                 {
                     var specialDay = new SpecialDay()
                     {
-                        Date = (DateTime)(Parameter)item.Date,
+                        Date = (DateTime)item.Date,
                         Skip = item.Date.Skip,
                         DayId = item.DayId,
                         Index = item.Index,
@@ -249,7 +248,7 @@ public class GuiModel : Model
             arr[i] = new GXDLMSSpecialDay()
             {
                 DayId = byte.Parse(Collection[i].DayId.ToString()), 
-                Date = new Gurux.DLMS.GXDate(new Parameter(Collection[i].Date) { Skip = Collection[i].Skip }),
+                Date = new Gurux.DLMS.GXDate(new Gurux.DLMS.GXDateTime(Collection[i].Date) { Skip = Collection[i].Skip }),
                 Index = UInt16.Parse(Collection[i].Index.ToString())
             };
         }

@@ -84,7 +84,6 @@ namespace BrareLix.Engine.Model.Tariffs.SpecialDays
             set
             {
                 if (value == null) return;
-                if (value == null) return;
                 //Значение не изменилось
                 if (value.ToString().Equals(specialDaysTable)) return;
 
