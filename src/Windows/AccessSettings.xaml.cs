@@ -135,9 +135,9 @@ namespace BrareLix.Windows
                         // ASCII encoding turns any character outside ASCII into '?', so two
                         // different passwords can produce the same bytes.
                         byte[] newVal = System.Text.Encoding.ASCII.GetBytes(Password2.Password);
-                        MethodExecute _wpt1_ = new MethodExecute(((ModelAccessSetting.Controller)Controller).ChangeConfiguratorPasswordMethod, newVal);
+                        MethodExecute changePasswordTask = new MethodExecute(((ModelAccessSetting.Controller)Controller).ChangeConfiguratorPasswordMethod, newVal);
                         // The result is reported once the meter has answered the method call.
-                        TaskManager.AddTask(_wpt1_, delegate (object err) { bool result = ((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0; Dispatcher.Invoke(() => callback(result)); });
+                        TaskManager.AddTask(changePasswordTask, delegate (object err) { bool result = ((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0; Dispatcher.Invoke(() => callback(result)); });
                     });
                 }
                 catch

@@ -50,7 +50,7 @@ namespace BrareLix.Windows
         }
         public override void ReadData()
         {
-            var backupController = (Engine.Model.Accumulators.Controller)this.Controller;
+            var controller = (Engine.Model.Accumulators.Controller)this.Controller;
 
             TaskManager.AddTask(this.ReadTasks, err =>
             {
@@ -58,10 +58,10 @@ namespace BrareLix.Windows
 
                 if (errList.Count == 0)
                 {
-                    backupController.FlowFromGxToWorkModel();
+                    controller.FlowFromGxToWorkModel();
                     // Backup is copied from the work model only after it was filled from the
                     // meter; on any error both stay unchanged.
-                    backupController.FlowFromWorkToBackup();
+                    controller.FlowFromWorkToBackup();
                 }
             });
         }

@@ -148,9 +148,7 @@ namespace BrareLix.Windows
             {
                 // Speed items are TextBlocks, so their text is parsed. A selection index of -1
                 // throws, and that is swallowed.
-                int baud = Convert.ToInt32((ComboBoxSpeedComPorts.Items[ComboBoxSpeedComPorts.SelectedIndex] as TextBlock).Text);
-
-                drv.settings.serial.BaudRate = baud;
+                drv.settings.serial.BaudRate = Convert.ToInt32((ComboBoxSpeedComPorts.Items[ComboBoxSpeedComPorts.SelectedIndex] as TextBlock).Text);
             }
             catch
             {
@@ -240,17 +238,17 @@ namespace BrareLix.Windows
         {
             try
             {
-                int addr_N3;
+                int serverAddress;
 
                 // The range test is made on the sum with 0x80, so device numbers 0..0x7F map to
                 // 0x80..0xFF. Number 0x80 and above map to 0x4000 plus the number. For example,
                 // 0x80 maps to 0x4080.
                 if ((deviceNumber + 0x80) > 0xFF)
-                    addr_N3 = deviceNumber + 0x4000;
+                    serverAddress = deviceNumber + 0x4000;
                 else
-                    addr_N3 = deviceNumber + 0x80;
+                    serverAddress = deviceNumber + 0x80;
 
-                drv.settings.ServerAddress = addr_N3;
+                drv.settings.ServerAddress = serverAddress;
             }
             catch 
             {
@@ -267,8 +265,7 @@ namespace BrareLix.Windows
         {
             try
             {
-                int t = Convert.ToInt32(TextBoxTimeoutWaitSerial.Text);
-                drv.settings.SerialTimeouts.WaitingTimeout = t;
+                drv.settings.SerialTimeouts.WaitingTimeout = Convert.ToInt32(TextBoxTimeoutWaitSerial.Text);
 
             }
             catch
@@ -281,8 +278,7 @@ namespace BrareLix.Windows
         {
             try
             {
-                int t = Convert.ToInt32(TextBoxTimeoutWaitTcp.Text);
-                drv.settings.TcpTimeouts.WaitingTimeout = t;
+                drv.settings.TcpTimeouts.WaitingTimeout = Convert.ToInt32(TextBoxTimeoutWaitTcp.Text);
             }
             catch
             {
@@ -294,8 +290,7 @@ namespace BrareLix.Windows
         {
             try
             {
-                int t = Convert.ToInt32(TextBoxRetryCountSerial.Text);
-                drv.settings.SerialTimeouts.RetryCount = t;
+                drv.settings.SerialTimeouts.RetryCount = Convert.ToInt32(TextBoxRetryCountSerial.Text);
             }
             catch
             {
@@ -307,8 +302,7 @@ namespace BrareLix.Windows
         {
             try
             {
-                int t = Convert.ToInt32(TextBoxRetryCountTcp.Text);
-                drv.settings.TcpTimeouts.RetryCount = t;
+                drv.settings.TcpTimeouts.RetryCount = Convert.ToInt32(TextBoxRetryCountTcp.Text);
             }
             catch
             {
@@ -415,16 +409,16 @@ namespace BrareLix.Windows
             try
             {
                 int deviceNumber = Convert.ToInt32(((RadioButton)sender).Content.ToString());
-                int addr_N3;
+                int serverAddress;
 
                 // Unlike UpdateServerAddress, this compares the raw number with 0xFF. So 127 maps
                 // to 0xFF and 16383 maps to 0x7FFF.
                 if (deviceNumber > 0xFF)
-                    addr_N3 = deviceNumber + 0x4000;
+                    serverAddress = deviceNumber + 0x4000;
                 else
-                    addr_N3 = deviceNumber + 0x80;
+                    serverAddress = deviceNumber + 0x80;
 
-                drv.settings.ServerAddress = addr_N3;
+                drv.settings.ServerAddress = serverAddress;
             }
             catch
             {

@@ -71,9 +71,9 @@ namespace BrareLix.Windows
         {
             // Captured before queuing so the completion callback works on this controller even if
             // Controller is replaced meanwhile.
-            var backupController = (Engine.Model.UserLoadProfile.Controller)this.Controller;
+            var controller = (Engine.Model.UserLoadProfile.Controller)this.Controller;
 
-            ReadListObjects task = new(backupController.Collection,
+            ReadListObjects task = new(controller.Collection,
                                             Convert.ToDateTime(this.dateTimePickerStart.Value),
                                             Convert.ToDateTime(this.dateTimePickerEnd.Value));
 
@@ -88,8 +88,8 @@ namespace BrareLix.Windows
                 {
                     // Order matters: meter data goes to the work model first, then the work model
                     // is copied to the backup, so the backup matches what was just read.
-                    backupController.FlowFromGxToWorkModel();
-                    backupController.FlowFromWorkToBackup();
+                    controller.FlowFromGxToWorkModel();
+                    controller.FlowFromWorkToBackup();
                     callback.Invoke(true);
                 }
                 else
@@ -101,7 +101,7 @@ namespace BrareLix.Windows
         }
         private void writeData(Action<bool> callback)
         {
-            var backupController = (Engine.Model.UserLoadProfile.Controller)this.Controller;
+            var controller = (Engine.Model.UserLoadProfile.Controller)this.Controller;
 
             TaskManager.AddTask(this.WriteTasks,err =>
             {
@@ -110,19 +110,19 @@ namespace BrareLix.Windows
                 // Models are refreshed only when every write step succeeded.
                 if (errList.Count == 0)
                 {
-                    backupController.FlowFromGxToWorkModel();
-                    backupController.FlowFromWorkToBackup();
+                    controller.FlowFromGxToWorkModel();
+                    controller.FlowFromWorkToBackup();
                 }
             });
         }
 
-        public void ComboBoxModeGsm_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        public void ComboBoxPeriods_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             this.dateTimePickerStart.Visibility = Visibility.Visible;
             this.dateTimePickerEnd.Visibility = Visibility.Visible;
 
-            var nowMinValue = DateTime.Now;
-            this.dateTimePickerEnd.Value = new DateTime(nowMinValue.Year, nowMinValue.Month, nowMinValue.Day, 23, 59, 59, 999);
+            var now = DateTime.Now;
+            this.dateTimePickerEnd.Value = new DateTime(now.Year, now.Month, now.Day, 23, 59, 59, 999);
 
             // Cases match the display strings loaded from ComboBoxPeriodProfileDayProfile; if
             // those texts change, selection falls to default and only the end date is reset.
@@ -140,16 +140,16 @@ namespace BrareLix.Windows
                     this.dateTimePickerEnd.Value = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 23, 59, 59);
                     break;
                 case "Последние 3 суток":
-                    var month3days = DateTime.Now.AddDays(-3);
-                    this.dateTimePickerStart.Value = new DateTime(month3days.Year, month3days.Month, month3days.Day, 0, 0, 0);
+                    var last3Days = DateTime.Now.AddDays(-3);
+                    this.dateTimePickerStart.Value = new DateTime(last3Days.Year, last3Days.Month, last3Days.Day, 0, 0, 0);
                     break;
                 case "Последние 7 суток":
-                    var month7days = DateTime.Now.AddDays(-7);
-                    this.dateTimePickerStart.Value = new DateTime(month7days.Year, month7days.Month, month7days.Day, 0, 0, 0);
+                    var last7Days = DateTime.Now.AddDays(-7);
+                    this.dateTimePickerStart.Value = new DateTime(last7Days.Year, last7Days.Month, last7Days.Day, 0, 0, 0);
                     break;
                 case "Последние 30 суток":
-                    var month1days = DateTime.Now.AddDays(-30);
-                    this.dateTimePickerStart.Value = new DateTime(month1days.Year, month1days.Month, month1days.Day, 0, 0, 0);
+                    var last30Days = DateTime.Now.AddDays(-30);
+                    this.dateTimePickerStart.Value = new DateTime(last30Days.Year, last30Days.Month, last30Days.Day, 0, 0, 0);
                     break;
                 // Starts from the first day of the month three months back, e.g. on 15 May the
                 // start is 1 February 00:00.
@@ -179,8 +179,7 @@ namespace BrareLix.Windows
         private void BtnResetProfile_Click(object sender, RoutedEventArgs e)
         {
             // Reset erases the meter's load profile, so it runs only after the user confirms.
-            bool resultHelp = MsgHelper.OpenContinueResetWindow();
-            if (resultHelp == false) return;
+            if (!MsgHelper.OpenContinueResetWindow()) return;
 
             this.Reset(result =>
             {

@@ -194,7 +194,7 @@ namespace BrareLix.Windows.Communications
             }
         }
 
-        private void TextBoxUser_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
+        private void TextBoxPassApn_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
         {
             var str = e.Text;
             // Blocks any input that contains a Cyrillic character; everything else passes,
@@ -203,7 +203,7 @@ namespace BrareLix.Windows.Communications
                 e.Handled = true;
         }
 
-        private void TextBoxUser_PreviewTextInput_1(object sender, System.Windows.Input.TextCompositionEventArgs e)
+        private void TextBoxUser_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
         {
             // Accepts a single Latin letter, digit or dot per input event.
             if (!Regex.IsMatch(e.Text, "^[a-zA-Z0-9.]$"))

@@ -89,7 +89,7 @@ namespace BrareLix.Windows.CurrentValues
                 }
             });
         }
-        private void ComboBoxModeGsm_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void ComboBoxPeriodProfile_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             dateTimePickerStart.Visibility = System.Windows.Visibility.Visible;
             dateTimePickerEnd.Visibility = System.Windows.Visibility.Visible;

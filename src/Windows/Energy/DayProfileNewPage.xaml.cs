@@ -93,37 +93,37 @@ namespace BrareLix.Windows.Energy
                     }
                 case "Текущие сутки":
                     {
-                        DateTime now2 = DateTime.Now;
-                        dateTimePickerStart.Value = new DateTime(now2.Year, now2.Month, now2.Day, 0, 0, 0);
+                        DateTime today = DateTime.Now;
+                        dateTimePickerStart.Value = new DateTime(today.Year, today.Month, today.Day, 0, 0, 0);
                         break;
                     }
                 case "Последние 3 суток":
                     {
                         // Start is midnight three days back, so on the 10th the range runs from
                         // the 7th 00:00 to the end of the 10th.
-                        DateTime currentDate = DateTime.Now.AddDays(-3);
-                        dateTimePickerStart.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 0, 0, 0);
+                        DateTime last3Days = DateTime.Now.AddDays(-3);
+                        dateTimePickerStart.Value = new DateTime(last3Days.Year, last3Days.Month, last3Days.Day, 0, 0, 0);
                         break;
                     }
                 case "Последние 7 суток":
                     {
-                        DateTime currentDate = DateTime.Now.AddDays(-7);
+                        DateTime last7Days = DateTime.Now.AddDays(-7);
 
-                        dateTimePickerStart.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 0, 0, 0);
+                        dateTimePickerStart.Value = new DateTime(last7Days.Year, last7Days.Month, last7Days.Day, 0, 0, 0);
                         break;
                     }
                 case "Последние 30 суток":
                     {
-                        DateTime currentDate = DateTime.Now.AddDays(-30);
-                        dateTimePickerStart.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 0, 0, 0);
+                        DateTime last30Days = DateTime.Now.AddDays(-30);
+                        dateTimePickerStart.Value = new DateTime(last30Days.Year, last30Days.Month, last30Days.Day, 0, 0, 0);
                         break;
                     }
                 case "Последние 3 месяца":
                     {
-                        DateTime now2 = DateTime.Now.AddMonths(-3);
+                        DateTime last3Months = DateTime.Now.AddMonths(-3);
                         // Start is the first day of the month three months back; on 15 May that is
                         // 1 February 00:00.
-                        dateTimePickerStart.Value = new DateTime(now2.Year, now2.Month, 1, 0, 0, 0);
+                        dateTimePickerStart.Value = new DateTime(last3Months.Year, last3Months.Month, 1, 0, 0, 0);
                         break;
                     }
                 case "Все записи":

@@ -68,7 +68,7 @@ namespace BrareLix.Windows.Events
                 {
                     // Success requires every DlmsTaskError to be zero; after that the read data
                     // goes to the work model first and then to the backup.
-                    if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                    if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                     {
                         controller.FlowFromGxToWorkModel();
                         controller.FlowFromWorkToBackup();
@@ -81,11 +81,9 @@ namespace BrareLix.Windows.Events
 
         private void BtnResetMounthPower_Click(object sender, RoutedEventArgs e)
         {
-            var result = MsgHelper.OpenContinueResetWindow();
-
             // A false result stops the operation; only any other answer goes on to reset the
             // journal.
-            if (result == false)
+            if (!MsgHelper.OpenContinueResetWindow())
                 return;
 
             // The reset and the re-read are queued in order without waiting for each other, so the
@@ -102,7 +100,7 @@ namespace BrareLix.Windows.Events
 
             TaskManager.AddTask(task, err =>
             {
-                if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                 {
                     callback(true);
                 }

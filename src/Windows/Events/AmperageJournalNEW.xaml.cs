@@ -33,11 +33,9 @@ namespace BrareLix.Windows.Events
 
             MaimGrid_AmperageJournal.DataContext = AmperageJournalModel.Collection.GuiModel;
 
-            string s;
-            foreach (var I in AmperageJournalModel.Data.ComboBoxPeriodProfileDayProfile.Values)
+            foreach (var item in AmperageJournalModel.Data.ComboBoxPeriodProfileDayProfile.Values)
             {
-                s = I as string;
-                ComboBoxPeriods.Items.Add(s);
+                ComboBoxPeriods.Items.Add(item);
             }
             // Selecting an index raises SelectionChanged, which sets both pickers; the two lines
             // after it then overwrite the start with three days before today at midnight.

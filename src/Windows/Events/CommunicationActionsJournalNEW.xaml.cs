@@ -27,11 +27,9 @@ namespace BrareLix.Windows.Events
             this.InitializeComponent();
 
             this.mainGrid.DataContext = CommunicationActionsJournalModel.Collection.GuiModel;
-            string s;
-            foreach (var I in CommunicationActionsJournalModel.Data.ComboBoxPeriodProfileDayProfile.Values)
+            foreach (var item in CommunicationActionsJournalModel.Data.ComboBoxPeriodProfileDayProfile.Values)
             {
-                s = I as string;
-                ComboBoxPeriods.Items.Add(s);
+                ComboBoxPeriods.Items.Add(item);
             }
             // Selecting an index raises SelectionChanged, which sets both pickers; the two lines
             // after it then overwrite the start with three days before today at midnight.

@@ -69,7 +69,7 @@ namespace BrareLix.Windows.Events
             {
                 // An empty error list counts as success, since only entries other than None are
                 // counted.
-                if (((List<DlmsTaskError>)err).Where((e) => ((DlmsTaskError)e) != DlmsTaskError.None).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where((e) => e != DlmsTaskError.None).ToList().Count == 0)
                 {
                     // The work model is filled from the read objects first, so the backup below
                     // copies the freshly read data.
@@ -121,36 +121,36 @@ namespace BrareLix.Windows.Events
                     break;
 
                 case "Предыдущие сутки":
-                    var date2 = DateTime.Now.AddDays(-1);
-                    dateTimePickerStart.Value = new DateTime(date2.Year, date2.Month, date2.Day, 0, 0, 0);
-                    dateTimePickerEnd.Value = new DateTime(date2.Year, date2.Month, date2.Day, 23, 59, 59);
+                    var yesterday = DateTime.Now.AddDays(-1);
+                    dateTimePickerStart.Value = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 0, 0, 0);
+                    dateTimePickerEnd.Value = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 23, 59, 59);
                     break;
 
                 case "Последние 3 суток":
-                    var date3 = DateTime.Now.AddDays(-3);
-                    dateTimePickerStart.Value = new DateTime(date3.Year, date3.Month, date3.Day, 0, 0, 0);
+                    var last3Days = DateTime.Now.AddDays(-3);
+                    dateTimePickerStart.Value = new DateTime(last3Days.Year, last3Days.Month, last3Days.Day, 0, 0, 0);
                     break;
 
                 case "Последние 7 суток":
-                    var date4 = DateTime.Now.AddDays(-7);
-                    dateTimePickerStart.Value = new DateTime(date4.Year, date4.Month, date4.Day, 0, 0, 0);
+                    var last7Days = DateTime.Now.AddDays(-7);
+                    dateTimePickerStart.Value = new DateTime(last7Days.Year, last7Days.Month, last7Days.Day, 0, 0, 0);
                     break;
 
                 case "Последние 30 суток":
-                    var date5 = DateTime.Now.AddDays(-30);
-                    dateTimePickerStart.Value = new DateTime(date5.Year, date5.Month, date5.Day, 0, 0, 0);
+                    var last30Days = DateTime.Now.AddDays(-30);
+                    dateTimePickerStart.Value = new DateTime(last30Days.Year, last30Days.Month, last30Days.Day, 0, 0, 0);
                     break;
 
                 case "Последние 3 месяца":
-                    var date6 = DateTime.Now.AddMonths(-3);
+                    var last3Months = DateTime.Now.AddMonths(-3);
                     // The start is moved to the first day of the month, e.g. on 15 May this gives
                     // 1 February.
-                    dateTimePickerStart.Value = new DateTime(date6.Year, date6.Month, 1, 0, 0, 0);
+                    dateTimePickerStart.Value = new DateTime(last3Months.Year, last3Months.Month, 1, 0, 0, 0);
                     break;
 
                 case "Последние 6 месяцев":
-                    var date7 = DateTime.Now.AddMonths(-6);
-                    dateTimePickerStart.Value = new DateTime(date7.Year, date7.Month, 1, 0, 0, 0);
+                    var last6Months = DateTime.Now.AddMonths(-6);
+                    dateTimePickerStart.Value = new DateTime(last6Months.Year, last6Months.Month, 1, 0, 0, 0);
                     break;
 
                 case "Все записи":
@@ -178,7 +178,7 @@ namespace BrareLix.Windows.Events
             var task = new MethodExecute(((Controller)Controller).ResetMethod);
             TaskManager.AddTask(task, (err) =>
             {
-                if (((List<DlmsTaskError>)err).Where((e) => ((DlmsTaskError)e) != DlmsTaskError.None).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where((e) => e != DlmsTaskError.None).ToList().Count == 0)
                 {
                     //завершает выполнение общего задания
                     callback(true);

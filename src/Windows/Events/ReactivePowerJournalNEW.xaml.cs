@@ -146,20 +146,20 @@ namespace BrareLix.Windows.Events
                     {
                         // The time of day is cut off, e.g. the 10th 14:00 becomes a start of the
                         // 7th 00:00.
-                        var nowDate = DateTime.Now.AddDays(-3);
-                        dateTimePickerStart.Value = new DateTime(nowDate.Year, nowDate.Month, nowDate.Day, 0, 0, 0);
+                        var last3Days = DateTime.Now.AddDays(-3);
+                        dateTimePickerStart.Value = new DateTime(last3Days.Year, last3Days.Month, last3Days.Day, 0, 0, 0);
                         return;
                     }
                 case "Последние 7 суток":
                     {
-                        var nowDate = DateTime.Now.AddDays(-7);
-                        dateTimePickerStart.Value = new DateTime(nowDate.Year, nowDate.Month, nowDate.Day, 0, 0, 0);
+                        var last7Days = DateTime.Now.AddDays(-7);
+                        dateTimePickerStart.Value = new DateTime(last7Days.Year, last7Days.Month, last7Days.Day, 0, 0, 0);
                         return;
                     }
                 case "Последние 30 суток":
                     {
-                        var nowDate = DateTime.Now.AddDays(-30);
-                        dateTimePickerStart.Value = new DateTime(nowDate.Year, nowDate.Month, nowDate.Day, 0, 0, 0);
+                        var last30Days = DateTime.Now.AddDays(-30);
+                        dateTimePickerStart.Value = new DateTime(last30Days.Year, last30Days.Month, last30Days.Day, 0, 0, 0);
                         return;
                     }
                 case "Последние 3 месяца":

@@ -27,7 +27,7 @@ namespace BrareLix.Windows.Events
         {
             InitializeComponent();
 
-            MaimGrid_VoltageJournal.DataContext = TurnOnOffJournal.GuiModel;
+            MainGrid_TurnOnOffJournal.DataContext = TurnOnOffJournal.GuiModel;
 
 
             foreach (string field in Data.ComboBoxPeriodProfileDayProfile.Values)

@@ -130,7 +130,7 @@ namespace BrareLix.Windows.LoadManagement
                 {
                     // A task counts as successful only when every returned DlmsTaskError is zero;
                     // one non-zero entry fails the whole batch.
-                    if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                    if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                     {
                         // The order matters: values read from the meter are copied into the work
                         // model first, and only then is the work model copied to the backup.
@@ -149,7 +149,7 @@ namespace BrareLix.Windows.LoadManagement
 
             TaskManager.AddTask(writeTasks, err =>
             {
-                if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                 {
                     controller.FlowFromGxToWorkModel();
                     controller.FlowFromWorkToBackup();
@@ -168,7 +168,7 @@ namespace BrareLix.Windows.LoadManagement
 
             TaskManager.AddTask(task, err =>
             {
-                if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                 {
                     callback(true);
                 }
@@ -183,7 +183,7 @@ namespace BrareLix.Windows.LoadManagement
 
             TaskManager.AddTask(task, err =>
             {
-                if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+                if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
                 {
                     callback(true);
                 }

@@ -45,12 +45,12 @@ namespace BrareLix.Windows.PowerQuality
         private void readData(Action<bool> callback)
         {
             var controller = (Controller)Controller;
-            var init = new ReadListObjects(
+            var readTask = new ReadListObjects(
                 controller.Collection,
                 Convert.ToDateTime(dateTimePickerStart.Value),
                 Convert.ToDateTime(dateTimePickerEnd.Value));
 
-            TaskManager.AddTask(init, err => {
+            TaskManager.AddTask(readTask, err => {
                 // Each queued task reports its own error code; the read counts as successful only
                 // when every one of them is NoError, and only then is the shown data replaced.
                 var tasksErrors = (err as System.Collections.Generic.List<DlmsTaskError>).Where(e => e != DlmsTaskError.NoError).ToList();
@@ -150,9 +150,9 @@ namespace BrareLix.Windows.PowerQuality
         }
         private void Reset(Action<bool> callback)
         {
-            var init = new MethodExecute(((Controller)Controller).ResetMethod);
+            var resetTask = new MethodExecute(((Controller)Controller).ResetMethod);
 
-            TaskManager.AddTask(init, err => {
+            TaskManager.AddTask(resetTask, err => {
                 var tasksErrors = (err as System.Collections.Generic.List<DlmsTaskError>).Where(e => e != DlmsTaskError.NoError).ToList();
 
                 if (tasksErrors.Count == 0)

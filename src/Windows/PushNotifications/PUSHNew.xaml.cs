@@ -21,7 +21,7 @@ namespace BrareLix.Windows.PushNotifications
 
         public override Engine.BaseController Controller { get; set; } = new Engine.Model.PushControl.Controller();
 
-        private readonly GXDLMSData pushSetup; //filter
+        private readonly GXDLMSData pushFilter; //filter
         private readonly GXDLMSPushSetup setup;
 
         private Driver driver = ((MainWindow)System.Windows.Application.Current.MainWindow).driver;
@@ -45,7 +45,7 @@ namespace BrareLix.Windows.PushNotifications
             this.writeTasks.Add(new WriteListObjects(Controller.Collection));
 
             setup = driver.SObjects.PushSetup;
-            pushSetup = driver.SObjects.PushFilter;
+            pushFilter = driver.SObjects.PushFilter;
         }
 
         public override void ReadData()
@@ -109,10 +109,9 @@ namespace BrareLix.Windows.PushNotifications
                 }
 
 
-                GXDLMSData filter = pushSetup;
-                filter.Value = new string(chars);
+                pushFilter.Value = new string(chars);
 
-                await driver.Write(filter, 2, 1);
+                await driver.Write(pushFilter, 2, 1);
             }
             else                                        //  if PUSH Settings selected
             {
@@ -120,17 +119,12 @@ namespace BrareLix.Windows.PushNotifications
 
                 var communicationWindow = new List<KeyValuePair<GXDateTime, GXDateTime>>(); //window
                 //window
-                string Hourss = guiModel.PushStart.Hour.ToString();
-                string Minutess = guiModel.PushStart.Minute.ToString();
-                string Hoursss = guiModel.PushEnd.Hour.ToString();
-                string Minutesss = guiModel.PushEnd.Minute.ToString();
-
                 // 65535 for the year and 255 for month and day leave the date unspecified, so only
                 // hour and minute bound the window. For example, 08:30 to 17:00 gives the pair (hh
                 // 8, mm 30) and (hh 17, mm 0), with seconds zeroed.
-                GXDateTime window11 = new GXDateTime(65535, 255, 255, Convert.ToInt32(Hourss), Convert.ToInt32(Minutess), 0, 0);
-                GXDateTime window22 = new GXDateTime(65535, 255, 255, Convert.ToInt32(Hoursss), Convert.ToInt32(Minutesss), 0, 0);
-                var window = new KeyValuePair<GXDateTime, GXDateTime>(window11, window22);
+                GXDateTime windowStart = new GXDateTime(65535, 255, 255, guiModel.PushStart.Hour, guiModel.PushStart.Minute, 0, 0);
+                GXDateTime windowEnd = new GXDateTime(65535, 255, 255, guiModel.PushEnd.Hour, guiModel.PushEnd.Minute, 0, 0);
+                var window = new KeyValuePair<GXDateTime, GXDateTime>(windowStart, windowEnd);
                 communicationWindow.Add(window);
 
                 // Destination is split on single spaces, and the code takes the service from part

@@ -252,11 +252,11 @@ namespace BrareLix.Windows.Tariffs
         {
             if (sender == null) return;
 
-            var sb = (sender as DateTimePicker).DataContext as GuiModel.SeasonProfileItem;
+            var season = (sender as DateTimePicker).DataContext as GuiModel.SeasonProfileItem;
 
-            int selectedIndex = guiModel.SeasonsProfileList.IndexOf(sb);
+            int selectedIndex = guiModel.SeasonsProfileList.IndexOf(season);
 
-            // Index 0 has no earlier season to compare with. If sb is not in the list, IndexOf
+            // Index 0 has no earlier season to compare with. If season is not in the list, IndexOf
             // returns -1, and indexing with -1 throws.
             if (selectedIndex == 0)
                 return;

@@ -147,11 +147,11 @@ namespace BrareLix.Windows.Tariffs
         /// Copies the day id and one tariff row per action of the given profile; the color stays at
         /// its default.
         /// </summary>
-        public DayTimeTableColorHelper(GXDLMSDayProfile DayProfileTableActive)
+        public DayTimeTableColorHelper(GXDLMSDayProfile day)
         {
-            DayId = DayProfileTableActive.DayId;
+            DayId = day.DayId;
             DaySchedules = new ObservableCollection<DayTimeTableTariffHelper>();
-            foreach (GXDLMSDayProfileAction item in DayProfileTableActive.DaySchedules)
+            foreach (GXDLMSDayProfileAction item in day.DaySchedules)
             {
                 DaySchedules.Add(new DayTimeTableTariffHelper(item));
             }
@@ -224,7 +224,7 @@ namespace BrareLix.Windows.Tariffs
             // Both the season name and the week name are decoded as ASCII. WeekName must match a
             // week's Name for the season to refer to it.
             Name = Encoding.ASCII.GetString(season.Name);
-            Start = (GXDateTime)season.Start;
+            Start = season.Start;
             WeekName = Encoding.ASCII.GetString(season.WeekName);
         }
         /// <summary>

@@ -96,7 +96,7 @@ public partial class CheckSemmetryNew : ExtendedPage
         {
             // A read counts as successful only if every task error equals zero. Otherwise neither
             // model is updated, so earlier values stay in place.
-            if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+            if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
             {
                 // Device values go into the work model first, then the work model is copied to
                 // backup. The backup is therefore a snapshot of what was last confirmed from the
@@ -119,7 +119,7 @@ public partial class CheckSemmetryNew : ExtendedPage
 
         TaskManager.AddTask(WriteTasks, (err) =>
         {
-            if (((List<DlmsTaskError>)err).Where(e => e != 0).ToList().Count == 0)
+            if (((List<DlmsTaskError>)err).Where(e => e != DlmsTaskError.Success).ToList().Count == 0)
             {
                 controller.FlowFromGxToWorkModel();
                 controller.FlowFromWorkToBackup();

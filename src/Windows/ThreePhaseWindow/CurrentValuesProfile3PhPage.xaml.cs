@@ -113,49 +113,48 @@ namespace BrareLix.Windows.ThreePhaseWindow
         }
 
    
-        private void ComboBoxModeGsm_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void ComboBoxPeriodProfile_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             dateTimePickerStart.Visibility = System.Windows.Visibility.Visible;
             dateTimePickerEnd.Visibility = System.Windows.Visibility.Visible;
-            var d = DateTime.Now;
+            var now = DateTime.Now;
             // The end is reset to the last millisecond of today before the switch; only
             // "Предыдущие сутки" and "Все записи" override it.
-            dateTimePickerEnd.Value = new DateTime(d.Year, d.Month, d.Day, 23, 59, 59, 999);
+            dateTimePickerEnd.Value = new DateTime(now.Year, now.Month, now.Day, 23, 59, 59, 999);
 
 
             // The cases match the display strings that the constructor loads from
             // Data.ComboBoxPeriod, so renaming a value there silently skips its case here.
-            var t = ComboBoxPeriodProfile.SelectedItem.ToString();
-            switch (t)
+            switch (ComboBoxPeriodProfile.SelectedItem.ToString())
             {
                 case "Предыдущие сутки":
-                    var d1 = DateTime.Now.AddDays(-1);
+                    var yesterday = DateTime.Now.AddDays(-1);
                     // The end here stops at 23:59:59 with no milliseconds, unlike the default end
                     // set above.
-                    dateTimePickerStart.Value = new DateTime(d1.Year, d1.Month, d1.Day, 0, 0, 0);
-                    dateTimePickerEnd.Value = new DateTime(d1.Year, d1.Month, d1.Day, 23, 59, 59);
+                    dateTimePickerStart.Value = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 0, 0, 0);
+                    dateTimePickerEnd.Value = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day, 23, 59, 59);
                     break;
                 case "Текущие сутки":
-                    var d2 = DateTime.Now;
-                    dateTimePickerStart.Value = new DateTime(d2.Year, d2.Month, d2.Day, 0, 0, 0);
+                    var today = DateTime.Now;
+                    dateTimePickerStart.Value = new DateTime(today.Year, today.Month, today.Day, 0, 0, 0);
                     break;
                 case "Последние 3 суток":
-                    var d3 = DateTime.Now.AddDays(-3);
-                    dateTimePickerStart.Value = new DateTime(d3.Year, d3.Month, d3.Day, 0, 0, 0);
+                    var last3Days = DateTime.Now.AddDays(-3);
+                    dateTimePickerStart.Value = new DateTime(last3Days.Year, last3Days.Month, last3Days.Day, 0, 0, 0);
                     break;
                 case "Последние 7 суток":
-                    var d4 = DateTime.Now.AddDays(-7);
-                    dateTimePickerStart.Value = new DateTime(d4.Year, d4.Month, d4.Day, 0, 0, 0);
+                    var last7Days = DateTime.Now.AddDays(-7);
+                    dateTimePickerStart.Value = new DateTime(last7Days.Year, last7Days.Month, last7Days.Day, 0, 0, 0);
                     break;
                 case "Последние 30 суток":
-                    var d5 = DateTime.Now.AddDays(-30);
-                    dateTimePickerStart.Value = new DateTime(d5.Year, d5.Month, d5.Day, 0, 0, 0);
+                    var last30Days = DateTime.Now.AddDays(-30);
+                    dateTimePickerStart.Value = new DateTime(last30Days.Year, last30Days.Month, last30Days.Day, 0, 0, 0);
                     break;
                 case "Последние 3 месяца":
-                    var d6 = DateTime.Now.AddMonths(-3);
+                    var last3Months = DateTime.Now.AddMonths(-3);
                     // The start is snapped to the first day of the month three months back; on 15
                     // May this gives 1 February, not 15 February.
-                    dateTimePickerStart.Value = new DateTime(d6.Year, d6.Month, 1, 0, 0, 0);
+                    dateTimePickerStart.Value = new DateTime(last3Months.Year, last3Months.Month, 1, 0, 0, 0);
                     break;
                 case "Все записи":
                     dateTimePickerStart.Visibility = System.Windows.Visibility.Collapsed;

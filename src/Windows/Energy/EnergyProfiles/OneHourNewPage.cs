@@ -177,8 +177,7 @@ namespace BrareLix.Windows.Energy.EnergyProfiles
 
             case "Пользовательский":
                // фиксированное начало
-               DateTime CustomDate = DateTime.Today.AddDays(-5);
-               dateTimePickerStart.Value = CustomDate;
+               dateTimePickerStart.Value = DateTime.Today.AddDays(-5);
 
                break;
 
