@@ -75,15 +75,15 @@ namespace BrareLix.Engine
         }
 
         /// <summary>
-        /// Structural equality: null on either side or differing runtime types gives false; arrays
-        /// are compared element by element, and other objects by all instance properties and
-        /// fields, recursively.
+        /// Structural equality: null equals only null, and differing runtime types give false;
+        /// arrays are compared element by element, and other objects by all instance properties
+        /// and fields, recursively.
         /// </summary>
         public bool Compare(object obj1, object obj2)
         {
             if ((obj1 == null) || (obj2 == null))
             {
-                return false;
+                return obj1 == obj2;
             }
 
             if (obj1.GetType().Equals(obj2.GetType()) == false)

@@ -4,6 +4,8 @@ using Gurux.DLMS.Objects.Enums;
 using Xunit;
 using Relay = BrareLix.Engine.Model.RelayControl;
 using Port = BrareLix.Engine.Model.SerialPort;
+using Optical = BrareLix.Engine.Model.OpticalPort;
+using Gsm = BrareLix.Engine.Model.GsmGprs;
 using Clock = BrareLix.Engine.Model.DateTimeCheck;
 
 namespace BrareLix.Tests
@@ -22,12 +24,14 @@ namespace BrareLix.Tests
             { 5, 6, false },
             { 5, 5L, false },
             { "a", "a", true },
-            { null, null, false },
+            { null, null, true },
+            { "a", null, false },
             { new[] { 1, 2 }, new[] { 1, 2 }, true },
             { new[] { 1, 2 }, new[] { 1, 3 }, false },
             { new[] { 1, 2 }, new[] { 1 }, false },
             { new Row { Value = "x", Items = [1] }, new Row { Value = "x", Items = [1] }, true },
             { new Row { Value = "x", Items = [1] }, new Row { Value = "x", Items = [2] }, false },
+            { new Row { Items = [1] }, new Row { Items = [1] }, true },
         };
 
         [Theory]
@@ -86,6 +90,33 @@ namespace BrareLix.Tests
         public void BaudRateTextBecomesTheMeterValue(string text, BaudRate rate)
         {
             Assert.Equal(rate, new Port.MeterModel { Baudrate = text }.Baudrate);
+        }
+
+        /// <summary>
+        /// A page written before it was read hands its meter model the empty text of an unset
+        /// choice; the model keeps it as it is, so the write that carries it is refused, and the
+        /// modem's unset destinations go out empty.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Port.MeterModel), "Baudrate")]
+        [InlineData(typeof(Optical.MeterModel), "Baudrate")]
+        [InlineData(typeof(Gsm.MeterModel), "Mode")]
+        [InlineData(typeof(Relay.MeterModel), "ModeControl")]
+        public void UnsetTextIsKeptByTheMeterModels(Type model, string property)
+        {
+            var meterModel = Activator.CreateInstance(model);
+            model.GetProperty(property).SetValue(meterModel, "");
+
+            Assert.Equal("", model.GetProperty(property).GetValue(meterModel));
+        }
+
+        [Fact]
+        public void UnsetModemDestinationsGoOutEmpty()
+        {
+            var meterModel = new Gsm.MeterModel { DestinationAutoConnect = new[] { "10.10.1.20:4059", null, null, null } };
+
+            Assert.Equal(new[] { "10.10.1.20:4059", "", "", "" },
+                ((byte[][])meterModel.DestinationAutoConnect).Select(System.Text.Encoding.UTF8.GetString));
         }
 
         [Theory]

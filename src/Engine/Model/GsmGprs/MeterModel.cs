@@ -22,12 +22,12 @@ namespace BrareLix.Engine.Model.GsmGprs
                 }
                 else if (value is not null)
                 {
-                    // First throws InvalidOperationException when the text matches no dictionary
-                    // entry; no fallback here, unlike the GUI model.
+                    // Text that matches no dictionary entry, such as the empty text of an unset
+                    // mode, is kept as it is; no fallback here, unlike the GUI model.
                     mode = Data.ComboBoxGsmMode
                         .Where(m => m.Value.Equals(value))
                         .Select(m => m.Key)
-                        .First();
+                        .FirstOrDefault() ?? value;
                 }
             }
         }
@@ -39,14 +39,13 @@ namespace BrareLix.Engine.Model.GsmGprs
                 if (base.DestinationAutoConnect is not null)
                 {
                     var addresses = base.DestinationAutoConnect as string[];
-                    // Each address becomes UTF-8 bytes; an array shorter than four or holding a
-                    // null entry throws.
+                    // Each address becomes UTF-8 bytes, and one not set yet goes out empty.
                     return new[]
                     {
-                        Encoding.UTF8.GetBytes(addresses[0]),
-                        Encoding.UTF8.GetBytes(addresses[1]),
-                        Encoding.UTF8.GetBytes(addresses[2]),
-                        Encoding.UTF8.GetBytes(addresses[3])
+                        Encoding.UTF8.GetBytes(addresses[0] ?? string.Empty),
+                        Encoding.UTF8.GetBytes(addresses[1] ?? string.Empty),
+                        Encoding.UTF8.GetBytes(addresses[2] ?? string.Empty),
+                        Encoding.UTF8.GetBytes(addresses[3] ?? string.Empty)
                     };
                 }
 

@@ -25,8 +25,8 @@ namespace BrareLix.Engine.Model.OpticalPort
                 else if (value != null)
                 {
                     // The match uses string Equals, so only a string such as "2400" matches. Any
-                    // other input makes First throw InvalidOperationException.
-                    baudrate = Data.ComboBoxOpticalPortBaudrate.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
+                    // other input, such as the empty text of an unset rate, is kept as it is.
+                    baudrate = Data.ComboBoxOpticalPortBaudrate.Where(m => m.Value.Equals(value)).Select(m => m.Key).FirstOrDefault() ?? value;
                 }
             }
         }

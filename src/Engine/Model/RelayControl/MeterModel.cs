@@ -63,8 +63,9 @@ namespace BrareLix.Engine.Model.RelayControl
                 }
                 else
                 {
-                    // Unknown combo text throws from First(). GuiModel instead falls back to None.
-                    modeControl = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).First();
+                    // Unknown combo text, such as the empty text of an unset mode, is kept as it
+                    // is. GuiModel instead falls back to None.
+                    modeControl = RelayControl.Data.ComboBoxRelayControlMode.Where(m => m.Value.Equals(value)).Select(m => m.Key).FirstOrDefault() ?? value;
                 }
             }
         }

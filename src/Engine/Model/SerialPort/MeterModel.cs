@@ -27,12 +27,12 @@ namespace BrareLix.Engine.Model.SerialPort
                 }
                 else
                 {
-                    // Text not found in the table, such as "14400", makes First throw
-                    // InvalidOperationException.
+                    // Text not found in the table, such as "14400" or the empty text of an
+                    // unset rate, is kept as it is, so a write that carries it is refused.
                     base.baudrate = Data.ComboBoxSerialPortBaudrate
                         .Where(m => m.Value.Equals(value))
                         .Select(m => m.Key)
-                        .First();
+                        .FirstOrDefault() ?? value;
                 }
             }
         }
