@@ -107,7 +107,7 @@ namespace BrareLix
 
         /// <summary>
         /// Only the "The port is closed." InvalidOperationException is handled here. Other
-        /// exceptions from the read propagate to the caller.
+        /// exceptions from the read, other InvalidOperationExceptions too, propagate to the caller.
         /// </summary>
         public async Task ReadOneObject(GXDLMSObject obj, int attributeIndex = 2, int attributeCount = 1)
         {
@@ -123,6 +123,10 @@ namespace BrareLix
                 if (ex.Message == "The port is closed.")
                 {
                     MsgHelper.AddMsgToMainWindowInfoListView("Выбарнный порт занят!", InfoType.Error);
+                }
+                else
+                {
+                    throw;
                 }
             }
         }
@@ -391,12 +395,11 @@ namespace BrareLix
                             };
                             GXDLMSData type = SObjects.typePU;
                             await ReadOneObject(type);
-                            // Casting to byte[] throws if the read failed and Value is not a byte
-                            // array. In that case the settings are not saved and OnConnect is not
-                            // raised.
-                            model = Encoding.ASCII.GetString((byte[])type.Value);
-                            // The settings are saved only after a successful connect and model
-                            // read, so the file always holds the last settings that worked.
+                            // A failed read that was only reported may leave Value without a
+                            // byte array; the model then stays null and the connection stands.
+                            model = type.Value is byte[] name ? Encoding.ASCII.GetString(name) : null;
+                            // The settings are saved only after a successful connect, so the file
+                            // always holds the last settings that worked.
                             FileWork.saveXML(comSettings, "CommSettings.xml");
                             OnConnect?.Invoke(true);
                         }

@@ -41,5 +41,18 @@ namespace BrareLix.Tests
             await Assert.ThrowsAnyAsync<Exception>(driver.Connection);
             Assert.False(driver.reader.Media.IsOpen);
         }
+
+        [Fact]
+        public async Task AReadOnALinkThatIsGoneReachesTheCaller()
+        {
+            using var meter = new TestMeter();
+            var driver = Driver(meter.Settings());
+            driver.SObjects = new SPODESObjects();
+            await driver.Connection();
+            driver.reader.Media.Close();
+
+            await Assert.ThrowsAsync<InvalidOperationException>(() => driver.ReadOneObject(driver.SObjects.serialNumberPU));
+            Assert.Equal(BrareLix.Driver.EnumStatus.CONNECTED, driver.Status);
+        }
     }
 }
