@@ -52,10 +52,12 @@ public partial class UpgradeFirmwarePage
 
             string firmwareVersion = Regex.Replace(firmwareVersionSubstring, pattern, "");
 
+            // The bytes are read first, so a file that can't be read keeps the earlier file and
+            // its identifier together.
+            fileFirmware = File.ReadAllBytes(path);
             // The identifier is shown in the text box, and edits there flow back into
             // firmwareIdent through TextChanged. This lets the user correct it before uploading.
             firmwareIdent = FirmwareIdentTextBox.Text = firmwareVersion;
-            fileFirmware = File.ReadAllBytes(path);
             
             // Upload is enabled only after the file bytes were read, so fileFirmware is set
             // whenever LoadFirmwareBTN can be clicked.
