@@ -94,8 +94,7 @@ namespace BrareLix.Tests
 
         /// <summary>
         /// A page written before it was read hands its meter model the empty text of an unset
-        /// choice; the model keeps it as it is, so the write that carries it is refused, and the
-        /// modem's unset destinations go out empty.
+        /// choice; the model keeps it as it is, so the write that carries it is refused.
         /// </summary>
         [Theory]
         [InlineData(typeof(Port.MeterModel), "Baudrate")]
